@@ -1,0 +1,624 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.Web;
+using Microsoft.Win32;
+using System.Data.OleDb;
+using System.Management;
+using System.Media;
+
+namespace CUSTPOS
+{
+    [System.Runtime.InteropServices.ComVisible(true)]
+    [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
+    public partial class FrmMain : System.Windows.Forms.Form
+    {
+
+        /// <summary>
+        /// Saves the order list layout to the current user's registry under the subkey "Pos". The
+        /// column positions go in as one '|'-joined string value named "strheader". The widths go
+        /// in as one value per column, named after the column with a trailing "w". Every step runs
+        /// inside one try block whose catch is empty. So the first step that throws ends the save,
+        /// and any values written before it stay in the registry. With nothing after that point
+        /// written, the registry can hold a mix of newly saved and older values.
+        /// </summary>
+        private void loc_chg()
+        {
+            // Each column below is looked up by name with the string indexer of the Columns
+            // collection. If a name is not present in the grid, the indexer returns null and
+            // reading DisplayIndex or Width throws. That throw is swallowed by the catch at the
+            // end of the method. Because of this, renaming or removing a column in the grid's data
+            // source silently stops the save at that column. Keep the names here in step with the
+            // grid's columns.
+            try
+            {
+
+                // This is set before any column is read. The lookups below expect columns named
+                // after the data fields, such as "bunho" and "F_STATUSNM".
+                dataGridView1.AutoGenerateColumns = true;
+                #region "컬럼 인덱스"
+                // Each line reads a column's current DisplayIndex and passes it to setColumn
+                // together with that column's name. DisplayIndex is the column's visible position,
+                // counting from zero at the left. It can differ from the column's index in the
+                // collection once the user has dragged columns. For example, if "bunho" has been
+                // dragged to the third visible slot, i1 is 2. The calls run in this fixed order,
+                // one per column, from "bunho" down to "p1_ADDR", 148 in all. The locals i1 to
+                // i148 are used only as the argument of the call on the same line.
+                int i1 = dataGridView1.Columns["bunho"].DisplayIndex; setColumn(i1, "bunho");
+                int i2 = dataGridView1.Columns["F_STATUSNM"].DisplayIndex; setColumn(i2, "F_STATUSNM");
+                int i3 = dataGridView1.Columns["F_REQ_TIMENM"].DisplayIndex; setColumn(i3, "F_REQ_TIMENM");
+                // "f_durtime" is looked up in lower case, unlike most names here. The string
+                // indexer of the column collection finds columns by Name, so the spelling used
+                // here must match the grid's column name.
+                int i4 = dataGridView1.Columns["f_durtime"].DisplayIndex; setColumn(i4, "f_durtime");
+                int i5 = dataGridView1.Columns["F_ETC4NM"].DisplayIndex; setColumn(i5, "F_ETC4NM");
+                int i6 = dataGridView1.Columns["F_CUST_ADDR2"].DisplayIndex; setColumn(i6, "F_CUST_ADDR2");
+                int i7 = dataGridView1.Columns["F_ORDER_TOTFEE"].DisplayIndex; setColumn(i7, "F_ORDER_TOTFEE");
+                int i8 = dataGridView1.Columns["F_KISA_NM"].DisplayIndex; setColumn(i8, "F_KISA_NM");
+                int i9 = dataGridView1.Columns["f_kisa_hpno"].DisplayIndex; setColumn(i9, "f_kisa_hpno");
+                int i10 = dataGridView1.Columns["F_FOOD_AMT"].DisplayIndex; setColumn(i10, "F_FOOD_AMT");
+                int i11 = dataGridView1.Columns["F_DELV_GBNNM"].DisplayIndex; setColumn(i11, "F_DELV_GBNNM");
+                int i12 = dataGridView1.Columns["F_APPR_NO"].DisplayIndex; setColumn(i12, "F_APPR_NO");
+                int i13 = dataGridView1.Columns["F_CARD_AMT"].DisplayIndex; setColumn(i13, "F_CARD_AMT");
+                int i14 = dataGridView1.Columns["F_ORDER_BIGO"].DisplayIndex; setColumn(i14, "F_ORDER_BIGO");
+                int i15 = dataGridView1.Columns["F_ORDER_DTE"].DisplayIndex; setColumn(i15, "F_ORDER_DTE");
+                int i16 = dataGridView1.Columns["F_ORDER_TIME"].DisplayIndex; setColumn(i16, "F_ORDER_TIME");
+                int i17 = dataGridView1.Columns["F_SELECT_TIME"].DisplayIndex; setColumn(i17, "F_SELECT_TIME");
+                int i18 = dataGridView1.Columns["F_PICK_TIME"].DisplayIndex; setColumn(i18, "F_PICK_TIME");
+                int i19 = dataGridView1.Columns["F_END_TIME"].DisplayIndex; setColumn(i19, "F_END_TIME");
+                int i20 = dataGridView1.Columns["F_CUST_HPNO2"].DisplayIndex; setColumn(i20, "F_CUST_HPNO2");
+                int i21 = dataGridView1.Columns["F_DELV_GOODS"].DisplayIndex; setColumn(i21, "F_DELV_GOODS");
+                int i22 = dataGridView1.Columns["F_DELV_GBN"].DisplayIndex; setColumn(i22, "F_DELV_GBN");
+                int i23 = dataGridView1.Columns["F_DAY_SEQ"].DisplayIndex; setColumn(i23, "F_DAY_SEQ");
+                int i24 = dataGridView1.Columns["F_ETC2NM"].DisplayIndex; setColumn(i24, "F_ETC2NM");
+                int i25 = dataGridView1.Columns["F_ETC1NM"].DisplayIndex; setColumn(i25, "F_ETC1NM");
+                int i26 = dataGridView1.Columns["F_ETC3NM"].DisplayIndex; setColumn(i26, "F_ETC3NM");
+                int i27 = dataGridView1.Columns["F_CUST_COMPNM"].DisplayIndex; setColumn(i27, "F_CUST_COMPNM");
+                int i28 = dataGridView1.Columns["F_CUST_DEPT"].DisplayIndex; setColumn(i28, "F_CUST_DEPT");
+                int i29 = dataGridView1.Columns["F_CUST_PRS"].DisplayIndex; setColumn(i29, "F_CUST_PRS");
+                int i30 = dataGridView1.Columns["F_CUST_HPNO"].DisplayIndex; setColumn(i30, "F_CUST_HPNO");
+                int i31 = dataGridView1.Columns["F_CUST_ADDRDONGNM1"].DisplayIndex; setColumn(i31, "F_CUST_ADDRDONGNM1");
+                int i32 = dataGridView1.Columns["F_CUST_ADDRDONGNM2"].DisplayIndex; setColumn(i32, "F_CUST_ADDRDONGNM2");
+                int i33 = dataGridView1.Columns["F_KISA_FEE"].DisplayIndex; setColumn(i33, "F_KISA_FEE");
+                int i34 = dataGridView1.Columns["F_ORDER_RATE"].DisplayIndex; setColumn(i34, "F_ORDER_RATE");
+                int i35 = dataGridView1.Columns["F_RECV_SEQNM"].DisplayIndex; setColumn(i35, "F_RECV_SEQNM");
+                int i36 = dataGridView1.Columns["F_ORDER_GBN"].DisplayIndex; setColumn(i36, "F_ORDER_GBN");
+                int i37 = dataGridView1.Columns["F_BRAN_CDNM"].DisplayIndex; setColumn(i37, "F_BRAN_CDNM");
+                int i38 = dataGridView1.Columns["K_BRAN_CDNM"].DisplayIndex; setColumn(i38, "K_BRAN_CDNM");
+                int i39 = dataGridView1.Columns["F_CUST_TELNO"].DisplayIndex; setColumn(i39, "F_CUST_TELNO");
+                int i40 = dataGridView1.Columns["F_CUST_ADDR"].DisplayIndex; setColumn(i40, "F_CUST_ADDR");
+                int i41 = dataGridView1.Columns["F_CUST_YAKDO"].DisplayIndex; setColumn(i41, "F_CUST_YAKDO");
+                int i42 = dataGridView1.Columns["F_ORDER_ADDFEE"].DisplayIndex; setColumn(i42, "F_ORDER_ADDFEE");
+                int i43 = dataGridView1.Columns["F_ORDER_TFEE"].DisplayIndex; setColumn(i43, "F_ORDER_TFEE");
+                int i44 = dataGridView1.Columns["F_ORDER_DISFEE"].DisplayIndex; setColumn(i44, "F_ORDER_DISFEE");
+                int i45 = dataGridView1.Columns["F_ORDER_CARDFEE"].DisplayIndex; setColumn(i45, "F_ORDER_CARDFEE");
+                int i46 = dataGridView1.Columns["F_ORDER_HALFEE"].DisplayIndex; setColumn(i46, "F_ORDER_HALFEE");
+                int i47 = dataGridView1.Columns["F_ORDER_BARCODE"].DisplayIndex; setColumn(i47, "F_ORDER_BARCODE");
+                int i48 = dataGridView1.Columns["F_REGDTE"].DisplayIndex; setColumn(i48, "F_REGDTE");
+                // "f_seq" is another lower-case name. It must match the grid column's name as
+                // written here.
+                int i49 = dataGridView1.Columns["f_seq"].DisplayIndex; setColumn(i49, "f_seq");
+                int i50 = dataGridView1.Columns["F_CUST_COMPNM1"].DisplayIndex; setColumn(i50, "F_CUST_COMPNM1");
+                int i51 = dataGridView1.Columns["F_CUST_PRS1"].DisplayIndex; setColumn(i51, "F_CUST_PRS1");
+                int i52 = dataGridView1.Columns["F_CUST_HPNO1"].DisplayIndex; setColumn(i52, "F_CUST_HPNO1");
+                int i53 = dataGridView1.Columns["F_CUST_ADDR1"].DisplayIndex; setColumn(i53, "F_CUST_ADDR1");
+                int i54 = dataGridView1.Columns["F_CUST_DEPT1"].DisplayIndex; setColumn(i54, "F_CUST_DEPT1");
+                int i55 = dataGridView1.Columns["F_CUST_TELNO1"].DisplayIndex; setColumn(i55, "F_CUST_TELNO1");
+                int i56 = dataGridView1.Columns["F_CUST_ADDRDONG1"].DisplayIndex; setColumn(i56, "F_CUST_ADDRDONG1");
+                int i57 = dataGridView1.Columns["F_CUST_POSTNO1"].DisplayIndex; setColumn(i57, "F_CUST_POSTNO1");
+                int i58 = dataGridView1.Columns["F_CUST_YAKDO1"].DisplayIndex; setColumn(i58, "F_CUST_YAKDO1");
+                int i59 = dataGridView1.Columns["F_ORDER_TONGB"].DisplayIndex; setColumn(i59, "F_ORDER_TONGB");
+                int i60 = dataGridView1.Columns["F_ORDER_DELV"].DisplayIndex; setColumn(i60, "F_ORDER_DELV");
+                int i61 = dataGridView1.Columns["F_ORDER_FEETYPE"].DisplayIndex; setColumn(i61, "F_ORDER_FEETYPE");
+                int i62 = dataGridView1.Columns["F_ORDER_FEE"].DisplayIndex; setColumn(i62, "F_ORDER_FEE");
+                int i63 = dataGridView1.Columns["F_KISA_SEQ"].DisplayIndex; setColumn(i63, "F_KISA_SEQ");
+                int i64 = dataGridView1.Columns["F_KISA_GROUPCD"].DisplayIndex; setColumn(i64, "F_KISA_GROUPCD");
+                int i65 = dataGridView1.Columns["F_KISA_PSEQ"].DisplayIndex; setColumn(i65, "F_KISA_PSEQ");
+                int i66 = dataGridView1.Columns["F_KISA_CARGB"].DisplayIndex; setColumn(i66, "F_KISA_CARGB");
+                int i67 = dataGridView1.Columns["F_PAY_GBN"].DisplayIndex; setColumn(i67, "F_PAY_GBN");
+                int i68 = dataGridView1.Columns["F_STATUS"].DisplayIndex; setColumn(i68, "F_STATUS");
+                int i69 = dataGridView1.Columns["F_BRAN_CD"].DisplayIndex; setColumn(i69, "F_BRAN_CD");
+                int i70 = dataGridView1.Columns["F_CUSTOMER_SEQ"].DisplayIndex; setColumn(i70, "F_CUSTOMER_SEQ");
+                int i71 = dataGridView1.Columns["F_KISA_PNM"].DisplayIndex; setColumn(i71, "F_KISA_PNM");
+                int i72 = dataGridView1.Columns["F_CUST_ADDRDONG"].DisplayIndex; setColumn(i72, "F_CUST_ADDRDONG");
+                int i73 = dataGridView1.Columns["F_CUST_POSTNO"].DisplayIndex; setColumn(i73, "F_CUST_POSTNO");
+                int i74 = dataGridView1.Columns["F_CUST_ADDRDONGNM"].DisplayIndex; setColumn(i74, "F_CUST_ADDRDONGNM");
+                int i75 = dataGridView1.Columns["F_CUSTOMER_SEQ1"].DisplayIndex; setColumn(i75, "F_CUSTOMER_SEQ1");
+                int i76 = dataGridView1.Columns["F_CUSTOMER_SEQ2"].DisplayIndex; setColumn(i76, "F_CUSTOMER_SEQ2");
+                int i77 = dataGridView1.Columns["F_CUST_COMPNM2"].DisplayIndex; setColumn(i77, "F_CUST_COMPNM2");
+                int i78 = dataGridView1.Columns["F_CUST_PRS2"].DisplayIndex; setColumn(i78, "F_CUST_PRS2");
+                int i79 = dataGridView1.Columns["F_CUST_DEPT2"].DisplayIndex; setColumn(i79, "F_CUST_DEPT2");
+                int i80 = dataGridView1.Columns["F_CUST_TELNO2"].DisplayIndex; setColumn(i80, "F_CUST_TELNO2");
+                int i81 = dataGridView1.Columns["F_CUST_ADDRDONG2"].DisplayIndex; setColumn(i81, "F_CUST_ADDRDONG2");
+                int i82 = dataGridView1.Columns["F_CUST_POSTNO2"].DisplayIndex; setColumn(i82, "F_CUST_POSTNO2");
+                int i83 = dataGridView1.Columns["F_CUST_YAKDO2"].DisplayIndex; setColumn(i83, "F_CUST_YAKDO2");
+                int i84 = dataGridView1.Columns["F_ORDER_RSVCHK"].DisplayIndex; setColumn(i84, "F_ORDER_RSVCHK");
+                int i85 = dataGridView1.Columns["F_ORDER_RSVDTE"].DisplayIndex; setColumn(i85, "F_ORDER_RSVDTE");
+                int i86 = dataGridView1.Columns["F_ORDER_RSVTIME"].DisplayIndex; setColumn(i86, "F_ORDER_RSVTIME");
+                int i87 = dataGridView1.Columns["F_ORDER_RSVMINUTE"].DisplayIndex; setColumn(i87, "F_ORDER_RSVMINUTE");
+                int i88 = dataGridView1.Columns["F_ORDER_DELVNM"].DisplayIndex; setColumn(i88, "F_ORDER_DELVNM");
+                int i89 = dataGridView1.Columns["F_ORDER_TONGBNM"].DisplayIndex; setColumn(i89, "F_ORDER_TONGBNM");
+                int i90 = dataGridView1.Columns["F_ORDER_FEETYPENM"].DisplayIndex; setColumn(i90, "F_ORDER_FEETYPENM");
+                int i91 = dataGridView1.Columns["F_ETC1"].DisplayIndex; setColumn(i91, "F_ETC1");
+                int i92 = dataGridView1.Columns["F_ETC2"].DisplayIndex; setColumn(i92, "F_ETC2");
+                int i93 = dataGridView1.Columns["F_ETC3"].DisplayIndex; setColumn(i93, "F_ETC3");
+                int i94 = dataGridView1.Columns["F_ETC4"].DisplayIndex; setColumn(i94, "F_ETC4");
+                int i95 = dataGridView1.Columns["F_RECV_SEQ"].DisplayIndex; setColumn(i95, "F_RECV_SEQ");
+                int i96 = dataGridView1.Columns["F_KISA_GROUPCDNM"].DisplayIndex; setColumn(i96, "F_KISA_GROUPCDNM");
+                int i97 = dataGridView1.Columns["F_KISA_JOBGBNM"].DisplayIndex; setColumn(i97, "F_KISA_JOBGBNM");
+                int i98 = dataGridView1.Columns["F_ORDER_BUNGI"].DisplayIndex; setColumn(i98, "F_ORDER_BUNGI");
+                int i99 = dataGridView1.Columns["F_ORDER_BUNGI1"].DisplayIndex; setColumn(i99, "F_ORDER_BUNGI1");
+                int i100 = dataGridView1.Columns["F_ORDER_BUNGI2"].DisplayIndex; setColumn(i100, "F_ORDER_BUNGI2");
+                int i101 = dataGridView1.Columns["F_CUST_ADDRDONGNM_O"].DisplayIndex; setColumn(i101, "F_CUST_ADDRDONGNM_O");
+                int i102 = dataGridView1.Columns["F_CUST_ADDRDONGNM_O1"].DisplayIndex; setColumn(i102, "F_CUST_ADDRDONGNM_O1");
+                int i103 = dataGridView1.Columns["F_CUST_ADDRDONGNM_O2"].DisplayIndex; setColumn(i103, "F_CUST_ADDRDONGNM_O2");
+                int i104 = dataGridView1.Columns["CUSTOMER_AMT"].DisplayIndex; setColumn(i104, "CUSTOMER_AMT");
+                int i105 = dataGridView1.Columns["F_CUST_ADDR_DETAIL"].DisplayIndex; setColumn(i105, "F_CUST_ADDR_DETAIL");
+                int i106 = dataGridView1.Columns["F_CUST_ADDR1_DETAIL"].DisplayIndex; setColumn(i106, "F_CUST_ADDR1_DETAIL");
+                int i107 = dataGridView1.Columns["F_CUST_ADDR2_DETAIL"].DisplayIndex; setColumn(i107, "F_CUST_ADDR2_DETAIL");
+                int i108 = dataGridView1.Columns["F_CUST_MILEAGE"].DisplayIndex; setColumn(i108, "F_CUST_MILEAGE");
+                // "gbn" has no "F_" prefix, unlike most names. The lookup only needs the text to
+                // match a column name in the grid.
+                int i109 = dataGridView1.Columns["gbn"].DisplayIndex; setColumn(i109, "gbn");
+                int i110 = dataGridView1.Columns["F_SIGN"].DisplayIndex; setColumn(i110, "F_SIGN");
+                int i111 = dataGridView1.Columns["O_BRAN_CD"].DisplayIndex; setColumn(i111, "O_BRAN_CD");
+                int i112 = dataGridView1.Columns["F_CUST_FARE"].DisplayIndex; setColumn(i112, "F_CUST_FARE");
+                int i113 = dataGridView1.Columns["F_BRAN_KNM"].DisplayIndex; setColumn(i113, "F_BRAN_KNM");
+                int i114 = dataGridView1.Columns["F_KISA_CARGBNM"].DisplayIndex; setColumn(i114, "F_KISA_CARGBNM");
+                int i115 = dataGridView1.Columns["f_bran_telno"].DisplayIndex; setColumn(i115, "f_bran_telno");
+                int i116 = dataGridView1.Columns["f_bran_ktelno"].DisplayIndex; setColumn(i116, "f_bran_ktelno");
+                int i117 = dataGridView1.Columns["f_SUBWAY_FEE"].DisplayIndex; setColumn(i117, "f_SUBWAY_FEE");
+                int i118 = dataGridView1.Columns["f_AUTO_FEE"].DisplayIndex; setColumn(i118, "f_AUTO_FEE");
+                // This is the last position lookup. Only after all 148 setColumn calls have
+                // returned does the method go on to build and write "strheader".
+                int i119 = dataGridView1.Columns["f_DAMAS_FEE"].DisplayIndex; setColumn(i119, "f_DAMAS_FEE");
+                int i120 = dataGridView1.Columns["f_VAN_FEE"].DisplayIndex; setColumn(i120, "f_VAN_FEE");
+                int i121 = dataGridView1.Columns["f_STON_FEE"].DisplayIndex; setColumn(i121, "f_STON_FEE");
+                int i122 = dataGridView1.Columns["f_LTON_FEE"].DisplayIndex; setColumn(i122, "f_LTON_FEE");
+                int i123 = dataGridView1.Columns["f_QUICK_FEE"].DisplayIndex; setColumn(i123, "f_QUICK_FEE");
+                int i124 = dataGridView1.Columns["F_FOOD_FEE"].DisplayIndex; setColumn(i124, "F_FOOD_FEE");
+                int i125 = dataGridView1.Columns["F_DEPART_FEE"].DisplayIndex; setColumn(i125, "F_DEPART_FEE");
+                int i126 = dataGridView1.Columns["F_DAERI_FEE"].DisplayIndex; setColumn(i126, "F_DAERI_FEE");
+                int i127 = dataGridView1.Columns["F_CYCLE_FEE"].DisplayIndex; setColumn(i127, "F_CYCLE_FEE");
+                int i128 = dataGridView1.Columns["F_PROV_FEE"].DisplayIndex; setColumn(i128, "F_PROV_FEE");
+                int i129 = dataGridView1.Columns["F_DOCU_FEE"].DisplayIndex; setColumn(i129, "F_DOCU_FEE");
+                int i130 = dataGridView1.Columns["F_DAYDELV_FEE"].DisplayIndex; setColumn(i130, "F_DAYDELV_FEE");
+                int i131 = dataGridView1.Columns["F_HANG_FEE"].DisplayIndex; setColumn(i131, "F_HANG_FEE");
+                int i132 = dataGridView1.Columns["F_FOREGIN_FEE"].DisplayIndex; setColumn(i132, "F_FOREGIN_FEE");
+                int i133 = dataGridView1.Columns["F_MOVE_FEE"].DisplayIndex; setColumn(i133, "F_MOVE_FEE");
+                int i134 = dataGridView1.Columns["F_FLOWER_FEE"].DisplayIndex; setColumn(i134, "F_FLOWER_FEE");
+                int i135 = dataGridView1.Columns["F_CREDIT"].DisplayIndex; setColumn(i135, "F_CREDIT");
+                int i136 = dataGridView1.Columns["F_CUST_B_GBN"].DisplayIndex; setColumn(i136, "F_CUST_B_GBN");
+                int i137 = dataGridView1.Columns["F_CUST_E_GBN"].DisplayIndex; setColumn(i137, "F_CUST_E_GBN");
+                int i138 = dataGridView1.Columns["O_BRAN_NM"].DisplayIndex; setColumn(i138, "O_BRAN_NM");
+                int i139 = dataGridView1.Columns["F_DISTANCE"].DisplayIndex; setColumn(i139, "F_DISTANCE");
+                int i140 = dataGridView1.Columns["F_DISTANCEK"].DisplayIndex; setColumn(i140, "F_DISTANCEK");
+                int i141 = dataGridView1.Columns["F_REQ_TIME"].DisplayIndex; setColumn(i141, "F_REQ_TIME");
+                int i142 = dataGridView1.Columns["F_LAT2"].DisplayIndex; setColumn(i142, "F_LAT2");
+                int i143 = dataGridView1.Columns["F_LNG2"].DisplayIndex; setColumn(i143, "F_LNG2");
+                int i144 = dataGridView1.Columns["F_BLD1"].DisplayIndex; setColumn(i144, "F_BLD1");
+                int i145 = dataGridView1.Columns["F_BUNGI1"].DisplayIndex; setColumn(i145, "F_BUNGI1");
+                int i146 = dataGridView1.Columns["F_DONGHO1"].DisplayIndex; setColumn(i146, "F_DONGHO1");
+                int i147 = dataGridView1.Columns["F_FOOD_PRICE"].DisplayIndex; setColumn(i147, "F_FOOD_PRICE");
+                int i148 = dataGridView1.Columns["p1_ADDR"].DisplayIndex; setColumn(i148, "p1_ADDR");
+
+                #endregion
+
+                #region "레지스트리 Header"
+
+                // Joins strheader0 through strheader48, 49 values in all, with '|' after each one,
+                // including the last. With three values "a", "b" and "c" the same pattern would
+                // give "a|b|c|". The trailing '|' means that splitting the stored text on '|'
+                // yields one more, empty, element than there are values. Code that reads
+                // "strheader" back has to allow for that extra element. The values are taken in
+                // numeric order 0 to 48, so a reader must map element k back to strheader k.
+                // Changing the order or the separator changes the stored format.
+                strheader = strheader0 + "|" + strheader1 + "|" + strheader2 + "|" + strheader3 + "|" + strheader4 + "|" +
+                            strheader5 + "|" + strheader6 + "|" + strheader7 + "|" + strheader8 + "|" + strheader9 + "|" +
+                            strheader10 + "|" + strheader11 + "|" + strheader12 + "|" + strheader13 + "|" + strheader14 + "|" +
+                            strheader15 + "|" + strheader16 + "|" + strheader17 + "|" + strheader18 + "|" + strheader19 + "|" +
+                            strheader20 + "|" + strheader21 + "|" + strheader22 + "|" + strheader23 + "|" + strheader24 + "|" +
+                            strheader25 + "|" + strheader26 + "|" + strheader27 + "|" + strheader28 + "|" + strheader29 + "|" +
+                            strheader30 + "|" + strheader31 + "|" + strheader32 + "|" + strheader33 + "|" + strheader34 + "|" +
+                            strheader35 + "|" + strheader36 + "|" + strheader37 + "|" + strheader38 + "|" + strheader39 + "|" +
+                            strheader40 + "|" + strheader41 + "|" + strheader42 + "|" + strheader43 + "|" + strheader44 + "|" +
+                            strheader45 + "|" + strheader46 + "|" + strheader47 + "|" + strheader48 + "|";
+
+
+                // CreateSubKey opens "Pos" under HKEY_CURRENT_USER if it exists and creates it
+                // otherwise, and it returns a writable key. Each Windows user therefore keeps a
+                // separate layout, and the first save on a new profile still succeeds.
+                RegistryKey rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                // strheader is written as a string (REG_SZ) value. An existing "strheader" value
+                // is overwritten, so only the latest layout is kept.
+                rk1.SetValue("strheader", strheader.ToString());
+
+                #endregion
+
+                #region "레지스트리 WIDTH"
+
+                // Width is the column's current width in pixels, including any width the user has
+                // set by dragging the header border. All 148 widths are read before any of them is
+                // written. A missing column name throws here, which means no width at all is saved
+                // on that run, even though "strheader" has already been written.
+                int width1 = dataGridView1.Columns["bunho"].Width;
+                int width2 = dataGridView1.Columns["F_STATUSNM"].Width;
+                int width3 = dataGridView1.Columns["F_REQ_TIMENM"].Width;
+                int width4 = dataGridView1.Columns["f_durtime"].Width;
+                int width5 = dataGridView1.Columns["F_ETC4NM"].Width;
+                int width6 = dataGridView1.Columns["F_CUST_ADDR2"].Width;
+                int width7 = dataGridView1.Columns["F_ORDER_TOTFEE"].Width;
+                int width8 = dataGridView1.Columns["F_KISA_NM"].Width;
+                int width9 = dataGridView1.Columns["f_kisa_hpno"].Width;
+                int width10 = dataGridView1.Columns["F_FOOD_AMT"].Width;
+                int width11 = dataGridView1.Columns["F_DELV_GBNNM"].Width;
+                int width12 = dataGridView1.Columns["F_APPR_NO"].Width;
+                int width13 = dataGridView1.Columns["F_CARD_AMT"].Width;
+                int width14 = dataGridView1.Columns["F_ORDER_BIGO"].Width;
+                int width15 = dataGridView1.Columns["F_ORDER_DTE"].Width;
+                int width16 = dataGridView1.Columns["F_ORDER_TIME"].Width;
+                int width17 = dataGridView1.Columns["F_SELECT_TIME"].Width;
+                int width18 = dataGridView1.Columns["F_PICK_TIME"].Width;
+                int width19 = dataGridView1.Columns["F_END_TIME"].Width;
+                int width20 = dataGridView1.Columns["F_CUST_HPNO2"].Width;
+                int width21 = dataGridView1.Columns["F_DELV_GOODS"].Width;
+                int width22 = dataGridView1.Columns["F_DELV_GBN"].Width;
+                int width23 = dataGridView1.Columns["F_DAY_SEQ"].Width;
+                int width24 = dataGridView1.Columns["F_ETC2NM"].Width;
+                int width25 = dataGridView1.Columns["F_ETC1NM"].Width;
+                int width26 = dataGridView1.Columns["F_ETC3NM"].Width;
+                int width27 = dataGridView1.Columns["F_CUST_COMPNM"].Width;
+                int width28 = dataGridView1.Columns["F_CUST_DEPT"].Width;
+                int width29 = dataGridView1.Columns["F_CUST_PRS"].Width;
+                int width30 = dataGridView1.Columns["F_CUST_HPNO"].Width;
+                int width31 = dataGridView1.Columns["F_CUST_ADDRDONGNM1"].Width;
+                int width32 = dataGridView1.Columns["F_CUST_ADDRDONGNM2"].Width;
+                int width33 = dataGridView1.Columns["F_KISA_FEE"].Width;
+                int width34 = dataGridView1.Columns["F_ORDER_RATE"].Width;
+                int width35 = dataGridView1.Columns["F_RECV_SEQNM"].Width;
+                int width36 = dataGridView1.Columns["F_ORDER_GBN"].Width;
+                int width37 = dataGridView1.Columns["F_BRAN_CDNM"].Width;
+                int width38 = dataGridView1.Columns["K_BRAN_CDNM"].Width;
+                int width39 = dataGridView1.Columns["F_CUST_TELNO"].Width;
+                int width40 = dataGridView1.Columns["F_CUST_ADDR"].Width;
+                int width41 = dataGridView1.Columns["F_CUST_YAKDO"].Width;
+                int width42 = dataGridView1.Columns["F_ORDER_ADDFEE"].Width;
+                int width43 = dataGridView1.Columns["F_ORDER_TFEE"].Width;
+                int width44 = dataGridView1.Columns["F_ORDER_DISFEE"].Width;
+                int width45 = dataGridView1.Columns["F_ORDER_CARDFEE"].Width;
+                int width46 = dataGridView1.Columns["F_ORDER_HALFEE"].Width;
+                int width47 = dataGridView1.Columns["F_ORDER_BARCODE"].Width;
+                int width48 = dataGridView1.Columns["F_REGDTE"].Width;
+                // "f_seq" is read here under the same name as in the position lookup above. Keep
+                // both in step if the column is renamed.
+                int width49 = dataGridView1.Columns["f_seq"].Width;
+                int width50 = dataGridView1.Columns["F_CUST_COMPNM1"].Width;
+                int width51 = dataGridView1.Columns["F_CUST_PRS1"].Width;
+                int width52 = dataGridView1.Columns["F_CUST_HPNO1"].Width;
+                int width53 = dataGridView1.Columns["F_CUST_ADDR1"].Width;
+                int width54 = dataGridView1.Columns["F_CUST_DEPT1"].Width;
+                int width55 = dataGridView1.Columns["F_CUST_TELNO1"].Width;
+                int width56 = dataGridView1.Columns["F_CUST_ADDRDONG1"].Width;
+                int width57 = dataGridView1.Columns["F_CUST_POSTNO1"].Width;
+                int width58 = dataGridView1.Columns["F_CUST_YAKDO1"].Width;
+                int width59 = dataGridView1.Columns["F_ORDER_TONGB"].Width;
+                int width60 = dataGridView1.Columns["F_ORDER_DELV"].Width;
+                int width61 = dataGridView1.Columns["F_ORDER_FEETYPE"].Width;
+                int width62 = dataGridView1.Columns["F_ORDER_FEE"].Width;
+                int width63 = dataGridView1.Columns["F_KISA_SEQ"].Width;
+                int width64 = dataGridView1.Columns["F_KISA_GROUPCD"].Width;
+                int width65 = dataGridView1.Columns["F_KISA_PSEQ"].Width;
+                int width66 = dataGridView1.Columns["F_KISA_CARGB"].Width;
+                int width67 = dataGridView1.Columns["F_PAY_GBN"].Width;
+                int width68 = dataGridView1.Columns["F_STATUS"].Width;
+                int width69 = dataGridView1.Columns["F_BRAN_CD"].Width;
+                int width70 = dataGridView1.Columns["F_CUSTOMER_SEQ"].Width;
+                int width71 = dataGridView1.Columns["F_KISA_PNM"].Width;
+                int width72 = dataGridView1.Columns["F_CUST_ADDRDONG"].Width;
+                int width73 = dataGridView1.Columns["F_CUST_POSTNO"].Width;
+                int width74 = dataGridView1.Columns["F_CUST_ADDRDONGNM"].Width;
+                int width75 = dataGridView1.Columns["F_CUSTOMER_SEQ1"].Width;
+                int width76 = dataGridView1.Columns["F_CUSTOMER_SEQ2"].Width;
+                int width77 = dataGridView1.Columns["F_CUST_COMPNM2"].Width;
+                int width78 = dataGridView1.Columns["F_CUST_PRS2"].Width;
+                int width79 = dataGridView1.Columns["F_CUST_DEPT2"].Width;
+                int width80 = dataGridView1.Columns["F_CUST_TELNO2"].Width;
+                int width81 = dataGridView1.Columns["F_CUST_ADDRDONG2"].Width;
+                int width82 = dataGridView1.Columns["F_CUST_POSTNO2"].Width;
+                int width83 = dataGridView1.Columns["F_CUST_YAKDO2"].Width;
+                int width84 = dataGridView1.Columns["F_ORDER_RSVCHK"].Width;
+                int width85 = dataGridView1.Columns["F_ORDER_RSVDTE"].Width;
+                int width86 = dataGridView1.Columns["F_ORDER_RSVTIME"].Width;
+                int width87 = dataGridView1.Columns["F_ORDER_RSVMINUTE"].Width;
+                int width88 = dataGridView1.Columns["F_ORDER_DELVNM"].Width;
+                int width89 = dataGridView1.Columns["F_ORDER_TONGBNM"].Width;
+                int width90 = dataGridView1.Columns["F_ORDER_FEETYPENM"].Width;
+                int width91 = dataGridView1.Columns["F_ETC1"].Width;
+                int width92 = dataGridView1.Columns["F_ETC2"].Width;
+                int width93 = dataGridView1.Columns["F_ETC3"].Width;
+                int width94 = dataGridView1.Columns["F_ETC4"].Width;
+                int width95 = dataGridView1.Columns["F_RECV_SEQ"].Width;
+                int width96 = dataGridView1.Columns["F_KISA_GROUPCDNM"].Width;
+                int width97 = dataGridView1.Columns["F_KISA_JOBGBNM"].Width;
+                int width98 = dataGridView1.Columns["F_ORDER_BUNGI"].Width;
+                int width99 = dataGridView1.Columns["F_ORDER_BUNGI1"].Width;
+                int width100 = dataGridView1.Columns["F_ORDER_BUNGI2"].Width;
+                int width101 = dataGridView1.Columns["F_CUST_ADDRDONGNM_O"].Width;
+                int width102 = dataGridView1.Columns["F_CUST_ADDRDONGNM_O1"].Width;
+                int width103 = dataGridView1.Columns["F_CUST_ADDRDONGNM_O2"].Width;
+                int width104 = dataGridView1.Columns["CUSTOMER_AMT"].Width;
+                int width105 = dataGridView1.Columns["F_CUST_ADDR_DETAIL"].Width;
+                int width106 = dataGridView1.Columns["F_CUST_ADDR1_DETAIL"].Width;
+                int width107 = dataGridView1.Columns["F_CUST_ADDR2_DETAIL"].Width;
+                int width108 = dataGridView1.Columns["F_CUST_MILEAGE"].Width;
+                int width109 = dataGridView1.Columns["gbn"].Width;
+                int width110 = dataGridView1.Columns["F_SIGN"].Width;
+                int width111 = dataGridView1.Columns["O_BRAN_CD"].Width;
+                int width112 = dataGridView1.Columns["F_CUST_FARE"].Width;
+                int width113 = dataGridView1.Columns["F_BRAN_KNM"].Width;
+                int width114 = dataGridView1.Columns["F_KISA_CARGBNM"].Width;
+                int width115 = dataGridView1.Columns["f_bran_telno"].Width;
+                int width116 = dataGridView1.Columns["f_bran_ktelno"].Width;
+                int width117 = dataGridView1.Columns["f_SUBWAY_FEE"].Width;
+                int width118 = dataGridView1.Columns["f_AUTO_FEE"].Width;
+                int width119 = dataGridView1.Columns["f_DAMAS_FEE"].Width;
+                int width120 = dataGridView1.Columns["f_VAN_FEE"].Width;
+                int width121 = dataGridView1.Columns["f_STON_FEE"].Width;
+                int width122 = dataGridView1.Columns["f_LTON_FEE"].Width;
+                int width123 = dataGridView1.Columns["f_QUICK_FEE"].Width;
+                int width124 = dataGridView1.Columns["F_FOOD_FEE"].Width;
+                int width125 = dataGridView1.Columns["F_DEPART_FEE"].Width;
+                int width126 = dataGridView1.Columns["F_DAERI_FEE"].Width;
+                int width127 = dataGridView1.Columns["F_CYCLE_FEE"].Width;
+                int width128 = dataGridView1.Columns["F_PROV_FEE"].Width;
+                int width129 = dataGridView1.Columns["F_DOCU_FEE"].Width;
+                int width130 = dataGridView1.Columns["F_DAYDELV_FEE"].Width;
+                int width131 = dataGridView1.Columns["F_HANG_FEE"].Width;
+                int width132 = dataGridView1.Columns["F_FOREGIN_FEE"].Width;
+                int width133 = dataGridView1.Columns["F_MOVE_FEE"].Width;
+                int width134 = dataGridView1.Columns["F_FLOWER_FEE"].Width;
+                int width135 = dataGridView1.Columns["F_CREDIT"].Width;
+                int width136 = dataGridView1.Columns["F_CUST_B_GBN"].Width;
+                int width137 = dataGridView1.Columns["F_CUST_E_GBN"].Width;
+                int width138 = dataGridView1.Columns["O_BRAN_NM"].Width;
+                int width139 = dataGridView1.Columns["F_DISTANCE"].Width;
+                int width140 = dataGridView1.Columns["F_DISTANCEK"].Width;
+                int width141 = dataGridView1.Columns["F_REQ_TIME"].Width;
+                int width142 = dataGridView1.Columns["F_LAT2"].Width;
+                int width143 = dataGridView1.Columns["F_LNG2"].Width;
+                int width144 = dataGridView1.Columns["F_BLD1"].Width;
+                int width145 = dataGridView1.Columns["F_BUNGI1"].Width;
+                int width146 = dataGridView1.Columns["F_DONGHO1"].Width;
+                int width147 = dataGridView1.Columns["F_FOOD_PRICE"].Width;
+                // This is the last width read. The writes below start again from the first column,
+                // "bunho", and follow the same order as the reads.
+                int width148 = dataGridView1.Columns["p1_ADDR"].Width;
+
+                // The "Pos" subkey is opened again before every write. Each CreateSubKey call
+                // returns the same subkey, so every value below lands next to "strheader". Each
+                // value name is the column name followed by "w". For example, the width of "bunho"
+                // is stored as "bunhow". Code that restores the widths has to build the same
+                // names.
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                // An int passed to SetValue is stored as a 32-bit DWORD value. A width of 120 is
+                // stored as DWORD 120, and an existing value of the same name is replaced.
+                rk1.SetValue("bunhow", width1);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_STATUSNMw", width2);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_REQ_TIMENMw", width3);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("f_durtimew", width4);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ETC4NMw", width5);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_ADDR2w", width6);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_TOTFEEw", width7);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_KISA_NMw", width8);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                // This value name keeps the lower case of the column name, so it is
+                // "f_kisa_hpnow". Registry value names are not case-sensitive, so a reader can
+                // find it with any casing. The column lookup, though, must use the name as
+                // written.
+                rk1.SetValue("f_kisa_hpnow", width9);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_FOOD_AMTw", width10);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_DELV_GBNNMw", width11);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_APPR_NOw", width12);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CARD_AMTw", width13);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_BIGOw", width14);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_DTEw", width15);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_TIMEw", width16);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_SELECT_TIMEw", width17);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_PICK_TIMEw", width18);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_END_TIMEw", width19);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_HPNO2w", width20);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_DELV_GOODSw", width21);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_DELV_GBNw", width22);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_DAY_SEQw", width23);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ETC2NMw", width24);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ETC1NMw", width25);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ETC3NMw", width26);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_COMPNMw", width27);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_DEPTw", width28);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_PRSw", width29);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_HPNOw", width30);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_ADDRDONGNM1w", width31);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_ADDRDONGNM2w", width32);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_KISA_FEEw", width33);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_RATEw", width34);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_RECV_SEQNMw", width35);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_GBNw", width36);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_BRAN_CDNMw", width37);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("K_BRAN_CDNMw", width38);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_TELNOw", width39);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_ADDRw", width40);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_YAKDOw", width41);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_ADDFEEw", width42);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_TFEEw", width43);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_DISFEEw", width44);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_CARDFEEw", width45);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_HALFEEw", width46);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_BARCODEw", width47);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_REGDTEw", width48);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                // The value name is "f_seqw". It is built the same way as the others, from the
+                // lower-case column name plus "w".
+                rk1.SetValue("f_seqw", width49);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_COMPNM1w", width50);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_PRS1w", width51);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_HPNO1w", width52);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_ADDR1w", width53);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_DEPT1w", width54);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_TELNO1w", width55);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_ADDRDONG1w", width56);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_POSTNO1w", width57);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_CUST_YAKDO1w", width58);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_TONGBw", width59);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_DELVw", width60);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_FEETYPEw", width61);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_ORDER_FEEw", width62);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_KISA_SEQw", width63);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_KISA_GROUPCDw", width64);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                rk1.SetValue("F_KISA_PSEQw", width65);
+
+                rk1 = Registry.CurrentUser.CreateSubKey("Pos");
+                // This is the last width written. The order of writes matches width1 to width66,
+                // from "bunho" through "F_KISA_CARGB". Only these first 66 columns get a stored
+                // width, and each one lives under its own value name.
+                rk1.SetValue("F_KISA_CARGBw", width66);
+
+
+
+                #endregion
+            }
+            catch (Exception) { }
+        }
+
+
+
+    }
+
+}
