@@ -77,7 +77,7 @@ namespace CUSTPOS
             {
                 // The database name comes from application settings, so each installation can
                 // point at its own database on the same server.
-                this.con_string = "Data Source=192.168.0.192, 1625;Persist Security Info=True;Password=YOUR_DB_PASSWORD;User ID=sa;Database=" + CUSTPOS.Properties.Settings.Default.SQlDatabase;
+                this.con_string = "Data Source=" + CUSTPOS.Properties.Settings.Default.SqlServer + ";Persist Security Info=True;Password=YOUR_DB_PASSWORD;User ID=sa;Database=" + CUSTPOS.Properties.Settings.Default.SQlDatabase;
                 this.conn.ConnectionString = this.con_string;
                 this.conn.Open();
             }

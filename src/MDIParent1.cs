@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+
+namespace CUSTPOS
+{
+    /// <summary>
+    /// The main window: an MDI container whose menu opens the program's forms and whose status
+    /// strip shows the store's contract lines.
+    /// </summary>
+    public class MDIParent1 : Form
+    {
+        public ToolStripStatusLabel toolStripStatusLabel1 = new ToolStripStatusLabel();
+        public ToolStripStatusLabel toolStripStatusLabel2 = new ToolStripStatusLabel();
+        private MenuStrip menuStrip = new MenuStrip();
+        private StatusStrip statusStrip = new StatusStrip();
+
+        public MDIParent1()
+        {
+            this.Text = "CUSTPOS";
+            this.IsMdiContainer = true;
+            this.WindowState = FormWindowState.Maximized;
+            this.statusStrip.Items.AddRange(new ToolStripItem[] { this.toolStripStatusLabel1, this.toolStripStatusLabel2 });
+            this.Controls.Add(this.statusStrip);
+            this.Controls.Add(this.menuStrip);
+            this.MainMenuStrip = this.menuStrip;
+        }
+
+        /// <summary>
+        /// Opens the child form of type T, or activates it when one is already open.
+        /// </summary>
+        public T ShowChild<T>() where T : Form, new()
+        {
+            foreach (Form f in this.MdiChildren)
+            {
+                if (f is T)
+                {
+                    f.Activate();
+                    return (T)f;
+                }
+            }
+            T child = new T();
+            child.MdiParent = this;
+            child.WindowState = FormWindowState.Maximized;
+            child.Show();
+            return child;
+        }
+
+        /// <summary>Adds a menu item that opens or activates the child form of type T.</summary>
+        private void AddMenu<T>(string caption) where T : Form, new()
+        {
+            this.menuStrip.Items.Add(new ToolStripMenuItem(caption, null, (s, e) => this.ShowChild<T>()));
+        }
+    }
+}
