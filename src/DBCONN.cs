@@ -37,6 +37,17 @@ namespace CUSTPOS
         }
 
         /// <summary>
+        /// ExecuteSQL with the statement's values passed as parameters (@name in the text).
+        /// </summary>
+        public void ExecuteSQL(string sql, params SqlParameter[] parameters)
+        {
+            SqlCommand command = new SqlCommand(sql, this.conn);
+            command.CommandTimeout = 50;
+            command.Parameters.AddRange(parameters);
+            command.ExecuteNonQuery();
+        }
+
+        /// <summary>
         /// Returns the first column of the first row as a string. On any failure it returns the
         /// sentinel "[ERROR]", so callers must compare against that value rather than catch
         /// exceptions.
@@ -62,6 +73,19 @@ namespace CUSTPOS
         {
             SqlDataAdapter adapter = new SqlDataAdapter(sql, this.conn);
             adapter.SelectCommand.CommandTimeout = 50;
+            DataSet dataSet = new DataSet();
+            adapter.Fill(dataSet);
+            return dataSet;
+        }
+
+        /// <summary>
+        /// GetDataSet with the query's values passed as parameters (@name in the text).
+        /// </summary>
+        public DataSet GetDataSet(string sql, params SqlParameter[] parameters)
+        {
+            SqlDataAdapter adapter = new SqlDataAdapter(sql, this.conn);
+            adapter.SelectCommand.CommandTimeout = 50;
+            adapter.SelectCommand.Parameters.AddRange(parameters);
             DataSet dataSet = new DataSet();
             adapter.Fill(dataSet);
             return dataSet;
