@@ -312,6 +312,34 @@ namespace CUSTPOS
 
         }
 
+        /// <summary>
+        /// 신규: clears the entry for a new order, the customer and address fields as well as the
+        /// picked menu items.
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            T_CUST_HPNO.Text = "";
+            T_CUST_TELNO.Text = "";
+            T_CUST_COMPNM.Text = "";
+            T_ADDR.Text = "";
+            T_CUST_ADDRDONG.Text = "";
+            T_CUST_ADDRDONGNM.Text = "";
+            T_CUST_BLD.Text = "";
+            T_BUNGI.Text = "";
+            T_CUST_DONGHO.Text = "";
+            T_CUSTOMER_SEQ.Text = "";
+            T_SEQ.Text = "";
+            T_GBN.Text = "";
+            t_lat.Text = "";
+            t_lng.Text = "";
+            T_ORDER_DISTANCE.Text = "";
+            T_FOOD_AMT.Text = "";
+            T_ORDER_DELVFEE.Text = "";
+            T_ORDER_BIGO.Text = "";
+            textBox1.Text = "";
+            dataGridView13.Rows.Clear();
+        }
+
         private void radioButton10_Click(object sender, EventArgs e)
         {
             dataGridView2_CellClick(null, null);

@@ -254,9 +254,9 @@ namespace CUSTPOS {
                             {
                                 if (v_seqchk == ds.Tables[0].Rows[i]["F_SEQ"].ToString() && v_statuschk != ds.Tables[0].Rows[i]["F_STATUS"].ToString())
                                 {
-                                    if (ds.Tables[0].Rows[i]["F_STATUS"].ToString() == "03") { orderbell(); }
-                                    if (ds.Tables[0].Rows[i]["F_STATUS"].ToString() == "16") { orderbell1(); }
-                                    if (ds.Tables[0].Rows[i]["F_STATUS"].ToString() == "01") { orderbell2(); }
+                                    if (ds.Tables[0].Rows[i]["F_STATUS"].ToString() == "03") { FrmOrder.orderbell(); }
+                                    if (ds.Tables[0].Rows[i]["F_STATUS"].ToString() == "16") { FrmOrder.orderbell1(); }
+                                    if (ds.Tables[0].Rows[i]["F_STATUS"].ToString() == "01") { FrmOrder.orderbell2(); }
                                 }
                             }
                         }
@@ -291,16 +291,16 @@ namespace CUSTPOS {
                         dataGridView1.Rows[j].Cells["F_SELECT_TIME"].Value = ds.Tables[0].Rows[i]["F_SELECT_TIME"].ToString();
                         // A status whose code-022 name is "자사" shows "직권" once a rider name is
                         // present. Otherwise the plain code name is shown.
-                        if (Fn_condenm("022", ds.Tables[0].Rows[i]["F_STATUS"].ToString()) == "자사" && ds.Tables[0].Rows[i]["F_KISA_NM"].ToString() != "")
+                        if (FrmOrder.Fn_condenm("022", ds.Tables[0].Rows[i]["F_STATUS"].ToString()) == "자사" && ds.Tables[0].Rows[i]["F_KISA_NM"].ToString() != "")
                         {
                             dataGridView1.Rows[j].Cells["F_STATUSNM"].Value = "직권";
                         }
                         else
                         {
-                            dataGridView1.Rows[j].Cells["F_STATUSNM"].Value = Fn_condenm("022", ds.Tables[0].Rows[i]["F_STATUS"].ToString());
+                            dataGridView1.Rows[j].Cells["F_STATUSNM"].Value = FrmOrder.Fn_condenm("022", ds.Tables[0].Rows[i]["F_STATUS"].ToString());
                         }
-                        dataGridView1.Rows[j].Cells["F_ETC2NM"].Value = Fn_condenm("024", ds.Tables[0].Rows[i]["F_ETC2"].ToString());
-                        dataGridView1.Rows[j].Cells["F_ETC4NM"].Value = Fn_condenm("008", ds.Tables[0].Rows[i]["F_ETC4"].ToString());
+                        dataGridView1.Rows[j].Cells["F_ETC2NM"].Value = FrmOrder.Fn_condenm("024", ds.Tables[0].Rows[i]["F_ETC2"].ToString());
+                        dataGridView1.Rows[j].Cells["F_ETC4NM"].Value = FrmOrder.Fn_condenm("008", ds.Tables[0].Rows[i]["F_ETC4"].ToString());
                         dataGridView1.Rows[j].Cells["F_DAY_SEQ"].Value = ds.Tables[0].Rows[i]["F_DAY_SEQ"].ToString();
                         dataGridView1.Rows[j].Cells["F_CUSTOMER_SEQ"].Value = ds.Tables[0].Rows[i]["F_CUSTOMER_SEQ"].ToString();
                         dataGridView1.Rows[j].Cells["F_CUST_COMPNM"].Value = ds.Tables[0].Rows[i]["F_CUST_COMPNM"].ToString();
@@ -379,10 +379,10 @@ namespace CUSTPOS {
                         dataGridView1.Rows[j].Cells["F_ORDER_RSVDTE"].Value = ds.Tables[0].Rows[i]["F_ORDER_RSVDTE"].ToString();
                         dataGridView1.Rows[j].Cells["F_ORDER_RSVTIME"].Value = ds.Tables[0].Rows[i]["F_ORDER_RSVTIME"].ToString();
                         dataGridView1.Rows[j].Cells["F_ORDER_RSVMINUTE"].Value = ds.Tables[0].Rows[i]["F_ORDER_RSVMINUTE"].ToString();
-                        dataGridView1.Rows[j].Cells["F_ORDER_DELVNM"].Value = Fn_condenm("020", ds.Tables[0].Rows[i]["F_ORDER_DELV"].ToString());
+                        dataGridView1.Rows[j].Cells["F_ORDER_DELVNM"].Value = FrmOrder.Fn_condenm("020", ds.Tables[0].Rows[i]["F_ORDER_DELV"].ToString());
                         dataGridView1.Rows[j].Cells["F_DELV_GOODS"].Value = ds.Tables[0].Rows[i]["F_DELV_GOODS"].ToString();
-                        dataGridView1.Rows[j].Cells["F_ORDER_TONGBNM"].Value = Fn_condenm("019", ds.Tables[0].Rows[i]["F_ORDER_TONGB"].ToString());
-                        dataGridView1.Rows[j].Cells["F_ORDER_FEETYPENM"].Value = Fn_condenm("018", ds.Tables[0].Rows[i]["F_ORDER_FEETYPE"].ToString());
+                        dataGridView1.Rows[j].Cells["F_ORDER_TONGBNM"].Value = FrmOrder.Fn_condenm("019", ds.Tables[0].Rows[i]["F_ORDER_TONGB"].ToString());
+                        dataGridView1.Rows[j].Cells["F_ORDER_FEETYPENM"].Value = FrmOrder.Fn_condenm("018", ds.Tables[0].Rows[i]["F_ORDER_FEETYPE"].ToString());
                         dataGridView1.Rows[j].Cells["F_ETC1"].Value = ds.Tables[0].Rows[i]["F_ETC1"].ToString();
                         dataGridView1.Rows[j].Cells["F_ETC2"].Value = ds.Tables[0].Rows[i]["F_ETC2"].ToString();
                         dataGridView1.Rows[j].Cells["F_ETC3"].Value = ds.Tables[0].Rows[i]["F_ETC3"].ToString();
@@ -390,15 +390,15 @@ namespace CUSTPOS {
                         dataGridView1.Rows[j].Cells["F_RECV_SEQ"].Value = ds.Tables[0].Rows[i]["F_RECV_SEQ"].ToString();
                         dataGridView1.Rows[j].Cells["F_KISA_GROUPCDNM"].Value = ds.Tables[0].Rows[i]["F_KISA_GROUPCDNM"].ToString();
                         dataGridView1.Rows[j].Cells["F_KISA_JOBGBNM"].Value = ds.Tables[0].Rows[i]["F_KISA_JOBGBNM"].ToString();
-                        dataGridView1.Rows[j].Cells["F_ETC1NM"].Value = Fn_condenm("023", ds.Tables[0].Rows[i]["F_ETC1"].ToString());
-                        dataGridView1.Rows[j].Cells["F_ETC3NM"].Value = Fn_condenm("025", ds.Tables[0].Rows[i]["F_ETC3"].ToString());
+                        dataGridView1.Rows[j].Cells["F_ETC1NM"].Value = FrmOrder.Fn_condenm("023", ds.Tables[0].Rows[i]["F_ETC1"].ToString());
+                        dataGridView1.Rows[j].Cells["F_ETC3NM"].Value = FrmOrder.Fn_condenm("025", ds.Tables[0].Rows[i]["F_ETC3"].ToString());
                         dataGridView1.Rows[j].Cells["F_ORDER_BUNGI"].Value = ds.Tables[0].Rows[i]["F_ORDER_BUNGI"].ToString();
                         dataGridView1.Rows[j].Cells["F_ORDER_BUNGI1"].Value = ds.Tables[0].Rows[i]["F_ORDER_BUNGI1"].ToString();
                         dataGridView1.Rows[j].Cells["F_ORDER_BUNGI2"].Value = ds.Tables[0].Rows[i]["F_ORDER_BUNGI2"].ToString();
                         dataGridView1.Rows[j].Cells["F_CUST_ADDRDONGNM_O"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM_O"].ToString();
                         dataGridView1.Rows[j].Cells["F_CUST_ADDRDONGNM_O1"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM_O1"].ToString();
                         dataGridView1.Rows[j].Cells["F_CUST_ADDRDONGNM_O2"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM_O2"].ToString();
-                        dataGridView1.Rows[j].Cells["F_ORDER_GBN"].Value = Fn_condenm("009", ds.Tables[0].Rows[i]["F_ORDER_GBN"].ToString());
+                        dataGridView1.Rows[j].Cells["F_ORDER_GBN"].Value = FrmOrder.Fn_condenm("009", ds.Tables[0].Rows[i]["F_ORDER_GBN"].ToString());
                         dataGridView1.Rows[j].Cells["CUSTOMER_AMT"].Value = ds.Tables[0].Rows[i]["CUSTOMER_AMT"].ToString();
                         dataGridView1.Rows[j].Cells["F_CUST_ADDR_DETAIL"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDR_DETAIL"].ToString();
                         dataGridView1.Rows[j].Cells["F_CUST_ADDR1_DETAIL"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDR1_DETAIL"].ToString();
@@ -441,7 +441,7 @@ namespace CUSTPOS {
 						dataGridView1.Rows[j].Cells["F_LNG2"].Value = ds.Tables[0].Rows[i]["F_LNG2"].ToString();
 						dataGridView1.Rows[j].Cells["F_DELV_GBNNM"].Value = ds.Tables[0].Rows[i]["F_DELV_GBNNM"].ToString();
 						dataGridView1.Rows[j].Cells["F_FOOD_PRICE"].Value = ds.Tables[0].Rows[i]["F_FOOD_PRICE"].ToString();
-						dataGridView1.Rows[j].Cells["F_REQ_TIMENM"].Value = Fn_condenm("req",ds.Tables[0].Rows[i]["F_REQ_TIME"].ToString());
+						dataGridView1.Rows[j].Cells["F_REQ_TIMENM"].Value = FrmOrder.Fn_condenm("req",ds.Tables[0].Rows[i]["F_REQ_TIME"].ToString());
 						dataGridView1.Rows[j].Cells["F_APPR_NO"].Value = ds.Tables[0].Rows[i]["F_APPR_NO"].ToString();
 						dataGridView1.Rows[j].Cells["p1_ADDR"].Value = ds.Tables[0].Rows[i]["p1_ADDR"].ToString();
                     }

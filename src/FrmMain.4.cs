@@ -1,6 +1,5 @@
 namespace CUSTPOS
 {
-    using AxMULTICIDLib;
     using System;
     using System.Data;
     using System.IO.Ports;
@@ -54,6 +53,24 @@ namespace CUSTPOS
             {
                 this.T_ORDER_DELVFEE.Text = "";
             }
+        }
+
+        /// <summary>
+        /// Types one character of the panel15 keypad into the entry field it serves: the last of
+        /// its six fields entered (voidOrderButton clears the same six), T_CUST_DONGHO at first.
+        /// </summary>
+        private void numberPress(char theNewCharacter)
+        {
+            TextBox box = this.v_keypadbox ?? this.T_CUST_DONGHO;
+            box.Text += theNewCharacter.ToString();
+            box.SelectionStart = box.TextLength;
+            box.ScrollToCaret();
+            box.Focus();
+        }
+
+        private void keypadbox_Enter(object sender, EventArgs e)
+        {
+            this.v_keypadbox = (TextBox)sender;
         }
 
         private void doneButton_Click_1(object sender, EventArgs e)
@@ -269,7 +286,7 @@ namespace CUSTPOS
                     // INSERT ... SELECT from n_customer with f_seq = v_SEQ. The new row is written
                     // only if that store row exists; otherwise nothing is inserted but the success
                     // message still shows.
-                    sql = ((((" insert into N_CUSTOMER_CUST (F_SEQ,F_CUST_COMPNM,F_CUST_PRS,F_CUST_HPNO,F_CUST_ADDRDONG,F_CUST_ADDRDONGNM,F_CUST_ADDR,F_CUST_TELNO,") + " F_CUST_DEPT,F_CUST_ADDR_DETAIL,F_CUST_EMAIL,F_CUST_POSTNO,F_CUST_BLD,F_BUNGI,F_CUST_DONGHO,F_SIGUN,F_GBN  )  ") + " select '" + EscapeSqlLiteral(Convert.ToString(this.v_SEQ)) + "','" + hpNo + "','','" + hpNo + "','" + EscapeSqlLiteral(this.T_CUST_ADDRDONG.Text) + "','" + EscapeSqlLiteral(this.T_CUST_ADDRDONGNM.Text) + "','" + EscapeSqlLiteral(address) + "','',") + " '','','','' ,'" + EscapeSqlLiteral(this.T_CUST_BLD.Text) + "','" + EscapeSqlLiteral(this.T_BUNGI.Text) + "','" + EscapeSqlLiteral(this.T_CUST_DONGHO.Text) + "','" + EscapeSqlLiteral(this.T_ADDR.Text.Trim()) + "','" + gbn + "'") + " from n_customer with(nolock) where f_seq  = '" + EscapeSqlLiteral(Convert.ToString(this.v_SEQ)) + "' ";
+                    sql = ((((" insert into N_CUSTOMER_CUST (F_SEQ,F_CUST_COMPNM,F_CUST_PRS,F_CUST_HPNO,F_CUST_ADDRDONG,F_CUST_ADDRDONGNM,F_CUST_ADDR,F_CUST_TELNO,") + " F_CUST_DEPT,F_CUST_ADDR_DETAIL,F_CUST_EMAIL,F_CUST_POSTNO,F_CUST_BLD,F_BUNGI,F_CUST_DONGHO,F_SIGUN,F_GBN  )  ") + " select '" + EscapeSqlLiteral(Convert.ToString(v_SEQ)) + "','" + hpNo + "','','" + hpNo + "','" + EscapeSqlLiteral(this.T_CUST_ADDRDONG.Text) + "','" + EscapeSqlLiteral(this.T_CUST_ADDRDONGNM.Text) + "','" + EscapeSqlLiteral(address) + "','',") + " '','','','' ,'" + EscapeSqlLiteral(this.T_CUST_BLD.Text) + "','" + EscapeSqlLiteral(this.T_BUNGI.Text) + "','" + EscapeSqlLiteral(this.T_CUST_DONGHO.Text) + "','" + EscapeSqlLiteral(this.T_ADDR.Text.Trim()) + "','" + gbn + "'") + " from n_customer with(nolock) where f_seq  = '" + EscapeSqlLiteral(Convert.ToString(v_SEQ)) + "' ";
                 }
                 else
                 {
@@ -422,7 +439,7 @@ namespace CUSTPOS
             DBCONN dbconn = new DBCONN();
             dbconn.Open();
             string sql = " select a.seq as F_SEQ1,[dbo].[FN_HANDPH](a.f_cust_hpno) as f_hpno,a.f_cust_compnm as f_custnm,a.f_cust_addr as f_addr1,";
-            sql = ((((sql + " a.F_CUST_BLD as F_CUST_BLD2,a.F_BUNGI as F_BUNGI2, a.F_CUST_DONGHO as F_CUST_DONGHO2 ,a.F_CUST_ADDRDONG as F_CUST_ADDRDONG3,a.F_CUST_ADDRDONGNM as F_CUST_ADDRDONGNM3,F_SIGUN,isnull(a.F_GBN,'O') as F_GBN1 ") + " ,a.F_CUST_HPNO1 as F_CUST_HPNOC1 ,a.F_CUST_HPNO2 as F_CUST_HPNOC2 ,a.F_CUST_HPNO3 as F_CUST_HPNOC3 ,a.F_CUST_HPNO4 as F_CUST_HPNOC4 ,a.F_CUST_HPNO5 as F_CUST_HPNOC5 ") + " ,a.F_CUST_HPNO6 as F_CUST_HPNOC6 ,a.F_CUST_HPNO7 as F_CUST_HPNOC7 ,a.F_CUST_HPNO8 as F_CUST_HPNOC8 ,a.F_CUST_HPNO9 as F_CUST_HPNOC9 ,a.F_CUST_TELNO as F_CUST_TELNOC1 ") + " from N_CUSTOMER_CUST a with(nolock)  ") + " where a.f_seq = '" + EscapeSqlLiteral(Convert.ToString(this.v_SEQ)) + "'";
+            sql = ((((sql + " a.F_CUST_BLD as F_CUST_BLD2,a.F_BUNGI as F_BUNGI2, a.F_CUST_DONGHO as F_CUST_DONGHO2 ,a.F_CUST_ADDRDONG as F_CUST_ADDRDONG3,a.F_CUST_ADDRDONGNM as F_CUST_ADDRDONGNM3,F_SIGUN,isnull(a.F_GBN,'O') as F_GBN1 ") + " ,a.F_CUST_HPNO1 as F_CUST_HPNOC1 ,a.F_CUST_HPNO2 as F_CUST_HPNOC2 ,a.F_CUST_HPNO3 as F_CUST_HPNOC3 ,a.F_CUST_HPNO4 as F_CUST_HPNOC4 ,a.F_CUST_HPNO5 as F_CUST_HPNOC5 ") + " ,a.F_CUST_HPNO6 as F_CUST_HPNOC6 ,a.F_CUST_HPNO7 as F_CUST_HPNOC7 ,a.F_CUST_HPNO8 as F_CUST_HPNOC8 ,a.F_CUST_HPNO9 as F_CUST_HPNOC9 ,a.F_CUST_TELNO as F_CUST_TELNOC1 ") + " from N_CUSTOMER_CUST a with(nolock)  ") + " where a.f_seq = '" + EscapeSqlLiteral(Convert.ToString(v_SEQ)) + "'";
             if (this.textBox12.Text != "")
             {
                 sql = ((((((sql + " and (a.f_cust_hpno like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_TELNO like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' ") + " or a.F_CUST_HPNO1 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO2 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' ") + " or a.F_CUST_HPNO3 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO4 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' ") + " or a.F_CUST_HPNO5 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO6 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' ") + " or a.F_CUST_HPNO7 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO8 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' ") + " or a.F_CUST_HPNO9 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' ) ");
@@ -534,6 +551,15 @@ namespace CUSTPOS
         }
 
         /// <summary>
+        /// Recounts the totals after the order list is refreshed: FrmMain's totals are the status
+        /// line and contract captions of inq_bottom.
+        /// </summary>
+        private void Inq_total()
+        {
+            this.inq_bottom();
+        }
+
+        /// <summary>
         /// Refreshes the status bar and the contract buttons. Both stored procedures run in one
         /// batch, so Tables[0] is pr_pos_amt and Tables[1] is pr_cust_amt.
         /// </summary>
@@ -549,8 +575,8 @@ namespace CUSTPOS
             string nightYn = "";
             DBCONN dbconn = new DBCONN();
             dbconn.Open();
-            sql = "  exec [dbo].[pr_pos_amt] '" + EscapeSqlLiteral(Convert.ToString(this.v_BRAN_CD)) + "','" + EscapeSqlLiteral(Convert.ToString(this.v_SEQ)) + "'";
-            sql = sql + "   exec pr_cust_amt '" + EscapeSqlLiteral(Convert.ToString(this.v_SEQ)) + "'";
+            sql = "  exec [dbo].[pr_pos_amt] '" + EscapeSqlLiteral(Convert.ToString(v_BRAN_CD)) + "','" + EscapeSqlLiteral(Convert.ToString(v_SEQ)) + "'";
+            sql = sql + "   exec pr_cust_amt '" + EscapeSqlLiteral(Convert.ToString(v_SEQ)) + "'";
             DataSet dataSet = dbconn.GetDataSet(sql);
             if (dataSet.Tables[0].Rows.Count > 0)
             {
@@ -629,24 +655,24 @@ namespace CUSTPOS
             if (dataSet.Tables[1].Rows.Count > 0)
             {
                 this.strcurhh = dataSet.Tables[1].Rows[0]["curhh"].ToString();
-                this.v_R_CONTRACT_CALLCNT = dataSet.Tables[1].Rows[0]["F_CUST_CONTCNT"].ToString();
-                this.v_cust_amt = dataSet.Tables[1].Rows[0]["F_CUST_AMT"].ToString();
+                v_R_CONTRACT_CALLCNT = dataSet.Tables[1].Rows[0]["F_CUST_CONTCNT"].ToString();
+                v_cust_amt = dataSet.Tables[1].Rows[0]["F_CUST_AMT"].ToString();
                 // The "#,###" format prints 0 as an empty string, so a zero balance shows as "원"
                 // with no digits.
                 this.button28.Text = "적립금 : " + string.Format("{0:#,###}", Convert.ToInt32(dataSet.Tables[1].Rows[0]["F_CUST_AMT"].ToString())) + "원";
-                this.button30.Text = "계약콜 : " + string.Format("{0:#,###}", Convert.ToInt32(this.v_R_CONTRACT_CALLCNT)) + "콜 남은콜수 : " + string.Format("{0:#,###}", Convert.ToInt32(dataSet.Tables[1].Rows[0]["F_CUST_RESAMT"].ToString())) + "콜";
+                this.button30.Text = "계약콜 : " + string.Format("{0:#,###}", Convert.ToInt32(v_R_CONTRACT_CALLCNT)) + "콜 남은콜수 : " + string.Format("{0:#,###}", Convert.ToInt32(dataSet.Tables[1].Rows[0]["F_CUST_RESAMT"].ToString())) + "콜";
                 // Contract type "1" hides the call counter. Types "2" and "3" show the contract
                 // period; only "2" gets button43.
-                if (this.v_R_CONTRACT_CTD == "1")
+                if (v_R_CONTRACT_CTD == "1")
                 {
                     this.button30.Visible = false;
                 }
-                if ((this.v_R_CONTRACT_CTD == "2") || (this.v_R_CONTRACT_CTD == "3"))
+                if ((v_R_CONTRACT_CTD == "2") || (v_R_CONTRACT_CTD == "3"))
                 {
-                    this.v_R_CONTRACT_DTES = dataSet.Tables[1].Rows[0]["R_CONTRACT_DTES"].ToString();
-                    this.v_R_CONTRACT_DTEE = dataSet.Tables[1].Rows[0]["R_CONTRACT_DTEE"].ToString();
-                    this.button42.Text = "계약기준일 : " + this.v_R_CONTRACT_DTES + "  종료일 : " + this.v_R_CONTRACT_DTEE;
-                    if (this.v_R_CONTRACT_CTD == "2")
+                    v_R_CONTRACT_DTES = dataSet.Tables[1].Rows[0]["R_CONTRACT_DTES"].ToString();
+                    v_R_CONTRACT_DTEE = dataSet.Tables[1].Rows[0]["R_CONTRACT_DTEE"].ToString();
+                    this.button42.Text = "계약기준일 : " + v_R_CONTRACT_DTES + "  종료일 : " + v_R_CONTRACT_DTEE;
+                    if (v_R_CONTRACT_CTD == "2")
                     {
                         this.button43.Visible = true;
                     }
@@ -662,10 +688,10 @@ namespace CUSTPOS
                 }
                 // For contract type "2" with auto mode "2", reaching zero remaining calls triggers
                 // button43 once. isStop stops later refreshes from firing it again.
-                if (((this.v_R_CONTRACT_CTD == "2") && (this.v_CONTRACT_AUTO == "2")) && ((dataSet.Tables[1].Rows[0]["F_CUST_RESAMT"].ToString() == "0") && !this.isStop))
+                if (((v_R_CONTRACT_CTD == "2") && (v_CONTRACT_AUTO == "2")) && ((dataSet.Tables[1].Rows[0]["F_CUST_RESAMT"].ToString() == "0") && !this.isStop))
                 {
                     this.isStop = true;
-                    this.button43_Click_1(null, null);
+                    this.button43_Click(null, null);
                 }
             }
             dbconn.Close();
@@ -686,7 +712,7 @@ namespace CUSTPOS
             this.dataGridView7.Rows.Clear();
             DBCONN dbconn = new DBCONN();
             dbconn.Open();
-            string sql = " exec [dbo].[pr_restcid_select] '" + EscapeSqlLiteral(Convert.ToString(this.v_BRAN_CD)) + "','" + EscapeSqlLiteral(Convert.ToString(this.v_SEQ)) + "' ";
+            string sql = " exec [dbo].[pr_restcid_select] '" + EscapeSqlLiteral(Convert.ToString(v_BRAN_CD)) + "','" + EscapeSqlLiteral(Convert.ToString(v_SEQ)) + "' ";
             DataSet dataSet = dbconn.GetDataSet(sql);
             int index = 0;
             if (dataSet.Tables[0].Rows.Count > 0)
@@ -792,6 +818,17 @@ namespace CUSTPOS
         }
 
         /// <summary>
+        /// Loads the newest caller (row 0 of the recent caller-ID grid button41 has just refilled)
+        /// into the entry, as a click on that row does.
+        /// </summary>
+        private void cid_select()
+        {
+            if (this.dataGridView7.Rows.Count == 0) { return; }
+            this.dataGridView7.CurrentCell = this.dataGridView7.Rows[0].Cells["subun"];
+            this.dataGridView7_CellClick(null, null);
+        }
+
+        /// <summary>
         /// Runs on the serial thread first, then re-invokes itself on the UI thread. Only the
         /// UI-thread branch touches controls or the database.
         /// </summary>
@@ -826,7 +863,7 @@ namespace CUSTPOS
                         dbconn.Open();
                         // Logs the incoming call for this branch and store before the UI refresh,
                         // so that button41_Click lists it.
-                        string sql = "  exec [dbo].[pr_callcid_insert] '" + EscapeSqlLiteral(cid.Trim()) + "', '" + EscapeSqlLiteral(Convert.ToString(this.v_BRAN_CD)) + "', '" + EscapeSqlLiteral(Convert.ToString(this.v_SEQ)) + "'";
+                        string sql = "  exec [dbo].[pr_callcid_insert] '" + EscapeSqlLiteral(cid.Trim()) + "', '" + EscapeSqlLiteral(Convert.ToString(v_BRAN_CD)) + "', '" + EscapeSqlLiteral(Convert.ToString(v_SEQ)) + "'";
                         dbconn.ExecuteSQL(sql);
                         dbconn.Close();
                         Thread.Sleep(500);

@@ -9,12 +9,10 @@ using System.Management;
 using System.Diagnostics;
 using System.IO.Ports;
 using System.IO;
-using System.Net.Json;
 using Microsoft.Win32;
 using System.Text;
 using System.Threading;
 using System.ComponentModel;
-using AsyncSocket;
 using System.Drawing.Drawing2D;
 using System.Dynamic;
 using System.CodeDom.Compiler;
@@ -151,7 +149,7 @@ namespace CUSTPOS
             {
                 if (checkBox5.Checked)
                 {
-                    orderbell3();
+                    FrmOrder.orderbell3();
                 }
                 radioButton3.Checked = true;
                 radioButton2.Checked = false;
@@ -378,7 +376,7 @@ namespace CUSTPOS
 
         private void button43_Click(object sender, EventArgs e)
         {
-            
+            isStop = FrmOrder.ContractExtension();
         }
 
         private void cmdInq_Click(object sender, EventArgs e)

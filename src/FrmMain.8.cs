@@ -1,11 +1,9 @@
 using System.Net.Sockets;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using System.Net.Json;
 using System.Security.Permissions;
 using System.Windows.Forms;
 using System.Management;
-using MULTICIDLib;
 using System.Web.Script.Serialization;
 
 namespace CUSTPOS
@@ -15,6 +13,34 @@ namespace CUSTPOS
 	/// </summary>
 	public partial class FrmMain : System.Windows.Forms.Form
 	{
+        // The menu gate of dataGridView3_CellClick: the number of menu categories loaded.
+        private int count = 0;
+        // Set once inq_bottom has run the contract-extension check, so it runs once.
+        private bool isStop = false;
+        private string strcurhh = "";
+        private int v_bit = 0;
+        // Caller-ID text read from sp1 until SetText handles it.
+        private string strldkpri = "";
+        private WatUTF8 watUTF8 = new WatUTF8();
+        // The consonant the address picker filters on, and the number of the picked place.
+        private string v_search = "";
+        private string v_bunho = "";
+        // The address picker's places (dataview1): lot addresses per fee type, and road addresses.
+        private System.Data.DataSet data_dong1 = new System.Data.DataSet();
+        private System.Data.DataSet data_dong2 = new System.Data.DataSet();
+        // Which box keypad B types into: v_lastfocus1 holds one of the two markers.
+        private const string ss_CUST_TELNO = "TELNO";
+        private const string ss_CUST_HPNO = "HPNO";
+        private string v_lastfocus1 = "";
+        // The entry field the panel15 keypad types into (numberPress).
+        private TextBox v_keypadbox;
+        // Order-list column names by display position (setColumn, loc_chg).
+        private string strheader, strheader0, strheader1, strheader2, strheader3, strheader4, strheader5, strheader6, strheader7, strheader8, strheader9;
+        private string strheader10, strheader11, strheader12, strheader13, strheader14, strheader15, strheader16, strheader17, strheader18, strheader19;
+        private string strheader20, strheader21, strheader22, strheader23, strheader24, strheader25, strheader26, strheader27, strheader28, strheader29;
+        private string strheader30, strheader31, strheader32, strheader33, strheader34, strheader35, strheader36, strheader37, strheader38, strheader39;
+        private string strheader40, strheader41, strheader42, strheader43, strheader44, strheader45, strheader46, strheader47, strheader48;
+
         /// <summary>
         /// Stores a column caption by its zero-based position. Only seq values 0 to 48 match a
         /// field, so a negative seq or one of 49 or more is silently ignored and changes nothing.

@@ -12,8 +12,6 @@ using System.Text;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Web.Script.Serialization;
-using System.Net.Json;
-using AsyncSocket;
 
 namespace CUSTPOS
 {
@@ -216,18 +214,6 @@ namespace CUSTPOS
         }
 
         /// <summary>
-        /// Same as getReg1 but under HKCU\ResCust.
-        /// </summary>
-        string getReg(string regVal)
-        {
-            RegistryKey HKCU = Registry.CurrentUser;
-            HKCU = HKCU.OpenSubKey("ResCust", true);
-            if (HKCU == null)
-                return "";
-            else
-                return Convert.ToString(HKCU.GetValue(regVal));
-        }
-        /// <summary>
         /// Maps the day to its Korean name. All seven days are covered, so the result is never
         /// empty.
         /// </summary>
@@ -415,16 +401,16 @@ namespace CUSTPOS
                                                 {
                                                     if (v_status == "03")
                                                     {
-                                                        orderbell();
+                                                        FrmOrder.orderbell();
                                                     }
                                                     if (v_status == "16")
                                                     {
-                                                        orderbell1();
+                                                        FrmOrder.orderbell1();
                                                     }
 
                                                     if (v_status == "01")
                                                     {
-                                                        orderbell2();
+                                                        FrmOrder.orderbell2();
                                                     }
                                                 }
                                             }
@@ -474,12 +460,12 @@ namespace CUSTPOS
                                         // field 67. The later value is the one the colouring loop
                                         // reads.
                                         dataGridView1.Rows[i].Cells["F_STATUS"].Value = word2.ToString();
-                                        dataGridView1.Rows[i].Cells["F_STATUSNM"].Value = Fn_condenm("022", word2.ToString());
+                                        dataGridView1.Rows[i].Cells["F_STATUSNM"].Value = FrmOrder.Fn_condenm("022", word2.ToString());
                                     }
                                     //req_time
                                     if (fi == 2)
                                     {
-                                        dataGridView1.Rows[i].Cells["F_REQ_TIMENM"].Value = Fn_condenm("req", word2.ToString());
+                                        dataGridView1.Rows[i].Cells["F_REQ_TIMENM"].Value = FrmOrder.Fn_condenm("req", word2.ToString());
                                         dataGridView1.Rows[i].Cells["F_REQ_TIME"].Value = word2.ToString();
                                     }
                                     //주문시간의 차이

@@ -6,6 +6,41 @@ namespace CUSTPOS
     public partial class FrmMain : Form
     {
         /// <summary>
+        /// Loads the address picker: the store's dongs into dataGridView2, and the places in them
+        /// into data_dong1 (lot addresses, one table per fee type: "4", "3", the others) and
+        /// data_dong2 (road addresses), which dataview2_clk filters.
+        /// </summary>
+        private void dataview1()
+        {
+            DBCONN conn = new DBCONN();
+            conn.Open();
+            string sql = " select f_dong_name, f_addr_name, f_buildingbun, f_lat as f_lat1, f_lng as f_lng1 from N_ADDR_DONG with(nolock) where f_custseq = @seq order by f_dong_name ";
+            System.Data.DataSet ds = conn.GetDataSet(sql, new System.Data.SqlClient.SqlParameter("@seq", v_SEQ));
+            this.dataGridView2.DataSource = ds.Tables[0];
+
+            string cols = " select f_bunho, f_gbn, f_buildingbun1, f_dong_name1, f_addr, f_bungi, f_extra, f_lat, f_lng, c_addr_name";
+            sql = cols + ", f_amt4 as f_amt1 from N_ADDR_DTL with(nolock) where f_oldnewgbn = 'O' order by f_addr; ";
+            sql = sql + cols + ", f_amt3 as f_amt1 from N_ADDR_DTL with(nolock) where f_oldnewgbn = 'O' order by f_addr; ";
+            sql = sql + cols + ", f_amt as f_amt1 from N_ADDR_DTL with(nolock) where f_oldnewgbn = 'O' order by f_addr ";
+            data_dong1 = conn.GetDataSet(sql);
+            sql = " select f_bunho, f_buildingbun1 as f_addr_code_1, f_buildingbun1, f_dong_name1, f_addr, f_bungi, f_extra, f_lat, f_lng, c_addr_name, f_amt as f_amt1";
+            sql = sql + " from N_ADDR_DTL with(nolock) where f_oldnewgbn = 'Y' order by f_addr ";
+            data_dong2 = conn.GetDataSet(sql);
+            conn.Close();
+        }
+
+        private void dataGridView2_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            dataview2_clk();
+        }
+
+        private void radioButton3_Click(object sender, EventArgs e)
+        {
+            dataview1();
+            dataGridView2_CellClick(null, null);
+        }
+
+        /// <summary>
         /// Rebuilds dataGridView4 from the selected building row and the consonant in v_search, and
         /// refills the address fields from that building. Every consonant button calls this again,
         /// so any detail picked earlier is overwritten.
@@ -608,9 +643,8 @@ namespace CUSTPOS
             if (v_lat1 == "") { v_lat1 = "0"; }
             if (v_lng1 == "") { v_lng1 = "0"; }
 
-            // Picking a detail address always resets the distance to "0". No distance is
-            // calculated here.
-            T_ORDER_DISTANCE.Text =  "0";
+            // The distance from the store to the picked place.
+            T_ORDER_DISTANCE.Text = System.Convert.ToString(Distance(System.Convert.ToDouble(v_lat), System.Convert.ToDouble(v_lng), System.Convert.ToDouble(v_lat1), System.Convert.ToDouble(v_lng1)));
 
         }
     }

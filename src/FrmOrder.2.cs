@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;                // MemoryStream, BinaryReader
 using System.Net.Sockets;       //TcpClient
-using System.Net.Json;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using System.Xml.Serialization;

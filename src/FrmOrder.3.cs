@@ -1,18 +1,15 @@
 using CUSTPOS;
 using System;
 using System.Windows.Forms;
-using System.Net.Json;
 using System.Web.Script.Serialization;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Security.Principal;
-using DELVCPOS.Properties;
 
 
 namespace CUSTPOS
 {
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
-    [ComVisible(true)]
     public partial class FrmOrder : Form
     {
         /// <summary>

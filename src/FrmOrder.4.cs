@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
-using System.Net.Json;
 using System.Web.Script.Serialization;
 using System.Security.Permissions;
 using System.Net.Sockets;
@@ -21,7 +20,7 @@ namespace CUSTPOS
         /// by "data". Values are compared as exact strings, so "1" and "01" differ. An unknown
         /// group or value returns an empty string.
         /// </summary>
-        public string Fn_condenm(string code, string data)
+        public static string Fn_condenm(string code, string data)
         {
             string getdata = "";
             // In group "req", "01" gives an immediate label and "02" to "13" give 5 to 60 in steps

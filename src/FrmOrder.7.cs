@@ -14,23 +14,12 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Linq;
 using CUSTPOS;
-using System.Net.Json;
 using System.Media;
 
 namespace CUSTPOS
 {
 	public partial class FrmOrder : System.Windows.Forms.Form
 	{
-		/// <summary>
-		/// Doubles each single quote so the value can sit inside a quoted T-SQL literal, for
-		/// example O'Neil becomes O''Neil. A null input returns null. Only quotes are changed, so
-		/// LIKE wildcards such as % and _ in the value still act as wildcards.
-		/// </summary>
-		private static string EscapeSqlLiteral(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
-
 		private void dataGridView7_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
 			if (dataGridView7.RowCount < 1)
@@ -431,8 +420,17 @@ namespace CUSTPOS
 
 		private void button43_Click(object sender, System.EventArgs e)
 		{
+			isStop = ContractExtension();
+		}
+
+		/// <summary>
+		/// The contract-extension check of button43, shared by FrmOrder and FrmMain; returns their
+		/// new isStop.
+		/// </summary>
+		internal static bool ContractExtension()
+		{
 			// isStop stays true unless the customer still has contract calls left.
-			isStop = true;
+			bool isStop = true;
 
 			if (FrmMain.v_R_CONTRACT_CTD == "2")
 			{
@@ -458,7 +456,7 @@ namespace CUSTPOS
 						MessageBox.Show("사용가능 계약콜이 있습니다");
 						isStop = false;
 						dbconn.Close();
-						return;
+						return isStop;
 
 					}
 				}
@@ -466,7 +464,7 @@ namespace CUSTPOS
 				dbconn.ExecuteSQL(SQL);
 				dbconn.Close();
 			}
-
+			return isStop;
 		}
 		private void panel17_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{

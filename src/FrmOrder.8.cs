@@ -2,23 +2,15 @@ using System;
 using System.Data;
 using System.Drawing.Imaging;
 using System.IO.Ports;
-using System.Net.Json;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using Iconkitchen3;
 using System.Data.SqlClient;
-using AxMULTICIDLib;
 
 namespace CUSTPOS
 {
     public partial class FrmOrder : Form
     {
         #region 주문내역가져오고 주문전송 버튼에 + 계산
-
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         private void cac1(string F_SEQ, string s_lat, string s_lng, string sF_BUNGI, string F_DONGHO, string F_BLD, string F_CUST_ADDRDONGNM2,
             string sF_ETC4, string sF_CUST_ADDR2, string sF_DISTANCE, string sf_ongbn ,string s_PAY)
@@ -113,7 +105,7 @@ namespace CUSTPOS
             DBconn.Close();
 
 
-            DBCONN19 DBconn19 = new DBCONN19();
+            DBCONN DBconn19 = new DBCONN();
             DBconn19.Open();
             string eFood = "";
 
@@ -157,7 +149,7 @@ namespace CUSTPOS
                 {
                     v_amt2 = "0";
 
-                    DBconn19 = new DBCONN19();
+                    DBconn19 = new DBCONN();
                     DBconn19.Open();
                     string eFoodb = "";
                     if (v_amt1 == "")
@@ -282,7 +274,7 @@ namespace CUSTPOS
                 if (FrmMain.v_R_FEE_YN == "1" || FrmMain.v_R_FEE_YN == "2"
                     || FrmMain.v_R_FEE_YN == "3")
                 {
-                    DBconn19 = new DBCONN19();
+                    DBconn19 = new DBCONN();
                     DBconn19.Open();
                     string eFoodc = "";
 
@@ -307,7 +299,7 @@ namespace CUSTPOS
                 {
                     v_amt2 = "0";
 
-                    DBconn19 = new DBCONN19();
+                    DBconn19 = new DBCONN();
                     DBconn19.Open();
                     string eFoodb = "";
 
@@ -361,7 +353,7 @@ namespace CUSTPOS
 
                     if (v_amt2 == "0")
                     {
-                        DBconn19 = new DBCONN19();
+                        DBconn19 = new DBCONN();
                         DBconn19.Open();
 
 
@@ -705,7 +697,7 @@ namespace CUSTPOS
                 if (FrmMain.v_R_FEE_YN == "3" || FrmMain.v_R_FEE_YN == "4" || FrmMain.v_R_FEE_YN == "7")
                 {
                     string addfullstore = "";
-                    DBCONN19 DBconnDistance = new DBCONN19();
+                    DBCONN DBconnDistance = new DBCONN();
                     DBconnDistance.Open();
                     string distance = "";
                     string distance2 = "0";
@@ -936,7 +928,7 @@ namespace CUSTPOS
                     || (FrmMain.v_R_FEE_YN == "7" && (v_amt2 == "0" || v_amt2 == "" || detail == ""))
                     || (FrmMain.v_R_FEE_YN == "8" && (v_amt2 == "0" || v_amt2 == "")))
                 {
-                    DBCONN19 DBconn19Z = new DBCONN19();
+                    DBCONN DBconn19Z = new DBCONN();
                     DBconn19Z.Open();
                     string e3Z = "";
                     if (FrmMain.v_R_FEE_YN == "2" || FrmMain.v_R_FEE_YN == "8")
@@ -1069,7 +1061,7 @@ namespace CUSTPOS
                     string v_f_amt19 = "0";
                     string v_f_amt29 = "0";
 
-                    DBCONN19 DBconn191 = new DBCONN19();
+                    DBCONN DBconn191 = new DBCONN();
                     DBconn191.Open();
 
                     eFood3C = "  exec [dbo].[pr_store_dongamt2_polygon] '" + FrmMain.v_SEQ + "','" + s_lat + "','" + s_lng + "'";
@@ -1099,7 +1091,7 @@ namespace CUSTPOS
 
                     if (v_amt2 == "" || v_amt2 == "0")
                     {
-                        DBCONN19 DBconn19Z = new DBCONN19();
+                        DBCONN DBconn19Z = new DBCONN();
                         DBconn19Z.Open();
                         string e3Z = "";
 
@@ -1231,7 +1223,7 @@ namespace CUSTPOS
 
                 if (FrmMain.v_R_FEE_YN == "10")
                 {
-                    DBCONN19 DBconn191CCC = new DBCONN19();
+                    DBCONN DBconn191CCC = new DBCONN();
                     DBconn191CCC.Open();
                     string eFood3CCC = "";
                     string distance2 = "0";
@@ -1308,7 +1300,7 @@ namespace CUSTPOS
                     string v_f_amt19CCCd = "0";
                     string v_f_amt29CCCd = "0";
 
-                    DBCONN19 DBconn191CCCd = new DBCONN19();
+                    DBCONN DBconn191CCCd = new DBCONN();
                     DBconn191CCCd.Open();
 
                     eFood3CCCd = "  exec [dbo].[pr_store_dongamt2_polygon] '" + FrmMain.v_SEQ + "','" + chklat + "','" + chklng + "'";

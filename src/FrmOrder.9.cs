@@ -96,7 +96,7 @@ namespace CUSTPOS
 
             db.Close();
 
-            DBCONN19 db2 = new DBCONN19();
+            DBCONN db2 = new DBCONN();
             db2.Open();
 
             string SqlAMT = "";
@@ -148,7 +148,7 @@ namespace CUSTPOS
                 if (FrmMain.v_R_FEE_YN == "5") //동별 계산
                 {
                     s대리금액 = "0";
-                    DBCONN19 db3 = new DBCONN19();
+                    DBCONN db3 = new DBCONN();
                     db3.Open();
 
                     string sSqlAMT = "";
@@ -258,7 +258,7 @@ namespace CUSTPOS
 
                 if (FrmMain.v_R_FEE_YN == "1" || FrmMain.v_R_FEE_YN == "2" || FrmMain.v_R_FEE_YN == "3")
                 {
-                    DBCONN19 db5 = new DBCONN19();
+                    DBCONN db5 = new DBCONN();
                     db5.Open();
 
 
@@ -282,7 +282,7 @@ namespace CUSTPOS
                 if (FrmMain.v_R_FEE_YN == "6" || FrmMain.v_R_FEE_YN == "8")
                 {
                     s대리금액 = "0";
-                    DBCONN19 db3 = new DBCONN19();
+                    DBCONN db3 = new DBCONN();
                     db3.Open();
 
                     string sSqlAMT = "";
@@ -340,7 +340,7 @@ namespace CUSTPOS
 
                     if (s대리금액 == "0") // 동별에서 없는경우 지도 이용
                     {
-                        DBCONN19 db5 = new DBCONN19();
+                        DBCONN db5 = new DBCONN();
                         db5.Open();
 
 
@@ -654,7 +654,7 @@ namespace CUSTPOS
                 }
                 if (FrmMain.v_R_FEE_YN == "3" || FrmMain.v_R_FEE_YN == "4" || FrmMain.v_R_FEE_YN == "7")//약식 할증 따로 가져가기
                 {
-                    DBCONN19 db3 = new DBCONN19();
+                    DBCONN db3 = new DBCONN();
                     db3.Open();
 
                     string sSqlAMT = "";
@@ -869,7 +869,7 @@ namespace CUSTPOS
                     상단 서비스, 기사, 대행, 야간 제외 다른것 전부.
                     */
 
-                    DBCONN19 db3 = new DBCONN19();
+                    DBCONN db3 = new DBCONN();
                     db3.Open();
 
 
@@ -991,7 +991,7 @@ namespace CUSTPOS
                     string amt1 = "0";
                     string amt2 = "0";
 
-                    DBCONN19 db3 = new DBCONN19();
+                    DBCONN db3 = new DBCONN();
                     db3.Open();
                     Ss = "  exec [dbo].[pr_store_dongamt2_polygon] '" + FrmMain.v_SEQ + "','" + s_lat + "','" + s_lng + "'";
                     DataSet ds3 = db3.GetDataSet(Ss);
@@ -1019,7 +1019,7 @@ namespace CUSTPOS
                         string Ss2 = "";
 
                         //기본요금 소수점 계산
-                        DBCONN19 db4 = new DBCONN19();
+                        DBCONN db4 = new DBCONN();
                         db4.Open();
                         Ss2 = "  exec [dbo].[pr_cust_condition1] '" + FrmMain.v_SEQ + "','" + ss_distance + "'";
                         DataSet ds4 = db4.GetDataSet(Ss2);
@@ -1138,7 +1138,7 @@ namespace CUSTPOS
                        서비스 + 대행+ 동별 + 지도 할증
                     */
 
-                    DBCONN19 db3 = new DBCONN19();
+                    DBCONN db3 = new DBCONN();
                     db3.Open();
 
 
@@ -1162,7 +1162,7 @@ namespace CUSTPOS
                     }
                     db3.Close();
 
-                    DBCONN19 db5 = new DBCONN19();
+                    DBCONN db5 = new DBCONN();
                     db5.Open();
                     Ss = "  exec [dbo].[pr_store_dongamt2_polygon] '" + FrmMain.v_SEQ + "','" + s_lat + "','" + s_lng + "'";
                     DataSet ds5 = db5.GetDataSet(Ss);

@@ -9,15 +9,12 @@ using System.Timers;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Windows.Forms.VisualStyles;
-using System.Net.Json;
 using System.Xml.Serialization;
 using System.Net.Mail;
 using System.Web.Script.Serialization;
 
 using Microsoft.Win32;
 
-using AxMULTICIDLib;
-using AsyncSocket;
 
 using System.Windows.Forms;
 
@@ -1076,5 +1073,143 @@ namespace CUSTPOS
             }
         }
 
+        public static string F_SEQ = "";
+        string v_curhh = "0";
+        string ftek_gbn = "";
+        int current_row = 0;
+        int current_col = 0;
+        string strheader = "";
+        string strheader0 = "", strheader1 = "", strheader2 = "", strheader3 = "", strheader4 = "", strheader5 = "", strheader6 = "";
+        string strheader7 = "", strheader8 = "", strheader9 = "", strheader10 = "", strheader11 = "", strheader12 = "", strheader13 = "";
+        string strheader14 = "", strheader15 = "", strheader16 = "", strheader17 = "", strheader18 = "", strheader19 = "", strheader20 = "";
+        string strheader21 = "", strheader22 = "", strheader23 = "", strheader24 = "", strheader25 = "", strheader26 = "", strheader27 = "";
+        string strheader28 = "", strheader29 = "", strheader30 = "", strheader31 = "", strheader32 = "", strheader33 = "", strheader34 = "";
+        string strheader35 = "", strheader36 = "", strheader37 = "", strheader38 = "", strheader39 = "", strheader40 = "", strheader41 = "";
+        string strheader42 = "", strheader43 = "", strheader44 = "", strheader45 = "", strheader46 = "", strheader47 = "", strheader48 = "";
+        string v_F_STOREKONGI = "";
+        string v_F_CLOSEGBN = "";
+        string strcurhh = "";
+        bool isStop = false;
+        string vv_KISA_SEQ = "";
+        string strldkpri = "";
+        int v_bit = 0;
+        string ss_no = "";
+        string vF_CUSTOMER_SEQ2 = "";
+        string vF_LAT2 = "";
+        string vF_LNG2 = "";
+        WatUTF8 watUTF8 = new WatUTF8();
+
+        public FrmOrder()
+        {
+            InitializeComponent();
+            webBrowser2.ObjectForScripting = this;
+        }
+
+        /// <summary>
+        /// The board lists today's orders when it opens; as an MDI child by then, so inq_bottom
+        /// also reaches MDIParent1's status strip.
+        /// </summary>
+        private void FrmOrder_Load(object sender, EventArgs e)
+        {
+            button4_Click(null, null);
+        }
+
+        private void FrmOrder_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            loc_chg();
+        }
+
+        string getReg(string regVal)
+        {
+            return FrmMain.getReg(regVal);
+        }
+
+        /// <summary>This PC's network (MAC) address, from its first working non-loopback interface.</summary>
+        private string GetMACAddress()
+        {
+            foreach (System.Net.NetworkInformation.NetworkInterface nic in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+            {
+                if (nic.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up && nic.NetworkInterfaceType != System.Net.NetworkInformation.NetworkInterfaceType.Loopback)
+                {
+                    return nic.GetPhysicalAddress().ToString();
+                }
+            }
+            return "";
+        }
+
+        /// <summary>Closes the open popups of type t, so that a new one does not pile up on them.</summary>
+        private void FormIsExist_Order(Type t)
+        {
+            for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+            {
+                if (Application.OpenForms[i].GetType() == t)
+                {
+                    Application.OpenForms[i].Close();
+                }
+            }
+        }
+
+        /// <summary>The Space key and button5: a blank FrmOrderD for a new order.</summary>
+        private void button5_Click(object sender, EventArgs e)
+        {
+            CUSTPOS.FrmOrderD pu = new CUSTPOS.FrmOrderD();
+            FormIsExist_Order(pu.GetType());
+            pu.Location = new System.Drawing.Point(Common.order_global.P_ORDERPOP_POS, 10);
+            pu.p_seq = "";
+            pu.p_chkvoice = chkvoice.Checked ? "1" : "";
+            pu.p_c_seq = "";
+            pu.p_cidhpno = "";
+            pu.p_gbn = "신규";
+            pu.FormSendEvent += new CUSTPOS.FrmOrderD.FormSendDataHandler(CallFunc);
+            pu.Show(this);
+        }
+
+        // Nothing in the code says what button111Click (button20) does.
+        private void button111Click(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Prints the selected order as FrmMain.Print does: writes it to print.ini, in FrmMain's
+        /// make_setupfile layout, and starts posprint.exe from the program's folder.
+        /// </summary>
+        private void print()
+        {
+            if (dataGridView1.CurrentRow == null)
+            {
+                return;
+            }
+            DataGridViewRow row = dataGridView1.CurrentRow;
+            using (StreamWriter sr = new StreamWriter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print.ini"), false, System.Text.Encoding.Default))
+            {
+                sr.WriteLine(System.DateTime.Now.ToString());
+                sr.WriteLine(row.Cells["F_DELV_GOODS"].Value.ToString().Trim());
+                sr.WriteLine(row.Cells["F_FOOD_AMT"].Value.ToString().Replace(",", "").Trim());
+                string v_paykind = row.Cells["F_ETC4"].Value.ToString();
+                if (v_paykind == "1")
+                {
+                    sr.WriteLine("현금");
+                }
+                if (v_paykind == "3")
+                {
+                    sr.WriteLine("카드");
+                }
+                if (v_paykind == "7")
+                {
+                    sr.WriteLine("선결제");
+                }
+                sr.WriteLine(row.Cells["F_CUST_HPNO2"].Value.ToString().Replace("-", "").Trim());
+                sr.WriteLine(row.Cells["F_CUST_ADDR2"].Value.ToString());
+                sr.WriteLine(row.Cells["F_ORDER_BIGO"].Value.ToString().Trim());
+                sr.WriteLine(FrmMain.v_CUST_COMPNM.Trim());
+                sr.WriteLine(row.Cells["F_FOOD_PRICE"].Value.ToString().Trim());
+            }
+
+            System.Diagnostics.Process proc = new System.Diagnostics.Process();
+            proc.StartInfo.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "posprint.exe");
+            proc.StartInfo.WorkingDirectory = System.AppDomain.CurrentDomain.BaseDirectory;
+            proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
+            proc.Start();
+        }
     }
 }

@@ -1,30 +1,23 @@
-using AsyncSocket;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using clsCustpos;
 using System.Media;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Security.Permissions;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
-using AxMULTICIDLib;
-using InterFace;
-using InterFaceUtil;
 using System.Web;
 using System.Timers;
 using System.Management;
-using System.Net.Json;
 
 
 
 namespace CUSTPOS
 {
-    [ComVisible(true)]
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
 
     public partial class FrmOrder : Form
@@ -40,7 +33,7 @@ namespace CUSTPOS
         {
             try
             {
-                DBCONNLOCAL dbconn = new DBCONNLOCAL();
+                DBCONN dbconn = new DBCONN();
                 dbconn.Open();
 
                 v_curhh = "0";

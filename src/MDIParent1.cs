@@ -18,11 +18,25 @@ namespace CUSTPOS
         {
             this.Text = "CUSTPOS";
             this.IsMdiContainer = true;
+            // Without a window manager (Xvfb) Maximized does not resize the window, so it starts
+            // at the screen's size as well.
+            this.StartPosition = FormStartPosition.Manual;
+            this.Bounds = Screen.PrimaryScreen.WorkingArea;
             this.WindowState = FormWindowState.Maximized;
             this.statusStrip.Items.AddRange(new ToolStripItem[] { this.toolStripStatusLabel1, this.toolStripStatusLabel2 });
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.menuStrip);
             this.MainMenuStrip = this.menuStrip;
+            this.AddMenu<FrmOrder>("배차관리");
+            this.AddMenu<FrmMain>("POS 메인화면");
+            this.Load += new EventHandler(this.MDIParent1_Load);
+        }
+
+        /// <summary>At start the order board and the POS entry screen open as children.</summary>
+        private void MDIParent1_Load(object sender, EventArgs e)
+        {
+            this.ShowChild<FrmOrder>();
+            this.ShowChild<FrmMain>();
         }
 
         /// <summary>

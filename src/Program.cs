@@ -16,6 +16,7 @@ namespace CUSTPOS
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            FrmMain.LoadSession();
             Application.Run(new MDIParent1());
         }
     }

@@ -24,5 +24,13 @@ namespace CUSTPOS.Properties
         {
             get { return (string)this["SqlServer"]; }
         }
+
+        /// <summary>The store this program runs for: its n_customer.F_SEQ.</summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("1")]
+        public string StoreSeq
+        {
+            get { return (string)this["StoreSeq"]; }
+        }
     }
 }

@@ -1,0 +1,177 @@
+namespace CUSTPOS.Tests
+{
+    using System;
+    using System.Data;
+    using System.Data.SqlClient;
+    using System.Linq;
+    using System.Reflection;
+    using System.Windows.Forms;
+    using Xunit;
+
+    /// <summary>FrmOrderD, the order-intake popup, opened by FrmOrder's own calls, against the stand-in.</summary>
+    [Collection("db")]
+    public class FrmOrderDTest
+    {
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        private static FrmOrder Board()
+        {
+            FrmMain.LoadSession();
+            FrmOrder board = new FrmOrder();
+            board.Show();
+            Application.DoEvents();
+            return board;
+        }
+
+        private static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Any).GetValue(form);
+        }
+
+        private static void Call(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, null });
+        }
+
+        private static FrmOrderD Popup()
+        {
+            Application.DoEvents();
+            return Application.OpenForms.OfType<FrmOrderD>().Single(f => !f.IsDisposed);
+        }
+
+        /// <summary>A caller-ID frame as the serial port delivers it: 3 lead characters, the number, 2 trailing.</summary>
+        private static void Ring(FrmOrder board, string number)
+        {
+            string frame = "CID" + number.PadRight(17) + "\r\n";
+            typeof(FrmOrder).GetField("strldkpri", Any).SetValue(board, frame);
+            board.SetText(frame);
+        }
+
+        private static DataTable Query(string sql, params SqlParameter[] parameters)
+        {
+            DBCONN db = new DBCONN();
+            db.Open();
+            DataTable t = db.GetDataSet(sql, parameters).Tables[0];
+            db.Close();
+            return t;
+        }
+
+        private static DataGridViewRow BoardRow(FrmOrder board, string column, string value)
+        {
+            return Get<DataGridView>(board, "dataGridView1").Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[column].Value) == value);
+        }
+
+        [Fact]
+        public void NewCallerPopsUpAndSavingRegistersCustomerAndWaitingOrder()
+        {
+            FrmOrder board = Board();
+            Get<CheckBox>(board, "checkBox9").Checked = true;
+            Ring(board, "01099990001");
+
+            FrmOrderD popup = Popup();
+            Assert.Equal("신규", popup.p_gbn);
+            Assert.Equal("01099990001", Get<TextBox>(popup, "T_CUST_HPNO").Text);
+            DataGridView dongs = Get<DataGridView>(popup, "dataGridView2");
+            dongs.CurrentCell = dongs.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["f_dong_name"].Value == "노형동").Cells["f_dong_name"];
+            Call(popup, "dataGridView2_CellClick");
+            Get<TextBox>(popup, "T_BUNGI").Text = "100";
+            Get<TextBox>(popup, "T_FOOD_AMT").Text = "12000";
+            Call(popup, "button1_Click");
+
+            DataTable cust = Query("select seq from N_CUSTOMER_CUST where F_CUST_HPNO = '01099990001'");
+            Assert.Equal(1, cust.Rows.Count);
+            DataTable order = Query("select F_SEQ, F_STATUS, F_CUSTOMER_SEQ2, F_CUST_ADDR2, F_FOOD_AMT, F_DISTANCE, g_LAT from N_ORDER where F_CUST_HPNO2 = '01099990001'");
+            Assert.Equal(1, order.Rows.Count);
+            Assert.Equal("00", order.Rows[0]["F_STATUS"].ToString());
+            Assert.Equal(cust.Rows[0]["seq"].ToString(), order.Rows[0]["F_CUSTOMER_SEQ2"].ToString());
+            Assert.Equal("제주시 노형동 100", order.Rows[0]["F_CUST_ADDR2"].ToString());
+            Assert.Equal(12000, Convert.ToDouble(order.Rows[0]["F_FOOD_AMT"]));
+            Assert.Equal("33.4836", order.Rows[0]["g_LAT"].ToString());
+            Assert.True(Convert.ToDouble(order.Rows[0]["F_DISTANCE"]) > 0);
+            Assert.NotNull(BoardRow(board, "ff_seq", order.Rows[0]["F_SEQ"].ToString()));
+            Assert.True(popup.IsDisposed);
+            board.Close();
+        }
+
+        [Fact]
+        public void KnownCallerClickedFillsPopupAndOrderIsLinkedToThatCustomer()
+        {
+            FrmOrder board = Board();
+            Get<CheckBox>(board, "checkBox9").Checked = false;
+            Ring(board, "01077770002");
+            DataGridView calls = Get<DataGridView>(board, "dataGridView7");
+            calls.CurrentCell = calls.Rows[0].Cells["C_HPNO"];
+            Call(board, "dataGridView7_CellClick");
+
+            FrmOrderD popup = Popup();
+            Assert.Equal("고객", popup.p_gbn);
+            Assert.Equal("노형동", Get<TextBox>(popup, "T_CUST_ADDRDONGNM").Text);
+            Assert.Equal("925", Get<TextBox>(popup, "T_BUNGI").Text);
+            int customers = Query("select seq from N_CUSTOMER_CUST").Rows.Count;
+            Call(popup, "button1_Click");
+
+            Assert.Equal(customers, Query("select seq from N_CUSTOMER_CUST").Rows.Count);
+            DataTable order = Query("select F_CUSTOMER_SEQ2 from N_ORDER where F_SEQ = (select max(F_SEQ) from N_ORDER)");
+            Assert.Equal("2", order.Rows[0]["F_CUSTOMER_SEQ2"].ToString());
+            board.Close();
+        }
+
+        [Fact]
+        public void UnplacedAddressOpensPopupOnThatOrderAndSavingCorrectsIt()
+        {
+            FrmOrder board = Board();
+            int orders = Query("select F_SEQ from N_ORDER").Rows.Count;
+            DataGridView list = Get<DataGridView>(board, "dataGridView1");
+            list.CurrentCell = BoardRow(board, "ff_seq", "1").Cells["F_CUST_ADDR2"];
+            FrmOrder.F_SEQ = "1";
+            Answering(() => board.Setlatxp("0", "0", "", "", "", "", "1"));
+
+            FrmOrderD popup = Popup();
+            Assert.Equal("1", popup.p_seq);
+            Assert.Equal("연동", Get<TextBox>(popup, "T_CUST_ADDRDONGNM").Text);
+            Get<TextBox>(popup, "T_CUST_ADDRDONGNM").Text = "노형동";
+            Get<TextBox>(popup, "T_BUNGI").Text = "300-1";
+            Call(popup, "button1_Click");
+
+            Assert.Equal(orders, Query("select F_SEQ from N_ORDER").Rows.Count);
+            DataTable order = Query("select F_CUST_ADDRDONGNM2, F_CUST_ADDR2, F_BUNGI from N_ORDER where F_SEQ = 1");
+            Assert.Equal("노형동", order.Rows[0]["F_CUST_ADDRDONGNM2"].ToString());
+            Assert.Equal("제주시 노형동 300-1 한라아파트", order.Rows[0]["F_CUST_ADDR2"].ToString());
+            board.Close();
+        }
+
+        [Fact]
+        public void CancelSavesNothing()
+        {
+            FrmOrder board = Board();
+            int orders = Query("select F_SEQ from N_ORDER").Rows.Count;
+            Call(board, "button5_Click");
+            FrmOrderD popup = Popup();
+            Get<TextBox>(popup, "T_CUST_ADDRDONGNM").Text = "노형동";
+            Call(popup, "button2_Click");
+            Assert.True(popup.IsDisposed);
+            Assert.Equal(orders, Query("select F_SEQ from N_ORDER").Rows.Count);
+            board.Close();
+        }
+
+        /// <summary>Runs body and closes the message boxes it opens.</summary>
+        private static void Answering(Action body)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name.Contains("MessageBox")).ToList())
+                    box.Close();
+            };
+            timer.Start();
+            try
+            {
+                body();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+        }
+    }
+}

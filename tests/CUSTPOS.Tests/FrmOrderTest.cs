@@ -1,0 +1,259 @@
+namespace CUSTPOS.Tests
+{
+    using System;
+    using System.Data;
+    using System.Data.SqlClient;
+    using System.IO;
+    using System.Linq;
+    using System.Reflection;
+    using System.Text;
+    using System.Windows.Forms;
+    using Xunit;
+
+    /// <summary>The order board (FrmOrder) through its own handlers, against the stand-in's data.</summary>
+    [Collection("db")]
+    public class FrmOrderTest
+    {
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        /// <summary>The board as the program opens it (its Load lists today's orders), without the auto-dispatch timer.</summary>
+        private static FrmOrder Board()
+        {
+            FrmMain.LoadSession();
+            FrmOrder board = new FrmOrder();
+            Get<Timer>(board, "timer2").Enabled = false;
+            board.Show();
+            Application.DoEvents();
+            return board;
+        }
+
+        private static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Any).GetValue(form);
+        }
+
+        private static void Call(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, null });
+        }
+
+        private static DataGridViewRow[] Rows(FrmOrder board)
+        {
+            return Get<DataGridView>(board, "dataGridView1").Rows.Cast<DataGridViewRow>().ToArray();
+        }
+
+        /// <summary>Makes the order with F_SEQ seq the board's current row.</summary>
+        private static void Select(FrmOrder board, string seq)
+        {
+            Get<DataGridView>(board, "dataGridView1").CurrentCell = Rows(board).Single(r => (string)r.Cells["ff_seq"].Value == seq).Cells["F_CUST_ADDR2"];
+        }
+
+        private static DataTable Query(string sql, params SqlParameter[] parameters)
+        {
+            DBCONN db = new DBCONN();
+            db.Open();
+            DataTable t = db.GetDataSet(sql, parameters).Tables[0];
+            db.Close();
+            return t;
+        }
+
+        private static void Execute(string sql, params SqlParameter[] parameters)
+        {
+            DBCONN db = new DBCONN();
+            db.Open();
+            db.ExecuteSQL(sql, parameters);
+            db.Close();
+        }
+
+        /// <summary>
+        /// Runs a handler while answering its dialogs: message boxes get OK where they offer it (else they are
+        /// closed, i.e. cancelled); a save dialog gets the file name saveAs.
+        /// </summary>
+        private static void Answering(Action handler, string saveAs = null)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Button[] buttons = box.Controls.OfType<Button>().ToArray();
+                    ComboBox name = box.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text == "TempName");
+                    if (name != null)
+                    {
+                        name.Text = saveAs;
+                        buttons.Single(b => b.Text == "Save").PerformClick();
+                    }
+                    else if (buttons.Any(b => b.Text == "OK"))
+                        buttons.Single(b => b.Text == "OK").PerformClick();
+                    else
+                        box.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                handler();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        [Fact]
+        public void BoardListsTodaysOrdersWithStatusNamesAndCounts()
+        {
+            FrmOrder board = Board();
+            DataGridViewRow[] rows = Rows(board);
+            string[] names = rows.Select(r => (string)r.Cells["F_STATUSNM"].Value).ToArray();
+            foreach (string name in new[] { "대기", "접수", "배차", "픽업", "완료", "취소" })
+                Assert.Contains(name, names);
+            Assert.Equal("배차", rows.Single(r => (string)r.Cells["ff_seq"].Value == "3").Cells["F_STATUSNM"].Value);
+            Assert.Equal("박기사", rows.Single(r => (string)r.Cells["ff_seq"].Value == "3").Cells["F_KISA_NM"].Value);
+            string counts = Get<Button>(board, "button3").Text;
+            Assert.StartsWith("전체:" + rows.Count(r => (string)r.Cells["F_STATUS"].Value != "18") + "건", counts);
+            Assert.Contains("취소:" + rows.Count(r => (string)r.Cells["F_STATUS"].Value == "18") + "건", counts);
+            board.Close();
+        }
+
+        [Fact]
+        public void StatusCheckboxNarrowsTheList()
+        {
+            FrmOrder board = Board();
+            int all = Rows(board).Length;
+            Get<CheckBox>(board, "checkBox2").Checked = true;
+            Call(board, "button4_Click");
+
+            DataGridViewRow[] rows = Rows(board);
+            Assert.NotEmpty(rows);
+            Assert.True(rows.Length < all);
+            Assert.All(rows, r => Assert.Equal("03", r.Cells["F_STATUS"].Value));
+            board.Close();
+        }
+
+        [Fact]
+        public void CallerIdFrameLandsInTheCallerListAndRefusedCallsAreDropped()
+        {
+            FrmOrder board = Board();
+            foreach (string frame in new[] { "CID01088880001        \r\n", "CIs01088880002        \r\n" })
+            {
+                typeof(FrmOrder).GetField("strldkpri", Any).SetValue(board, frame);
+                board.SetText(frame);
+            }
+
+            string[] numbers = Get<DataGridView>(board, "dataGridView7").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["C_HPNO"].Value).ToArray();
+            Assert.Contains("01088880001", numbers);
+            Assert.DoesNotContain("01088880002", numbers);
+            Assert.Equal("01088880001\n", Get<TextBox>(board, "txtUse1").Text);
+            board.Close();
+        }
+
+        [Fact]
+        public void RiderMessageIsSavedForTheOrdersRider()
+        {
+            FrmOrder board = Board();
+            Select(board, "3");
+            Call(board, "button8_Click");
+            Assert.True(Get<Panel>(board, "panel42").Visible);
+            Get<TextBox>(board, "textBox17").Text = "뒷문으로 와주세요";
+            Answering(() => Call(board, "button114_Click"));
+
+            DataTable sent = Query("select f_kisa_seq, f_gbn, f_custseq from N_KISASTORE_KONGI where f_content = @c", new SqlParameter("@c", "뒷문으로 와주세요"));
+            Assert.Equal(1, sent.Rows.Count);
+            Assert.Equal("1", sent.Rows[0]["f_kisa_seq"].ToString());
+            Assert.Equal("S", sent.Rows[0]["f_gbn"].ToString());
+            Assert.Equal("1", sent.Rows[0]["f_custseq"].ToString());
+            board.Close();
+        }
+
+        [Fact]
+        public void RiderTransferMovesTheAmountAndIsRefusedOverTheBalance()
+        {
+            FrmOrder board = Board();
+            Select(board, "4");
+            Call(board, "button11_Click");
+            Assert.True(Get<Panel>(board, "panel17").Visible);
+            Get<TextBox>(board, "T_KISA_AMT").Text = "5,000";
+            Answering(() => Call(board, "button15_Click"));
+            Assert.Equal(0, Query("select F_SEQ from N_ALLOWANCE where F_BIGO like '%기사송금'").Rows.Count);
+
+            try
+            {
+                Execute("update n_customer set F_CUST_AMT1 = @amt where F_SEQ = 1", new SqlParameter("@amt", 20000));
+                Answering(() => Call(board, "button15_Click"));
+
+                DataTable moves = Query("select F_GBN, F_SEQ, F_AMT from N_ALLOWANCE where F_BIGO like '%기사송금' order by F_GBN");
+                Assert.Equal(2, moves.Rows.Count);
+                Assert.Equal("2", moves.Rows[0]["F_SEQ"].ToString());
+                Assert.Equal(5000, Convert.ToInt32(moves.Rows[0]["F_AMT"]));
+                Assert.Equal("1", moves.Rows[1]["F_SEQ"].ToString());
+                Assert.Equal(-5000, Convert.ToInt32(moves.Rows[1]["F_AMT"]));
+                Assert.Equal(15000, Convert.ToInt32(Query("select F_CUST_AMT1 from n_customer where F_SEQ = 1").Rows[0][0]));
+                Assert.Equal(5000, Convert.ToInt32(Query("select F_KISA_AMT from N_KISA where F_SEQ = 2").Rows[0][0]));
+            }
+            finally
+            {
+                Execute("update n_customer set F_CUST_AMT1 = 0 where F_SEQ = 1");
+            }
+            board.Close();
+        }
+
+        [Fact]
+        public void CompanyMessageIsSavedAndListed()
+        {
+            FrmOrder board = Board();
+            Call(board, "button9_Click");
+            DataGridView sent = Get<DataGridView>(board, "dataGridView16");
+            Assert.Contains("배차 부탁드립니다", sent.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["F_BIGO11"].Value.ToString()));
+            Get<TextBox>(board, "t_custbigo").Text = "영수증 용지 부탁드립니다";
+            Answering(() => Call(board, "button110_Click"));
+
+            DataTable saved = Query("select f_custseq, f_bran_cd from N_CUSTKONGI where f_bigo = @b", new SqlParameter("@b", "영수증 용지 부탁드립니다"));
+            Assert.Equal(1, saved.Rows.Count);
+            Assert.Equal("1", saved.Rows[0]["f_custseq"].ToString());
+            Assert.Equal("B01", saved.Rows[0]["f_bran_cd"].ToString());
+            board.Close();
+        }
+
+        [Fact]
+        public void ExcelExportWritesAWorkbookListingTheOrders()
+        {
+            FrmOrder board = Board();
+            string file = Path.Combine(Path.GetTempPath(), "custpos-orders-" + Guid.NewGuid().ToString("N") + ".xls");
+            try
+            {
+                Answering(() => Call(board, "button12_Click_1"), file);
+
+                string xml = File.ReadAllText(file);
+                Assert.Contains("urn:schemas-microsoft-com:office:spreadsheet", xml);
+                Assert.Contains("제주시 노형동 925", xml);
+                Assert.Contains("박기사", xml);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+            board.Close();
+        }
+
+        [Fact]
+        public void PrintWritesPrintIniForTheSelectedOrder()
+        {
+            FrmOrder board = Board();
+            Select(board, "4");
+            Call(board, "button13_Click_1");
+
+            string[] lines = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print.ini"), Encoding.Default);
+            DataRow order = Query("select F_FOOD_NM, F_FOOD_AMT, F_CUST_HPNO2, F_CUST_ADDR2, F_FOOD_PRICE from N_ORDER where F_SEQ = 4").Rows[0];
+            Assert.Equal(9, lines.Length);
+            Assert.Equal(order["F_FOOD_NM"].ToString(), lines[1]);
+            Assert.Equal(Convert.ToInt32(order["F_FOOD_AMT"]).ToString(), lines[2]);
+            Assert.Equal("선결제", lines[3]);
+            Assert.Equal(order["F_CUST_HPNO2"].ToString(), lines[4]);
+            Assert.Equal(order["F_CUST_ADDR2"].ToString(), lines[5]);
+            Assert.Equal("한라식당", lines[7]);
+            Assert.Equal(order["F_FOOD_PRICE"].ToString(), lines[8]);
+            board.Close();
+        }
+    }
+}

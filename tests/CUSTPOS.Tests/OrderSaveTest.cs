@@ -1,0 +1,181 @@
+namespace CUSTPOS.Tests
+{
+    using System;
+    using System.Data;
+    using System.Data.SqlClient;
+    using System.Linq;
+    using System.Reflection;
+    using System.Windows.Forms;
+    using Xunit;
+
+    /// <summary>Creating orders: FrmOrder.AutoOrderSave and FrmMain's order button with FrmSave, against the stand-in.</summary>
+    [Collection("db")]
+    public class OrderSaveTest
+    {
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        private static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Any).GetValue(form);
+        }
+
+        private static void Call(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, null });
+        }
+
+        private static DataTable Query(string sql, params SqlParameter[] parameters)
+        {
+            DBCONN db = new DBCONN();
+            db.Open();
+            DataTable t = db.GetDataSet(sql, parameters).Tables[0];
+            db.Close();
+            return t;
+        }
+
+        private static DataGridViewRow[] Rows(object form, string column, string value)
+        {
+            return Get<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[column].Value) == value).ToArray();
+        }
+
+        /// <summary>Runs body under the test's own contract type and end date (null keeps the seed's), then puts the seed's back.</summary>
+        private static void WithContract(string ctd, string dtee, Action body)
+        {
+            DataRow seed = Query("select R_CONTRACT_CTD, R_CONTRACT_DTEE from n_customer where F_SEQ = '1'").Rows[0];
+            string sql = "update n_customer set R_CONTRACT_CTD = @ctd, R_CONTRACT_DTEE = @dtee where F_SEQ = '1'";
+            DBCONN db = new DBCONN();
+            db.Open();
+            db.ExecuteSQL(sql, new SqlParameter("@ctd", ctd), new SqlParameter("@dtee", dtee ?? seed["R_CONTRACT_DTEE"].ToString()));
+            db.Close();
+            FrmMain.LoadSession();
+            try
+            {
+                body();
+            }
+            finally
+            {
+                db = new DBCONN();
+                db.Open();
+                db.ExecuteSQL(sql, new SqlParameter("@ctd", seed["R_CONTRACT_CTD"].ToString()), new SqlParameter("@dtee", seed["R_CONTRACT_DTEE"].ToString()));
+                db.Close();
+                FrmMain.LoadSession();
+            }
+        }
+
+        /// <summary>
+        /// FrmMain's entry for a new customer, then its order button; answer gets each modal form
+        /// it opens (FrmSave or a message box) on the modal loop.
+        /// </summary>
+        private static FrmMain OrderButton(string hpno, Action<Form> answer)
+        {
+            FrmMain f = new FrmMain();
+            f.Show();
+            Application.DoEvents();
+            Get<TextBox>(f, "T_CUST_HPNO").Text = hpno;
+            Get<TextBox>(f, "T_ADDR").Text = "제주시";
+            Get<TextBox>(f, "T_CUST_ADDRDONG").Text = "5011010300";
+            Get<TextBox>(f, "T_CUST_ADDRDONGNM").Text = "연동";
+            Get<TextBox>(f, "T_BUNGI").Text = "12";
+            Get<TextBox>(f, "T_CUST_BLD").Text = "그린빌라";
+            Get<TextBox>(f, "T_FOOD_AMT").Text = "25,000";
+            Get<TextBox>(f, "T_ORDER_BIGO").Text = "문 앞";
+            Get<RadioButton>(f, "R_PAY2").Checked = true;
+            DataGridView items = Get<DataGridView>(f, "dataGridView13");
+            int row = items.Rows.Add();
+            items.Rows[row].Cells["v_goodsnm"].Value = "짜장면";
+            items.Rows[row].Cells["v_amt"].Value = "25000";
+
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b is FrmSave || b.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    answer(box);
+                }
+            };
+            timer.Start();
+            try
+            {
+                Call(f, "button6_Click");
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return f;
+        }
+
+        [Fact]
+        public void AutoOrderSaveLeavesOneWaitingOrderOnTheBoard()
+        {
+            FrmMain.LoadSession();
+            FrmOrder board = new FrmOrder();
+            board.Show();
+            board.AutoOrderSave("1", "01099991001", "01099991001", "", "5011010300", "", "연동", "12", "제주시 연동 12 그린빌라", "", "그린빌라", "", "15000", "1.2", "33.4890", "126.4900", "문 앞");
+
+            DataGridViewRow[] rows = Rows(board, "F_CUST_COMPNM2", "01099991001");
+            Assert.Single(rows);
+            Assert.Equal("00", rows[0].Cells["F_STATUS"].Value);
+            Assert.Equal("제주시 연동 12 그린빌라", rows[0].Cells["F_CUST_ADDR2"].Value);
+            Assert.Equal("15,000", rows[0].Cells["F_FOOD_AMT"].Value);
+            board.Close();
+        }
+
+        [Fact]
+        public void OrderButtonSavesThroughFrmSaveOntoBothLists()
+        {
+            WithContract("3", DateTime.Now.AddDays(30).ToString("yyyyMMdd"), () =>
+            {
+                FrmMain f = OrderButton("010-9999-1002", box => Call(box, "button1_Click"));
+
+                DataTable cust = Query("select seq from N_CUSTOMER_CUST where F_CUST_HPNO = '01099991002'");
+                DataTable order = Query("select F_SEQ, F_STATUS, F_CUSTOMER_SEQ2, F_ETC4, F_FOOD_NM from N_ORDER where F_CUST_HPNO2 = '01099991002'");
+                Assert.Equal(1, order.Rows.Count);
+                Assert.Equal("00", order.Rows[0]["F_STATUS"].ToString());
+                Assert.Equal(cust.Rows[0]["seq"].ToString(), order.Rows[0]["F_CUSTOMER_SEQ2"].ToString());
+                Assert.Equal("3", order.Rows[0]["F_ETC4"].ToString());
+                Assert.Equal("짜장면^", order.Rows[0]["F_FOOD_NM"].ToString());
+                DataGridViewRow[] mine = Rows(f, "F_SEQ", order.Rows[0]["F_SEQ"].ToString());
+                Assert.True(mine.Length == 1, "FrmMain list rows: " + Get<DataGridView>(f, "dataGridView1").Rows.Count);
+                Assert.Equal("제주시 연동 12 그린빌라", mine[0].Cells["F_CUST_ADDR2"].Value);
+                Assert.Equal("25,000", mine[0].Cells["F_FOOD_AMT"].Value);
+                f.Close();
+
+                FrmOrder board = new FrmOrder();
+                Assert.True(Rows(board, "ff_seq", order.Rows[0]["F_SEQ"].ToString()).Length == 1, "board rows: " + Get<DataGridView>(board, "dataGridView1").Rows.Count);
+                board.Close();
+            });
+        }
+
+        [Fact]
+        public void CancelInFrmSaveSavesNothing()
+        {
+            WithContract("3", DateTime.Now.AddDays(30).ToString("yyyyMMdd"), () =>
+            {
+                int before = Query("select F_SEQ from N_ORDER").Rows.Count;
+                FrmMain f = OrderButton("010-9999-1003", box => Call(box, "button2_Click"));
+                Assert.Equal(before, Query("select F_SEQ from N_ORDER").Rows.Count);
+                Assert.Equal("010-9999-1003", Get<TextBox>(f, "T_CUST_HPNO").Text);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void OrderButtonRefusesOnTheSeedsEndedContract()
+        {
+            WithContract("3", null, () =>
+            {
+                string message = null;
+                int before = Query("select F_SEQ from N_ORDER").Rows.Count;
+                FrmMain f = OrderButton("010-9999-1004", box =>
+                {
+                    message = message ?? (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
+                    box.Close();
+                });
+                Assert.Equal("기간이 만료되었습니다. 계약갱신 후 사용하세요", message);
+                Assert.Equal(before, Query("select F_SEQ from N_ORDER").Rows.Count);
+                f.Close();
+            });
+        }
+    }
+}

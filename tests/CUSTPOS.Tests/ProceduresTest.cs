@@ -1,0 +1,275 @@
+namespace CUSTPOS.Tests
+{
+    using System;
+    using System.Data;
+    using System.Data.SqlClient;
+    using System.Linq;
+    using System.Reflection;
+    using System.Windows.Forms;
+    using Xunit;
+
+    /// <summary>The stored procedures, through the forms that EXEC them, against the stand-in.</summary>
+    [Collection("db")]
+    public class ProceduresTest
+    {
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        private static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Any).GetValue(form);
+        }
+
+        private static void Call(object form, string handler)
+        {
+            MethodInfo m = form.GetType().GetMethod(handler, Any);
+            m.Invoke(form, m.GetParameters().Length == 0 ? null : new object[] { null, null });
+        }
+
+        private static DataTable Query(string sql, params SqlParameter[] args)
+        {
+            DBCONN db = new DBCONN();
+            db.Open();
+            DataTable t = db.GetDataSet(sql, args).Tables[0];
+            db.Close();
+            return t;
+        }
+
+        private static void Exec(string sql, params SqlParameter[] args)
+        {
+            DBCONN db = new DBCONN();
+            db.Open();
+            db.ExecuteSQL(sql, args);
+            db.Close();
+        }
+
+        private static string Ymd(int days)
+        {
+            return DateTime.Now.AddDays(days).ToString("yyyyMMdd");
+        }
+
+        /// <summary>
+        /// Runs body as the test's own store seq (branch B01, a running contract of 300 calls with 100
+        /// used, deposit 12,000, fee mode feeYn, no surcharges, no orders yet), then the seed store again.
+        /// </summary>
+        private static void AsStore(string seq, string feeYn, Action body)
+        {
+            SqlParameter s = new SqlParameter("@s", seq);
+            Exec("delete n_customer where F_SEQ = @s delete N_CUSTOMER_HAL where f_seq = @s delete N_ORDER where F_CUSTOMER_SEQ = @s", s);
+            Exec("insert into n_customer (F_SEQ, F_BRAN_CD, F_CUST_COMPNM, F_LAT, F_LNG, F_SIGUN, R_CONTRACT_CTD, R_OPEN_TIMEF, R_OPEN_TIMEE, R_TIME_STD,"
+                + " R_DELV_YN, R_SALE_METHOD, F_AMT_YN, R_FEE_YN, R_BASIC_DISTANCE, R_BASIC_AMT, R_ADD_METER, R_ADD_AMT, R_BASIC_DISTANCEM, R_BASIC_DISTANCEM1,"
+                + " F_ADJUST_AMT, F_CUST_AMT1, R_CONTRACT_CALLCNT, R_CONTRACT_USECNT, R_CONTRACT_DTES, R_CONTRACT_DTEE) values (@s, 'B01', '시험식당', '33.4890', '126.4900',"
+                + " '제주시', '2', '0000', '2400', '30', 'Y', '1', 'Y', @fee, '2', '3000', '500', '500', '0', '0', '0', 12000, 300, 100, @f, @t)",
+                new SqlParameter("@s", seq), new SqlParameter("@fee", feeYn), new SqlParameter("@f", Ymd(-30)), new SqlParameter("@t", Ymd(335)));
+            Exec("insert into N_CUSTOMER_HAL (f_seq) values (@s)", new SqlParameter("@s", seq));
+            Properties.Settings.Default["StoreSeq"] = seq;
+            try
+            {
+                FrmMain.LoadSession();
+                body();
+            }
+            finally
+            {
+                Properties.Settings.Default["StoreSeq"] = "1";
+                FrmMain.LoadSession();
+            }
+        }
+
+        /// <summary>An order of the current store (FrmMain.v_SEQ); returns its F_SEQ.</summary>
+        private static string Order(string status, string dte, string time, string pay, string delv, int food, int fee)
+        {
+            Exec("insert into N_ORDER (F_CUSTOMER_SEQ, F_BRAN_CD, F_STATUS, F_ORDER_DTE, F_ORDER_TIME, F_ETC4, F_DELV_GBN, F_FOOD_AMT, F_ORDER_TOTFEE,"
+                + " F_CUST_ADDRDONGNM2, F_CUST_ADDR2, F_BUNGI, F_BLD, F_DONGHO, g_LAT, g_LNG, F_DISTANCE, f_ongbn, F_INPUTDTE, F_REGDTE)"
+                + " values (@s, 'B01', @st, @d, @t, @p, @g, @food, @fee, '노형동', '제주시 노형동 925', '925', '', '', '33.4850', '126.4600', '', '', getdate(), getdate())",
+                new SqlParameter("@s", FrmMain.v_SEQ), new SqlParameter("@st", status), new SqlParameter("@d", dte), new SqlParameter("@t", time),
+                new SqlParameter("@p", pay), new SqlParameter("@g", delv), new SqlParameter("@food", food), new SqlParameter("@fee", fee));
+            return Query("select max(F_SEQ) as s from N_ORDER").Rows[0]["s"].ToString();
+        }
+
+        /// <summary>Runs body, closes the message boxes it opens and returns the first one's text.</summary>
+        private static string Answering(Action body)
+        {
+            string message = null;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    message = message ?? (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                body();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return message;
+        }
+
+        private static FrmOrder Board()
+        {
+            FrmOrder board = new FrmOrder();
+            board.Show();
+            Application.DoEvents();
+            return board;
+        }
+
+        [Fact]
+        public void BottomLinesOfBothFormsCountTheStoresOrdersAndShowItsContract()
+        {
+            AsStore("901", "1", () =>
+            {
+                string now = DateTime.Now.ToString("HHmm");
+                Order("00", Ymd(0), now, "1", "2", 10000, 0);
+                Order("01", Ymd(0), now, "1", "2", 10000, 0);
+                Order("03", Ymd(0), now, "1", "2", 10000, 3000);
+                Order("16", Ymd(0), now, "1", "2", 10000, 3000);
+                Order("01", Ymd(-3), "1200", "1", "2", 10000, 0);
+                MDIParent1 main = new MDIParent1();
+                main.Show();
+                Application.DoEvents();
+                FrmOrder board = main.MdiChildren.OfType<FrmOrder>().Single();
+                FrmMain pos = main.MdiChildren.OfType<FrmMain>().Single();
+                Call(board, "inq_bottom");
+                Call(pos, "inq_bottom");
+                Assert.Equal("접수:2건 진행:1건", Get<Button>(board, "button109").Text);
+                Assert.Equal("12,000원", Get<Label>(board, "label5").Text);
+                Assert.Equal("   계약콜 : 300콜 남은콜수 : 200콜", main.toolStripStatusLabel1.Text);
+                Assert.Equal("   계약기준일 : " + DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd") + "  종료일 : " + DateTime.Now.AddDays(335).ToString("yyyy-MM-dd"),
+                    main.toolStripStatusLabel2.Text);
+                Assert.Equal("접수 2건  진행 1건", Get<Label>(pos, "label14").Text);
+                Assert.Equal("적립금 : 12,000원", Get<Button>(pos, "button28").Text);
+                Assert.Equal("계약콜 : 300콜 남은콜수 : 200콜", Get<Button>(pos, "button30").Text);
+                main.Close();
+            });
+        }
+
+        [Theory]
+        [InlineData("10", "전체:2건 현금:2건 카드:0건 선결제:0건 취소:1건 예약:1건", " 음식금액:18,000원 배달비:3,000원:1건 현금결제액:18,000원 선결제액:원 카드결제액:원 /자체:1건")]
+        [InlineData("03", "전체:4건 현금:2건 카드:1건 선결제:1건 취소:1건 예약:1건", " 음식금액:45,000원 배달비:9,500원:3건 현금결제액:18,000원 선결제액:7,000원 카드결제액:20,000원 /자체:1건")]
+        [InlineData("", "전체:5건 현금:3건 카드:1건 선결제:1건 취소:1건 예약:1건", " 음식금액:54,000원 배달비:12,500원:4건 현금결제액:27,000원 선결제액:7,000원 카드결제액:20,000원 /자체:1건")]
+        public void TotalsCountTheOrdersOfTheBusinessDayOrOfThePickedPeriod(string hour, string counts, string amounts)
+        {
+            AsStore("902", "1", () =>
+            {
+                Order("16", Ymd(0), "0700", "1", "2", 10000, 3000);
+                Order("03", Ymd(0), "0500", "3", "2", 20000, 3500);
+                Order("01", Ymd(-1), "2300", "7", "2", 7000, 3000);
+                Order("18", Ymd(0), "0800", "1", "2", 5000, 3000);
+                Order("17", Ymd(0), "0900", "1", "1", 8000, 0);
+                Order("16", Ymd(-3), "1200", "1", "2", 9000, 3000);
+                Order("16", Ymd(-4), "2300", "1", "2", 1000, 3000);
+                FrmOrder board = Board();
+                typeof(FrmOrder).GetField("v_curhh", Any).SetValue(board, hour);
+                // No hour: the picked period, from 01:00 three days ago to the end of today.
+                Get<CheckBox>(board, "checkBox8").Checked = hour == "";
+                Get<DateTimePicker>(board, "T_REGDTE").Value = DateTime.Now.AddDays(-3);
+                Get<DateTimePicker>(board, "T_REGDTE1").Value = DateTime.Now;
+                Get<ComboBox>(board, "comboBox3").SelectedItem = "1";
+                Get<ComboBox>(board, "comboBox4").SelectedItem = "24";
+                Call(board, "Inq_total");
+                Assert.Equal(counts + Environment.NewLine + amounts, Get<Button>(board, "button3").Text);
+                board.Close();
+            });
+        }
+
+        [Fact]
+        public void CallerIsNewUntilTheNumberIsSavedAsACustomer()
+        {
+            FrmMain.LoadSession();
+            FrmOrder board = Board();
+            Get<CheckBox>(board, "checkBox9").Checked = false;
+            DataGridView calls = Get<DataGridView>(board, "dataGridView7");
+            string frame = "CID" + "01066660001".PadRight(17) + "\r\n";
+            typeof(FrmOrder).GetField("strldkpri", Any).SetValue(board, frame);
+            board.SetText(frame);
+            Assert.Equal("01066660001", calls.Rows[0].Cells["C_HPNO"].Value);
+            Assert.Equal("신규", calls.Rows[0].Cells["F_gbn"].Value);
+            Assert.Equal("", calls.Rows[0].Cells["c_seq"].Value);
+
+            calls.CurrentCell = calls.Rows[0].Cells["C_HPNO"];
+            Call(board, "dataGridView7_CellClick");
+            FrmOrderD popup = Application.OpenForms.OfType<FrmOrderD>().Single(f => !f.IsDisposed);
+            DataGridView dongs = Get<DataGridView>(popup, "dataGridView2");
+            dongs.CurrentCell = dongs.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["f_dong_name"].Value == "노형동").Cells["f_dong_name"];
+            Call(popup, "dataGridView2_CellClick");
+            Get<TextBox>(popup, "T_BUNGI").Text = "100";
+            Call(popup, "button1_Click");
+
+            typeof(FrmOrder).GetField("strldkpri", Any).SetValue(board, frame);
+            board.SetText(frame);
+            string seq = Query("select seq from N_CUSTOMER_CUST where F_SEQ = @s and F_CUST_HPNO = '01066660001'", new SqlParameter("@s", FrmMain.v_SEQ)).Rows[0]["seq"].ToString();
+            Assert.Equal("고객", calls.Rows[0].Cells["F_gbn"].Value);
+            Assert.Equal(seq, calls.Rows[0].Cells["c_seq"].Value);
+            board.Close();
+        }
+
+        /// <summary>
+        /// A waiting order to 노형동 925, 2.82 km from the store, inside a 700-won polygon, dispatched with
+        /// button19: each fee mode prices it from the store's rules (area fee 4,200, dong/lot fee 3,300,
+        /// distance band 2-4 km 3,800, base 3,000 + 500 per 500 m over 2 km, dong extra 200).
+        /// </summary>
+        [Theory]
+        [InlineData("1", 4900)]
+        [InlineData("2", 4700)]
+        [InlineData("3", 4200)]
+        [InlineData("4", 4200)]
+        [InlineData("5", 3500)]
+        [InlineData("6", 4400)]
+        [InlineData("7", 4200)]
+        [InlineData("8", 4400)]
+        [InlineData("9", 4700)]
+        [InlineData("10", 5100)]
+        public void DispatchWritesTheFeeOfTheStoresFeeMode(string feeYn, int fee)
+        {
+            AsStore("903", feeYn, () =>
+            {
+                SqlParameter s = new SqlParameter("@s", FrmMain.v_SEQ);
+                Exec("delete N_STORE_DONGAMT where f_custseq = @s delete N_STORE_DONGBUNGI where f_custseq = @s delete N_STORE_DONGADD where f_custseq = @s"
+                    + " delete N_STORE_POLYGON where f_custseq = @s delete N_STORE_DISTAMT where f_custseq = @s", s);
+                Exec("insert into N_STORE_DONGAMT (f_custseq, f_dongnm, f_amt) values (@s, '노형동', 4200)", new SqlParameter("@s", FrmMain.v_SEQ));
+                Exec("insert into N_STORE_DONGBUNGI (f_custseq, f_dongnm, f_bungi, f_amt) values (@s, '노형동', '925', 3300)", new SqlParameter("@s", FrmMain.v_SEQ));
+                Exec("insert into N_STORE_DONGADD (f_custseq, f_dongnm, f_addamt) values (@s, '노형동', 200)", new SqlParameter("@s", FrmMain.v_SEQ));
+                Exec("insert into N_STORE_POLYGON (f_custseq, f_gbn, f_amt, f_points) values (@s, '2', 700, '33.480,126.455;33.480,126.465;33.490,126.465;33.490,126.455')",
+                    new SqlParameter("@s", FrmMain.v_SEQ));
+                Exec("insert into N_STORE_DISTAMT (f_custseq, f_km_from, f_km_to, f_amt) values (@s, 2, 4, 3800)", new SqlParameter("@s", FrmMain.v_SEQ));
+                FrmMain.v_R_OPEN_TIMEF = "000000";
+                FrmMain.v_R_OPEN_TIMEE = "235959";
+                string seq = Order("00", Ymd(0), DateTime.Now.ToString("HHmm"), "1", "2", 15000, 0);
+                FrmOrder board = Board();
+                DataGridView list = Get<DataGridView>(board, "dataGridView1");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ff_seq"].Value.ToString() == seq).Cells["F_CUST_ADDR2"];
+                Get<RadioButton>(board, "R_PAY1").Checked = true;
+                Assert.Null(Answering(() => Call(board, "button19_Click")));
+                DataRow order = Query("select F_STATUS, F_ORDER_TOTFEE, F_DISTANCE from N_ORDER where F_SEQ = @q", new SqlParameter("@q", seq)).Rows[0];
+                Assert.Equal("01", order["F_STATUS"].ToString());
+                Assert.Equal(fee.ToString(), order["F_ORDER_TOTFEE"].ToString());
+                Assert.Equal("2.82", order["F_DISTANCE"].ToString());
+                board.Close();
+            });
+        }
+
+        [Fact]
+        public void DispatchIsRefusedWhileTheSeedStoresDepositIsShort()
+        {
+            FrmMain.LoadSession();
+            FrmMain.v_R_OPEN_TIMEF = "000000";
+            FrmMain.v_R_OPEN_TIMEE = "235959";
+            string seq = Order("00", Ymd(0), DateTime.Now.ToString("HHmm"), "1", "2", 15000, 0);
+            FrmOrder board = Board();
+            DataGridView list = Get<DataGridView>(board, "dataGridView1");
+            list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ff_seq"].Value.ToString() == seq).Cells["F_CUST_ADDR2"];
+            Get<RadioButton>(board, "R_PAY1").Checked = true;
+            Assert.Equal("상점적립금이 부족합니다", Answering(() => Call(board, "button19_Click")));
+            DataRow order = Query("select F_STATUS, F_ORDER_TOTFEE from N_ORDER where F_SEQ = @q", new SqlParameter("@q", seq)).Rows[0];
+            Assert.Equal("00", order["F_STATUS"].ToString());
+            Assert.Equal("0", order["F_ORDER_TOTFEE"].ToString());
+            board.Close();
+            Exec("delete N_ORDER where F_SEQ = @q", new SqlParameter("@q", seq));
+        }
+    }
+}
