@@ -982,6 +982,16 @@ namespace CUSTPOS
             this.label14.Size = new System.Drawing.Size(300, 20);
             this.dataGridView16.Location = new System.Drawing.Point(5, 27);
             this.dataGridView16.Size = new System.Drawing.Size(548, 178);
+            this.dataGridView16.AutoGenerateColumns = false;
+            this.dataGridView16.Columns.Add("bunho11", "번호");
+            this.dataGridView16.Columns.Add("a_DTE1", "일시");
+            this.dataGridView16.Columns.Add("F_BIGO11", "내용");
+            foreach (System.Windows.Forms.DataGridViewColumn column in this.dataGridView16.Columns)
+            {
+                column.DataPropertyName = column.Name;
+            }
+            this.dataGridView16.Columns["a_DTE1"].Width = 140;
+            this.dataGridView16.Columns["F_BIGO11"].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.t_custbigo.Multiline = true;
             this.t_custbigo.Location = new System.Drawing.Point(5, 210);
             this.t_custbigo.Size = new System.Drawing.Size(548, 75);

@@ -1099,19 +1099,23 @@ namespace CUSTPOS
         string vF_LNG2 = "";
         WatUTF8 watUTF8 = new WatUTF8();
 
+        /// <summary>
+        /// The order board. It lists today's orders as soon as it is created.
+        /// </summary>
         public FrmOrder()
         {
             InitializeComponent();
             webBrowser2.ObjectForScripting = this;
+            button4_Click(null, null);
         }
 
         /// <summary>
-        /// The board lists today's orders when it opens; as an MDI child by then, so inq_bottom
-        /// also reaches MDIParent1's status strip.
+        /// Once shown as MDIParent1's child, inq_bottom reaches the parent's status strip, which
+        /// the first refresh in the constructor could not.
         /// </summary>
         private void FrmOrder_Load(object sender, EventArgs e)
         {
-            button4_Click(null, null);
+            inq_bottom();
         }
 
         private void FrmOrder_FormClosed(object sender, FormClosedEventArgs e)

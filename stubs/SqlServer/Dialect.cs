@@ -88,7 +88,6 @@ namespace SqlServerStandIn
             public List<Node> Items;                      // Group
             public List<List<Node>> Args;                 // Call
             public List<KeyValuePair<string, List<Node>>> Parts;   // Case: ("case"|"when"|"then"|"else", expr)
-            public Node Clone() { return (Node)MemberwiseClone(); }
         }
 
         static Node W(string t) { return new Node { Kind = K.Word, Text = t }; }
@@ -306,7 +305,8 @@ namespace SqlServerStandIn
                 if (n.Kind == K.Word)
                 {
                     string w = Lw(n);
-                    bool start = w == "insert" || w == "update" || w == "delete" || w == "exec" || w == "execute" || w == "declare";
+                    bool start = w == "insert" || w == "update" || w == "delete" || w == "exec" || w == "execute" || w == "declare"
+                        || w == "create" || w == "drop" || w == "alter" || w == "truncate";
                     if (w == "select")
                     {
                         Node prev = cur.Count > 0 ? cur[cur.Count - 1] : null;
@@ -314,8 +314,7 @@ namespace SqlServerStandIn
                         insertWaiting = false;
                     }
                     if (w == "values") insertWaiting = false;
-                    // "delete N_LOGINS where ..." : the word after delete/insert/update is never a new statement
-                    if (start && cur.Count > 0 && !(IsW(cur[cur.Count - 1], "delete") || IsW(cur[cur.Count - 1], "into")))
+                    if (start && cur.Count > 0)
                     {
                         r.Add(cur);
                         cur = new List<Node>();
@@ -382,6 +381,11 @@ namespace SqlServerStandIn
             string first = r.Count > 0 && r[0].Kind == K.Word ? Lw(r[0]) : "";
             if (first == "delete" && r.Count > 1 && !IsW(r[1], "from"))
                 r.Insert(1, W("from"));
+            if (first == "truncate" && r.Count > 2 && IsW(r[1], "table"))
+            {
+                r[0] = W("delete");
+                r[1] = W("from");
+            }
             if (first == "insert") Insert(r);
             if (first == "update") Update(r);
             if (first == "select") NameColumns(r);
@@ -553,11 +557,11 @@ namespace SqlServerStandIn
 
         static readonly Dictionary<string, string> Lookups = new Dictionary<string, string>
         {
-            { "fn_kisanm", "select z.F_KISA_NM from N_KISA z where z.F_SEQ = {0}" },
-            { "fn_brannm", "select z.F_BRAN_NM from n_company z where z.F_BRAN_CD = {0}" },
-            { "fn_customer_amt", "select ifnull(z.F_CUST_AMT1, 0) from n_customer z where z.F_SEQ = {0}" },
-            { "fn_kisa_jobgbnm", "select y.F_CDNM from N_KISA z join N_CODE y on y.F_GRPCD = 'KJOB' and y.F_CD = z.F_KISA_JOBGB where z.F_SEQ = {0}" },
-            { "fn_codenm", "select z.F_CDNM from N_CODE z where z.F_GRPCD = cast({0} as text) and z.F_CD = cast({1} as text)" },
+            { "fn_kisanm", "select fn_z.F_KISA_NM from N_KISA fn_z where fn_z.F_SEQ = {0}" },
+            { "fn_brannm", "select fn_z.F_BRAN_NM from n_company fn_z where fn_z.F_BRAN_CD = {0}" },
+            { "fn_customer_amt", "select ifnull(fn_z.F_CUST_AMT1, 0) from n_customer fn_z where fn_z.F_SEQ = {0}" },
+            { "fn_kisa_jobgbnm", "select fn_y.F_CDNM from N_KISA fn_z join N_CODE fn_y on fn_y.F_GRPCD = 'KJOB' and fn_y.F_CD = fn_z.F_KISA_JOBGB where fn_z.F_SEQ = {0}" },
+            { "fn_codenm", "select fn_z.F_CDNM from N_CODE fn_z where fn_z.F_GRPCD = cast({0} as text) and fn_z.F_CD = cast({1} as text)" },
         };
 
         static Node CallRw(Node n)
@@ -1069,6 +1073,10 @@ namespace SqlServerStandIn
                     }
                     sb.Append(" END");
                     break;
+                case K.Word:
+                    if (n.Text.IndexOf('#') >= 0 || n.Text.IndexOf('$') >= 0) sb.Append('"').Append(n.Text).Append('"');
+                    else sb.Append(n.Text);
+                    break;
                 default: sb.Append(n.Text); break;
             }
         }
@@ -1156,6 +1164,7 @@ namespace SqlServerStandIn
         {
             DateTime d;
             if (TryDt(x, out d)) return d;
+            if (x is string && ((string)x).Trim() == "") return new DateTime(1900, 1, 1);   // '' is 1900-01-01, as in SQL Server
             if (x is long || x is double) return new DateTime(1900, 1, 1).AddDays(Convert.ToDouble(x, CultureInfo.InvariantCulture));
             throw new InvalidOperationException("Conversion failed when converting date and/or time from character string.");
         }

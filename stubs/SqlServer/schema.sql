@@ -338,8 +338,8 @@ CREATE TABLE N_CUSTOMER_CUST (
 -- Rider positions (f_phone = N_KISA.f_kisa_hpno).
 CREATE TABLE N_kisaloc (f_phone TEXT, f_lat TEXT, f_lng TEXT, f_addr TEXT);
 
--- Menu items; f_seq is the menu category.
-CREATE TABLE N_MENU_NM (seq INTEGER PRIMARY KEY AUTOINCREMENT, f_seq TEXT, f_goodsnm TEXT, f_amt INTEGER NOT NULL ON CONFLICT REPLACE DEFAULT 0);
+-- Menu items; f_seq is the menu category; f_amt a price as digits, possibly with ','.
+CREATE TABLE N_MENU_NM (seq INTEGER PRIMARY KEY AUTOINCREMENT, f_seq TEXT, f_goodsnm TEXT, f_amt TEXT NOT NULL ON CONFLICT REPLACE DEFAULT '0');
 
 -- Store -> agency messages.
 CREATE TABLE N_CUSTKONGI (

@@ -105,11 +105,11 @@ namespace CUSTPOS.Tests
         {
             FrmOrder board = Board();
             DataGridViewRow[] rows = Rows(board);
-            string[] names = rows.Select(r => (string)r.Cells["F_STATUSNM"].Value).ToArray();
-            foreach (string name in new[] { "대기", "접수", "배차", "픽업", "완료", "취소" })
-                Assert.Contains(name, names);
-            Assert.Equal("배차", rows.Single(r => (string)r.Cells["ff_seq"].Value == "3").Cells["F_STATUSNM"].Value);
-            Assert.Equal("박기사", rows.Single(r => (string)r.Cells["ff_seq"].Value == "3").Cells["F_KISA_NM"].Value);
+            foreach (string seq in new[] { "1", "2", "3", "4", "5", "6" })
+                Assert.Contains(seq, rows.Select(r => (string)r.Cells["ff_seq"].Value));
+            var names = new System.Collections.Generic.Dictionary<string, string> { { "00", "대기" }, { "01", "접수" }, { "03", "배차" }, { "04", "픽업" }, { "16", "완료" }, { "18", "취소" } };
+            Assert.All(rows, r => Assert.Equal(names[(string)r.Cells["F_STATUS"].Value], r.Cells["F_STATUSNM"].Value));
+            Assert.Equal("이기사", rows.Single(r => (string)r.Cells["ff_seq"].Value == "4").Cells["F_KISA_NM"].Value);
             string counts = Get<Button>(board, "button3").Text;
             Assert.StartsWith("전체:" + rows.Count(r => (string)r.Cells["F_STATUS"].Value != "18") + "건", counts);
             Assert.Contains("취소:" + rows.Count(r => (string)r.Cells["F_STATUS"].Value == "18") + "건", counts);

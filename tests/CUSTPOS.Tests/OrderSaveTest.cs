@@ -136,13 +136,14 @@ namespace CUSTPOS.Tests
                 Assert.Equal("3", order.Rows[0]["F_ETC4"].ToString());
                 Assert.Equal("짜장면^", order.Rows[0]["F_FOOD_NM"].ToString());
                 DataGridViewRow[] mine = Rows(f, "F_SEQ", order.Rows[0]["F_SEQ"].ToString());
-                Assert.True(mine.Length == 1, "FrmMain list rows: " + Get<DataGridView>(f, "dataGridView1").Rows.Count);
+                Assert.Single(mine);
                 Assert.Equal("제주시 연동 12 그린빌라", mine[0].Cells["F_CUST_ADDR2"].Value);
                 Assert.Equal("25,000", mine[0].Cells["F_FOOD_AMT"].Value);
                 f.Close();
 
                 FrmOrder board = new FrmOrder();
-                Assert.True(Rows(board, "ff_seq", order.Rows[0]["F_SEQ"].ToString()).Length == 1, "board rows: " + Get<DataGridView>(board, "dataGridView1").Rows.Count);
+                board.Show();
+                Assert.Single(Rows(board, "ff_seq", order.Rows[0]["F_SEQ"].ToString()));
                 board.Close();
             });
         }
