@@ -381,6 +381,19 @@ namespace CUSTPOS
         }
 
         /// <summary>
+        /// Loads the menu categories (N_MENU_NM.f_seq) into dataGridView3; count is their number.
+        /// </summary>
+        private void dataview_menu()
+        {
+            DBCONN dbconn = new DBCONN();
+            dbconn.Open();
+            DataSet dataSet = dbconn.GetDataSet(" select distinct f_seq as f_bun from N_MENU_NM with(nolock) order by f_seq ");
+            dbconn.Close();
+            this.dataGridView3.DataSource = dataSet.Tables[0];
+            this.count = dataSet.Tables[0].Rows.Count;
+        }
+
+        /// <summary>
         /// Loads the menu items for the clicked category. This runs only when count is positive.
         /// </summary>
         private void dataGridView3_CellClick(object sender, DataGridViewCellEventArgs e)

@@ -159,15 +159,12 @@ namespace CUSTPOS
                 return;
             }
             string hpno = T_CUST_HPNO.Text.Replace("-", "");
-            string p_ORDER_FOODFEE = T_FOOD_AMT.Text.Replace(",", "");
-            if (p_ORDER_FOODFEE == "") { p_ORDER_FOODFEE = "0"; }
             string p_F_DISTANCE = T_ORDER_DISTANCE.Text;
             if (p_F_DISTANCE == "") { p_F_DISTANCE = "0"; }
             string p_PAY = "";
             if (R_PAY1.Checked == true) { p_PAY = "1"; }
             if (R_PAY2.Checked == true) { p_PAY = "3"; }
             if (R_PAY3.Checked == true) { p_PAY = "7"; }
-            string p_REQ_TIME = (R_TIME.SelectedIndex + 1).ToString("00");
             // The order's address as FrmMain builds it: 시군, dong, lot, building.
             string p_CUST_ADDR2 = (T_ADDR.Text.Trim() + " " + T_CUST_ADDRDONGNM.Text.Trim() + " " + T_BUNGI.Text.Trim() + " " + T_CUST_BLD.Text.Trim()).Trim();
 
@@ -183,10 +180,9 @@ namespace CUSTPOS
             }
             else
             {
-                string c_seq = p_c_seq;
                 // A caller with no customer number is registered first, as FrmMain.customersave
-                // does, and the new customer's seq is read back for the order.
-                if (c_seq == "" || c_seq == "0")
+                // does; FrmSave reads the new customer's seq back for the order.
+                if (p_c_seq == "" || p_c_seq == "0")
                 {
                     string p_address;
                     if (gbn == "O")
@@ -207,35 +203,31 @@ namespace CUSTPOS
                         new SqlParameter("@F_CUST_ADDRDONG", v_addrdong), new SqlParameter("@F_CUST_ADDRDONGNM", T_CUST_ADDRDONGNM.Text), new SqlParameter("@F_CUST_ADDR", p_address),
                         new SqlParameter("@F_CUST_BLD", T_CUST_BLD.Text), new SqlParameter("@F_BUNGI", T_BUNGI.Text), new SqlParameter("@F_CUST_DONGHO", T_CUST_DONGHO.Text),
                         new SqlParameter("@F_SIGUN", T_ADDR.Text.Trim()), new SqlParameter("@F_GBN", gbn));
-                    DataSet ds = db.GetDataSet(" select isnull(max(seq),0) as seq from N_CUSTOMER_CUST with(nolock) where F_SEQ = @F_SEQ and F_CUST_HPNO = @F_CUST_HPNO ",
-                        new SqlParameter("@F_SEQ", FrmMain.v_SEQ), new SqlParameter("@F_CUST_HPNO", hpno));
-                    c_seq = ds.Tables[0].Rows[0]["seq"].ToString();
                 }
 
-                // The same values AutoOrderSave passes: the store in blocks 0 and 1, the customer in
-                // block 2, status '00' so the board prices and sends it.
-                string cDate = DateTime.Now.ToShortDateString().Replace("-", "");
-                string store_postno = FrmMain.v_CUST_POSTNO.Replace("-", "");
-                seq = db.RegisterOrderAUTO(
-                    "", FrmMain.v_BRAN_CD, cDate, "", "00", FrmMain.v_SEQ,
-                    FrmMain.v_CUST_COMPNM, FrmMain.v_CUST_PRS, FrmMain.v_CUST_HPNO, FrmMain.v_CUST_DEPT, FrmMain.v_CUST_TELNO, FrmMain.v_CUST_ADDRDONG,
-                    FrmMain.v_CUST_ADDRDONGNM, store_postno, FrmMain.v_CUST_ADDR, FrmMain.v_CUST_YAKDO, FrmMain.v_SEQ, FrmMain.v_CUST_COMPNM,
-                    FrmMain.v_CUST_PRS, FrmMain.v_CUST_HPNO, FrmMain.v_CUST_DEPT, FrmMain.v_CUST_TELNO, FrmMain.v_CUST_ADDRDONG, FrmMain.v_CUST_ADDRDONGNM,
-                    store_postno, FrmMain.v_CUST_ADDR, FrmMain.v_CUST_YAKDO, "0", T_CUST_COMPNM.Text, "",
-                    hpno, "", "", v_addrdong, T_CUST_ADDRDONGNM.Text, "",
-                    p_CUST_ADDR2, "", "19", "", "02", "0",
-                    "0", "0", "0", "0", "0", "0",
-                    "0", "0", T_ORDER_BIGO.Text, "", "", "",
-                    "", "N", "", "", "", "1",
-                    "19", "01", p_PAY, "1", "7", "",
-                    "", "", "", "", "", "0",
-                    "", "0", "", "0", "", p_F_DISTANCE,
-                    "0", p_ORDER_FOODFEE, "01", "2", t_lat, t_lng,
-                    T_CUST_BLD.Text, T_BUNGI.Text, T_CUST_DONGHO.Text, "", "0", "",
-                    t_lat, t_lng, "0", "0", "", "o");
-                // Neither is an argument of RegisterOrderAUTO: the customer link and the pickup time.
-                db.ExecuteSQL(" update N_ORDER set F_CUSTOMER_SEQ2 = @F_CUSTOMER_SEQ2, F_REQ_TIME = @F_REQ_TIME where F_SEQ = @F_SEQ ",
-                    new SqlParameter("@F_CUSTOMER_SEQ2", c_seq), new SqlParameter("@F_REQ_TIME", p_REQ_TIME), new SqlParameter("@F_SEQ", seq));
+                // Saved as FrmMain saves its order, through FrmSave's save, without the dialog.
+                FrmSave frm = new FrmSave();
+                frm.p_lat = t_lat;
+                frm.p_lng = t_lng;
+                frm.p_ADDRDONGNM = T_CUST_ADDRDONGNM.Text;
+                frm.p_ORDER_DELVFEE = "0";
+                frm.p_CUSTOMER_SEQ = p_c_seq;
+                frm.p_CUSTOMER_COMPNM = T_CUST_COMPNM.Text;
+                frm.p_CUSTOMER_HPNO = hpno;
+                frm.p_CUSTOMER_ADDRDONG = v_addrdong;
+                frm.p_CUSTOMER_ADDR = T_CUST_BLD.Text;
+                frm.p_BIGO = T_ORDER_BIGO.Text;
+                frm.p_ORDER_FOODFEE = T_FOOD_AMT.Text.Replace(",", "");
+                frm.p_REQ_TIME = (R_TIME.SelectedIndex + 1).ToString("00");
+                frm.p_DELV = "1";
+                frm.p_CUST_B_GBN = "0";
+                frm.p_PAY = p_PAY;
+                frm.p_F_DISTANCE = p_F_DISTANCE;
+                frm.p_BUNGI = T_BUNGI.Text;
+                frm.p_DONGHO = T_CUST_DONGHO.Text;
+                frm.p_CUST_ADDR2 = p_CUST_ADDR2;
+                frm.button1_Click(null, null);
+                seq = frm.p_seq;
             }
             db.Close();
 

@@ -19,7 +19,7 @@ INSERT INTO n_customer (F_SEQ, F_BRAN_CD, F_CUST_COMPNM, F_CUST_PRS, F_CUST_HPNO
     F_CUST_AMT1, R_CONTRACT_CALLCNT, R_CONTRACT_USECNT, R_CONTRACT_DTES, R_CONTRACT_DTEE, R_MON_FEE)
     VALUES (1, 'B01', '한라식당', '김한라', '01012340001', '', '0647111111',
     '5011010300', '연동', '63125', '제주특별자치도 제주시 연동 272-1', '', '', '', '',
-    '33.4890', '126.4900', '제주시', '3', 'N', '0000', '0000', '30', '',
+    '33.4890', '126.4900', '제주시', '3', 'N', '0000', '0000', '03', '',
     'Y', '1', 'Y', '1', '2', '3000', '500', '500', '0', '0',
     '0', '', '',
     0, 300, 300, strftime('%Y%m%d','now','localtime','-1 year','-1 day'), strftime('%Y%m%d','now','localtime','-1 day'), 0);

@@ -5,37 +5,15 @@ namespace CUSTPOS.Tests
     using System.Data.SqlClient;
     using System.IO;
     using System.Linq;
-    using System.Reflection;
     using System.Windows.Forms;
     using Microsoft.Win32;
     using Xunit;
+    using static TestKit;
 
     /// <summary>FrmMain's jobs, each through its own handlers, against the stand-in.</summary>
     [Collection("db")]
     public class FrmMainTest
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        private static FrmMain Open()
-        {
-            FrmMain.LoadSession();
-            FrmMain f = new FrmMain();
-            f.Show();
-            Application.DoEvents();
-            return f;
-        }
-
-        private static T Get<T>(FrmMain f, string name)
-        {
-            return (T)typeof(FrmMain).GetField(name, Any).GetValue(f);
-        }
-
-        private static void Call(FrmMain f, string handler)
-        {
-            MethodInfo m = typeof(FrmMain).GetMethod(handler, Any);
-            m.Invoke(f, m.GetParameters().Length == 0 ? null : new object[] { null, null });
-        }
-
         private static string Text(FrmMain f, string name)
         {
             return Get<Control>(f, name).Text;
@@ -46,51 +24,10 @@ namespace CUSTPOS.Tests
             grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
 
-        /// <summary>
-        /// Runs body and answers the modal boxes it opens: message boxes are closed, and the save
-        /// dialog of saveAs (if given) saves to that path.
-        /// </summary>
-        private static void Answering(Action body, FileDialog saveAs = null, string path = null)
-        {
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name.Contains("MessageBox")).ToList())
-                    box.Close();
-                if (saveAs == null)
-                    return;
-                ComboBox name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(saveAs);
-                Button save = (Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(saveAs);
-                if (save.FindForm() != null && save.FindForm().Visible)
-                {
-                    name.Text = path;
-                    save.PerformClick();
-                }
-            };
-            timer.Start();
-            try
-            {
-                body();
-            }
-            finally
-            {
-                timer.Stop();
-            }
-        }
-
-        private static DataTable Query(string sql, params SqlParameter[] args)
-        {
-            DBCONN db = new DBCONN();
-            db.Open();
-            DataTable t = db.GetDataSet(sql, args).Tables[0];
-            db.Close();
-            return t;
-        }
-
         [Fact]
         public void PickingABuildingAndAPlaceFillsTheAddressAndTheDistance()
         {
-            FrmMain f = Open();
+            FrmMain f = Open<FrmMain>();
             Call(f, "radioButton3_Click");
             DataGridView buildings = Get<DataGridView>(f, "dataGridView2");
             Pick(buildings, buildings.Rows.Cast<DataGridViewRow>().First(r => r.Cells["f_dong_name"].Value.ToString() == "이도이동").Index);
@@ -114,7 +51,7 @@ namespace CUSTPOS.Tests
         [Fact]
         public void RoadAddressModeListsRoadPlacesAndKeepsTheDongOfTheBuilding()
         {
-            FrmMain f = Open();
+            FrmMain f = Open<FrmMain>();
             Call(f, "radioButton3_Click");
             Get<RadioButton>(f, "radioButton2").Checked = true;
             DataGridView buildings = Get<DataGridView>(f, "dataGridView2");
@@ -133,7 +70,7 @@ namespace CUSTPOS.Tests
         [Fact]
         public void KeypadTypesIntoTheLastEnteredFieldAndClearsItsFields()
         {
-            FrmMain f = Open();
+            FrmMain f = Open<FrmMain>();
             Call(f, "number_1_Button_Click_1");
             Call(f, "miscTenderButton_Click_1");
             Assert.Equal("11층", Text(f, "T_CUST_DONGHO"));
@@ -150,7 +87,7 @@ namespace CUSTPOS.Tests
         [Fact]
         public void SavedCustomerIsFoundByPhoneAndGetsASecondPhone()
         {
-            FrmMain f = Open();
+            FrmMain f = Open<FrmMain>();
             Get<TextBox>(f, "T_CUST_HPNO").Text = "010-7777-3101";
             Get<TextBox>(f, "T_ADDR").Text = "제주시";
             Get<TextBox>(f, "T_CUST_ADDRDONGNM").Text = "이도이동";
@@ -176,17 +113,11 @@ namespace CUSTPOS.Tests
         [Fact]
         public void PickedMenuItemsLandInTheOrderAndSumIntoTheFoodAmount()
         {
-            DBCONN db = new DBCONN();
-            db.Open();
-            db.ExecuteSQL("insert into N_MENU_NM (f_seq, f_goodsnm, f_amt) values (@c, '짜장면', 6000)", new SqlParameter("@c", "MT1"));
-            db.ExecuteSQL("insert into N_MENU_NM (f_seq, f_goodsnm, f_amt) values (@c, '짬뽕', 7000)", new SqlParameter("@c", "MT1"));
-            db.Close();
-            FrmMain f = Open();
-            DataTable categories = new DataTable();
-            categories.Columns.Add("f_bun");
-            categories.Rows.Add("MT1");
-            Get<DataGridView>(f, "dataGridView3").DataSource = categories;
-            typeof(FrmMain).GetField("count", Any).SetValue(f, 1);
+            Execute("insert into N_MENU_NM (f_seq, f_goodsnm, f_amt) values (@c, '짜장면', 6000)", new SqlParameter("@c", "MT1"));
+            Execute("insert into N_MENU_NM (f_seq, f_goodsnm, f_amt) values (@c, '짬뽕', 7000)", new SqlParameter("@c", "MT1"));
+            FrmMain f = Open<FrmMain>();
+            DataGridView categories = Get<DataGridView>(f, "dataGridView3");
+            Pick(categories, categories.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["f_bun"].Value.ToString() == "MT1").Index);
             Call(f, "dataGridView3_CellClick");
 
             DataGridView menu = Get<DataGridView>(f, "dataGridView5");
@@ -206,7 +137,7 @@ namespace CUSTPOS.Tests
         [Fact]
         public void OrderListShowsTodaysOrdersWithStatusNames()
         {
-            FrmMain f = Open();
+            FrmMain f = Open<FrmMain>();
             Call(f, "button7_Click");
             DataTable orders = Query("select F_SEQ, F_STATUS from N_ORDER where F_CUSTOMER_SEQ = @s and F_BRAN_CD = @b and F_ORDER_DTE = convert(varchar,getdate(),112)",
                 new SqlParameter("@s", FrmMain.v_SEQ), new SqlParameter("@b", FrmMain.v_BRAN_CD));
@@ -224,7 +155,7 @@ namespace CUSTPOS.Tests
         [Fact]
         public void MapPageMessageOfTwoRecordsFillsTwoRows()
         {
-            FrmMain f = Open();
+            FrmMain f = Open<FrmMain>();
             string[] a = Enumerable.Repeat("", 119).ToArray();
             string[] b = Enumerable.Repeat("", 119).ToArray();
             a[1] = a[67] = "03"; a[5] = "이도이동 1289"; a[6] = "3500"; a[9] = "12000"; a[48] = "901";
@@ -243,7 +174,7 @@ namespace CUSTPOS.Tests
         [Fact]
         public void OrderHistoryListsAndTotalsARangeAndExportsIt()
         {
-            FrmMain f = Open();
+            FrmMain f = Open<FrmMain>();
             Get<DateTimePicker>(f, "T_REGDTE").Value = DateTime.Today.AddDays(-60);
             Get<DateTimePicker>(f, "T_REGDTE1").Value = DateTime.Today;
             Call(f, "cmdInq_Click");
@@ -264,12 +195,9 @@ namespace CUSTPOS.Tests
         [Fact]
         public void SettlementViewsEachShowTheirRowsAndTotals()
         {
-            FrmMain f = Open();
-            DBCONN db = new DBCONN();
-            db.Open();
-            db.ExecuteSQL("insert into N_ALLOWANCE (F_GBN, F_SEQ, F_AMT, F_BIGO, F_REGDTE, f_delvgbn) values ('2', @s, -5000, '출금', @d, '')",
+            FrmMain f = Open<FrmMain>();
+            Execute("insert into N_ALLOWANCE (F_GBN, F_SEQ, F_AMT, F_BIGO, F_REGDTE, f_delvgbn) values ('2', @s, -5000, '출금', @d, '')",
                 new SqlParameter("@s", FrmMain.v_SEQ), new SqlParameter("@d", DateTime.Today.ToString("yyyyMMdd")));
-            db.Close();
             DataTable withdrawals = Query("select F_AMT from N_ALLOWANCE where F_SEQ = @s and F_AMT < 0 and F_REGDTE between @f and @t", new SqlParameter("@s", FrmMain.v_SEQ),
                 new SqlParameter("@f", DateTime.Today.AddDays(-60).ToString("yyyyMMdd")), new SqlParameter("@t", DateTime.Today.ToString("yyyyMMdd")));
             Get<DateTimePicker>(f, "T_REGDTEKB").Value = DateTime.Today.AddDays(-60);
@@ -304,7 +232,7 @@ namespace CUSTPOS.Tests
             Environment.CurrentDirectory = dir;
             try
             {
-                FrmMain f = Open();
+                FrmMain f = Open<FrmMain>();
                 Get<ComboBox>(f, "comboBox1").SelectedIndex = 1;
                 Get<TextBox>(f, "c_port").Text = "COM7";
                 Get<TextBox>(f, "c_bit").Text = "9600";
@@ -331,7 +259,7 @@ namespace CUSTPOS.Tests
         [Fact]
         public void CallerIdFrameLandsInTheRecentCallersAndTheEntry()
         {
-            FrmMain f = Open();
+            FrmMain f = Open<FrmMain>();
             string frame = "\u0002P1" + "01077773201".PadRight(17) + "\r\n";
             typeof(FrmMain).GetField("strldkpri", Any).SetValue(f, frame);
             Answering(() => f.SetText(frame));

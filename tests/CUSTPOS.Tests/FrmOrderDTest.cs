@@ -2,58 +2,19 @@ namespace CUSTPOS.Tests
 {
     using System;
     using System.Data;
-    using System.Data.SqlClient;
     using System.Linq;
-    using System.Reflection;
     using System.Windows.Forms;
     using Xunit;
+    using static TestKit;
 
     /// <summary>FrmOrderD, the order-intake popup, opened by FrmOrder's own calls, against the stand-in.</summary>
     [Collection("db")]
     public class FrmOrderDTest
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        private static FrmOrder Board()
-        {
-            FrmMain.LoadSession();
-            FrmOrder board = new FrmOrder();
-            board.Show();
-            Application.DoEvents();
-            return board;
-        }
-
-        private static T Get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, Any).GetValue(form);
-        }
-
-        private static void Call(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, null });
-        }
-
         private static FrmOrderD Popup()
         {
             Application.DoEvents();
             return Application.OpenForms.OfType<FrmOrderD>().Single(f => !f.IsDisposed);
-        }
-
-        /// <summary>A caller-ID frame as the serial port delivers it: 3 lead characters, the number, 2 trailing.</summary>
-        private static void Ring(FrmOrder board, string number)
-        {
-            string frame = "CID" + number.PadRight(17) + "\r\n";
-            typeof(FrmOrder).GetField("strldkpri", Any).SetValue(board, frame);
-            board.SetText(frame);
-        }
-
-        private static DataTable Query(string sql, params SqlParameter[] parameters)
-        {
-            DBCONN db = new DBCONN();
-            db.Open();
-            DataTable t = db.GetDataSet(sql, parameters).Tables[0];
-            db.Close();
-            return t;
         }
 
         private static DataGridViewRow BoardRow(FrmOrder board, string column, string value)
@@ -64,7 +25,7 @@ namespace CUSTPOS.Tests
         [Fact]
         public void NewCallerPopsUpAndSavingRegistersCustomerAndWaitingOrder()
         {
-            FrmOrder board = Board();
+            FrmOrder board = Open<FrmOrder>();
             Get<CheckBox>(board, "checkBox9").Checked = true;
             Ring(board, "01099990001");
 
@@ -96,7 +57,7 @@ namespace CUSTPOS.Tests
         [Fact]
         public void KnownCallerClickedFillsPopupAndOrderIsLinkedToThatCustomer()
         {
-            FrmOrder board = Board();
+            FrmOrder board = Open<FrmOrder>();
             Get<CheckBox>(board, "checkBox9").Checked = false;
             Ring(board, "01077770002");
             DataGridView calls = Get<DataGridView>(board, "dataGridView7");
@@ -119,7 +80,7 @@ namespace CUSTPOS.Tests
         [Fact]
         public void UnplacedAddressOpensPopupOnThatOrderAndSavingCorrectsIt()
         {
-            FrmOrder board = Board();
+            FrmOrder board = Open<FrmOrder>();
             int orders = Query("select F_SEQ from N_ORDER").Rows.Count;
             DataGridView list = Get<DataGridView>(board, "dataGridView1");
             list.CurrentCell = BoardRow(board, "ff_seq", "1").Cells["F_CUST_ADDR2"];
@@ -143,7 +104,7 @@ namespace CUSTPOS.Tests
         [Fact]
         public void CancelSavesNothing()
         {
-            FrmOrder board = Board();
+            FrmOrder board = Open<FrmOrder>();
             int orders = Query("select F_SEQ from N_ORDER").Rows.Count;
             Call(board, "button5_Click");
             FrmOrderD popup = Popup();
@@ -152,26 +113,6 @@ namespace CUSTPOS.Tests
             Assert.True(popup.IsDisposed);
             Assert.Equal(orders, Query("select F_SEQ from N_ORDER").Rows.Count);
             board.Close();
-        }
-
-        /// <summary>Runs body and closes the message boxes it opens.</summary>
-        private static void Answering(Action body)
-        {
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name.Contains("MessageBox")).ToList())
-                    box.Close();
-            };
-            timer.Start();
-            try
-            {
-                body();
-            }
-            finally
-            {
-                timer.Stop();
-            }
         }
     }
 }

@@ -5,17 +5,15 @@ namespace CUSTPOS.Tests
     using System.Data.SqlClient;
     using System.IO;
     using System.Linq;
-    using System.Reflection;
     using System.Text;
     using System.Windows.Forms;
     using Xunit;
+    using static TestKit;
 
     /// <summary>The order board (FrmOrder) through its own handlers, against the stand-in's data.</summary>
     [Collection("db")]
     public class FrmOrderTest
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
         /// <summary>The board as the program opens it (its Load lists today's orders), without the auto-dispatch timer.</summary>
         private static FrmOrder Board()
         {
@@ -27,16 +25,6 @@ namespace CUSTPOS.Tests
             return board;
         }
 
-        private static T Get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, Any).GetValue(form);
-        }
-
-        private static void Call(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, null });
-        }
-
         private static DataGridViewRow[] Rows(FrmOrder board)
         {
             return Get<DataGridView>(board, "dataGridView1").Rows.Cast<DataGridViewRow>().ToArray();
@@ -46,23 +34,6 @@ namespace CUSTPOS.Tests
         private static void Select(FrmOrder board, string seq)
         {
             Get<DataGridView>(board, "dataGridView1").CurrentCell = Rows(board).Single(r => (string)r.Cells["ff_seq"].Value == seq).Cells["F_CUST_ADDR2"];
-        }
-
-        private static DataTable Query(string sql, params SqlParameter[] parameters)
-        {
-            DBCONN db = new DBCONN();
-            db.Open();
-            DataTable t = db.GetDataSet(sql, parameters).Tables[0];
-            db.Close();
-            return t;
-        }
-
-        private static void Execute(string sql, params SqlParameter[] parameters)
-        {
-            DBCONN db = new DBCONN();
-            db.Open();
-            db.ExecuteSQL(sql, parameters);
-            db.Close();
         }
 
         /// <summary>

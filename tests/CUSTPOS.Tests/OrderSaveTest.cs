@@ -4,35 +4,14 @@ namespace CUSTPOS.Tests
     using System.Data;
     using System.Data.SqlClient;
     using System.Linq;
-    using System.Reflection;
     using System.Windows.Forms;
     using Xunit;
+    using static TestKit;
 
     /// <summary>Creating orders: FrmOrder.AutoOrderSave and FrmMain's order button with FrmSave, against the stand-in.</summary>
     [Collection("db")]
     public class OrderSaveTest
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        private static T Get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, Any).GetValue(form);
-        }
-
-        private static void Call(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, null });
-        }
-
-        private static DataTable Query(string sql, params SqlParameter[] parameters)
-        {
-            DBCONN db = new DBCONN();
-            db.Open();
-            DataTable t = db.GetDataSet(sql, parameters).Tables[0];
-            db.Close();
-            return t;
-        }
-
         private static DataGridViewRow[] Rows(object form, string column, string value)
         {
             return Get<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[column].Value) == value).ToArray();
@@ -43,10 +22,7 @@ namespace CUSTPOS.Tests
         {
             DataRow seed = Query("select R_CONTRACT_CTD, R_CONTRACT_DTEE from n_customer where F_SEQ = '1'").Rows[0];
             string sql = "update n_customer set R_CONTRACT_CTD = @ctd, R_CONTRACT_DTEE = @dtee where F_SEQ = '1'";
-            DBCONN db = new DBCONN();
-            db.Open();
-            db.ExecuteSQL(sql, new SqlParameter("@ctd", ctd), new SqlParameter("@dtee", dtee ?? seed["R_CONTRACT_DTEE"].ToString()));
-            db.Close();
+            Execute(sql, new SqlParameter("@ctd", ctd), new SqlParameter("@dtee", dtee ?? seed["R_CONTRACT_DTEE"].ToString()));
             FrmMain.LoadSession();
             try
             {
@@ -54,10 +30,7 @@ namespace CUSTPOS.Tests
             }
             finally
             {
-                db = new DBCONN();
-                db.Open();
-                db.ExecuteSQL(sql, new SqlParameter("@ctd", seed["R_CONTRACT_CTD"].ToString()), new SqlParameter("@dtee", seed["R_CONTRACT_DTEE"].ToString()));
-                db.Close();
+                Execute(sql, new SqlParameter("@ctd", seed["R_CONTRACT_CTD"].ToString()), new SqlParameter("@dtee", seed["R_CONTRACT_DTEE"].ToString()));
                 FrmMain.LoadSession();
             }
         }
@@ -170,7 +143,7 @@ namespace CUSTPOS.Tests
                 int before = Query("select F_SEQ from N_ORDER").Rows.Count;
                 FrmMain f = OrderButton("010-9999-1004", box =>
                 {
-                    message = message ?? (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
+                    message = message ?? Get<string>(box, "msgbox_text");
                     box.Close();
                 });
                 Assert.Equal("기간이 만료되었습니다. 계약갱신 후 사용하세요", message);

@@ -4,44 +4,14 @@ namespace CUSTPOS.Tests
     using System.Data;
     using System.Data.SqlClient;
     using System.Linq;
-    using System.Reflection;
     using System.Windows.Forms;
     using Xunit;
+    using static TestKit;
 
     /// <summary>The stored procedures, through the forms that EXEC them, against the stand-in.</summary>
     [Collection("db")]
     public class ProceduresTest
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        private static T Get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, Any).GetValue(form);
-        }
-
-        private static void Call(object form, string handler)
-        {
-            MethodInfo m = form.GetType().GetMethod(handler, Any);
-            m.Invoke(form, m.GetParameters().Length == 0 ? null : new object[] { null, null });
-        }
-
-        private static DataTable Query(string sql, params SqlParameter[] args)
-        {
-            DBCONN db = new DBCONN();
-            db.Open();
-            DataTable t = db.GetDataSet(sql, args).Tables[0];
-            db.Close();
-            return t;
-        }
-
-        private static void Exec(string sql, params SqlParameter[] args)
-        {
-            DBCONN db = new DBCONN();
-            db.Open();
-            db.ExecuteSQL(sql, args);
-            db.Close();
-        }
-
         private static string Ymd(int days)
         {
             return DateTime.Now.AddDays(days).ToString("yyyyMMdd");
@@ -54,13 +24,13 @@ namespace CUSTPOS.Tests
         private static void AsStore(string seq, string feeYn, Action body)
         {
             SqlParameter s = new SqlParameter("@s", seq);
-            Exec("delete n_customer where F_SEQ = @s delete N_CUSTOMER_HAL where f_seq = @s delete N_ORDER where F_CUSTOMER_SEQ = @s", s);
-            Exec("insert into n_customer (F_SEQ, F_BRAN_CD, F_CUST_COMPNM, F_LAT, F_LNG, F_SIGUN, R_CONTRACT_CTD, R_OPEN_TIMEF, R_OPEN_TIMEE, R_TIME_STD,"
+            Execute("delete n_customer where F_SEQ = @s delete N_CUSTOMER_HAL where f_seq = @s delete N_ORDER where F_CUSTOMER_SEQ = @s", s);
+            Execute("insert into n_customer (F_SEQ, F_BRAN_CD, F_CUST_COMPNM, F_LAT, F_LNG, F_SIGUN, R_CONTRACT_CTD, R_OPEN_TIMEF, R_OPEN_TIMEE, R_TIME_STD,"
                 + " R_DELV_YN, R_SALE_METHOD, F_AMT_YN, R_FEE_YN, R_BASIC_DISTANCE, R_BASIC_AMT, R_ADD_METER, R_ADD_AMT, R_BASIC_DISTANCEM, R_BASIC_DISTANCEM1,"
                 + " F_ADJUST_AMT, F_CUST_AMT1, R_CONTRACT_CALLCNT, R_CONTRACT_USECNT, R_CONTRACT_DTES, R_CONTRACT_DTEE) values (@s, 'B01', '시험식당', '33.4890', '126.4900',"
                 + " '제주시', '2', '0000', '2400', '30', 'Y', '1', 'Y', @fee, '2', '3000', '500', '500', '0', '0', '0', 12000, 300, 100, @f, @t)",
                 new SqlParameter("@s", seq), new SqlParameter("@fee", feeYn), new SqlParameter("@f", Ymd(-30)), new SqlParameter("@t", Ymd(335)));
-            Exec("insert into N_CUSTOMER_HAL (f_seq) values (@s)", new SqlParameter("@s", seq));
+            Execute("insert into N_CUSTOMER_HAL (f_seq) values (@s)", new SqlParameter("@s", seq));
             Properties.Settings.Default["StoreSeq"] = seq;
             try
             {
@@ -77,45 +47,12 @@ namespace CUSTPOS.Tests
         /// <summary>An order of the current store (FrmMain.v_SEQ); returns its F_SEQ.</summary>
         private static string Order(string status, string dte, string time, string pay, string delv, int food, int fee)
         {
-            Exec("insert into N_ORDER (F_CUSTOMER_SEQ, F_BRAN_CD, F_STATUS, F_ORDER_DTE, F_ORDER_TIME, F_ETC4, F_DELV_GBN, F_FOOD_AMT, F_ORDER_TOTFEE,"
+            Execute("insert into N_ORDER (F_CUSTOMER_SEQ, F_BRAN_CD, F_STATUS, F_ORDER_DTE, F_ORDER_TIME, F_ETC4, F_DELV_GBN, F_FOOD_AMT, F_ORDER_TOTFEE,"
                 + " F_CUST_ADDRDONGNM2, F_CUST_ADDR2, F_BUNGI, F_BLD, F_DONGHO, g_LAT, g_LNG, F_DISTANCE, f_ongbn, F_INPUTDTE, F_REGDTE)"
                 + " values (@s, 'B01', @st, @d, @t, @p, @g, @food, @fee, '노형동', '제주시 노형동 925', '925', '', '', '33.4850', '126.4600', '', '', getdate(), getdate())",
                 new SqlParameter("@s", FrmMain.v_SEQ), new SqlParameter("@st", status), new SqlParameter("@d", dte), new SqlParameter("@t", time),
                 new SqlParameter("@p", pay), new SqlParameter("@g", delv), new SqlParameter("@food", food), new SqlParameter("@fee", fee));
             return Query("select max(F_SEQ) as s from N_ORDER").Rows[0]["s"].ToString();
-        }
-
-        /// <summary>Runs body, closes the message boxes it opens and returns the first one's text.</summary>
-        private static string Answering(Action body)
-        {
-            string message = null;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    message = message ?? (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
-                    box.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                body();
-            }
-            finally
-            {
-                timer.Stop();
-            }
-            return message;
-        }
-
-        private static FrmOrder Board()
-        {
-            FrmOrder board = new FrmOrder();
-            board.Show();
-            Application.DoEvents();
-            return board;
         }
 
         [Fact]
@@ -163,7 +100,7 @@ namespace CUSTPOS.Tests
                 Order("17", Ymd(0), "0900", "1", "1", 8000, 0);
                 Order("16", Ymd(-3), "1200", "1", "2", 9000, 3000);
                 Order("16", Ymd(-4), "2300", "1", "2", 1000, 3000);
-                FrmOrder board = Board();
+                FrmOrder board = Open<FrmOrder>(false);
                 typeof(FrmOrder).GetField("v_curhh", Any).SetValue(board, hour);
                 // No hour: the picked period, from 01:00 three days ago to the end of today.
                 Get<CheckBox>(board, "checkBox8").Checked = hour == "";
@@ -181,12 +118,10 @@ namespace CUSTPOS.Tests
         public void CallerIsNewUntilTheNumberIsSavedAsACustomer()
         {
             FrmMain.LoadSession();
-            FrmOrder board = Board();
+            FrmOrder board = Open<FrmOrder>(false);
             Get<CheckBox>(board, "checkBox9").Checked = false;
             DataGridView calls = Get<DataGridView>(board, "dataGridView7");
-            string frame = "CID" + "01066660001".PadRight(17) + "\r\n";
-            typeof(FrmOrder).GetField("strldkpri", Any).SetValue(board, frame);
-            board.SetText(frame);
+            Ring(board, "01066660001");
             Assert.Equal("01066660001", calls.Rows[0].Cells["C_HPNO"].Value);
             Assert.Equal("신규", calls.Rows[0].Cells["F_gbn"].Value);
             Assert.Equal("", calls.Rows[0].Cells["c_seq"].Value);
@@ -200,8 +135,7 @@ namespace CUSTPOS.Tests
             Get<TextBox>(popup, "T_BUNGI").Text = "100";
             Call(popup, "button1_Click");
 
-            typeof(FrmOrder).GetField("strldkpri", Any).SetValue(board, frame);
-            board.SetText(frame);
+            Ring(board, "01066660001");
             string seq = Query("select seq from N_CUSTOMER_CUST where F_SEQ = @s and F_CUST_HPNO = '01066660001'", new SqlParameter("@s", FrmMain.v_SEQ)).Rows[0]["seq"].ToString();
             Assert.Equal("고객", calls.Rows[0].Cells["F_gbn"].Value);
             Assert.Equal(seq, calls.Rows[0].Cells["c_seq"].Value);
@@ -229,18 +163,18 @@ namespace CUSTPOS.Tests
             AsStore("903", feeYn, () =>
             {
                 SqlParameter s = new SqlParameter("@s", FrmMain.v_SEQ);
-                Exec("delete N_STORE_DONGAMT where f_custseq = @s delete N_STORE_DONGBUNGI where f_custseq = @s delete N_STORE_DONGADD where f_custseq = @s"
+                Execute("delete N_STORE_DONGAMT where f_custseq = @s delete N_STORE_DONGBUNGI where f_custseq = @s delete N_STORE_DONGADD where f_custseq = @s"
                     + " delete N_STORE_POLYGON where f_custseq = @s delete N_STORE_DISTAMT where f_custseq = @s", s);
-                Exec("insert into N_STORE_DONGAMT (f_custseq, f_dongnm, f_amt) values (@s, '노형동', 4200)", new SqlParameter("@s", FrmMain.v_SEQ));
-                Exec("insert into N_STORE_DONGBUNGI (f_custseq, f_dongnm, f_bungi, f_amt) values (@s, '노형동', '925', 3300)", new SqlParameter("@s", FrmMain.v_SEQ));
-                Exec("insert into N_STORE_DONGADD (f_custseq, f_dongnm, f_addamt) values (@s, '노형동', 200)", new SqlParameter("@s", FrmMain.v_SEQ));
-                Exec("insert into N_STORE_POLYGON (f_custseq, f_gbn, f_amt, f_points) values (@s, '2', 700, '33.480,126.455;33.480,126.465;33.490,126.465;33.490,126.455')",
+                Execute("insert into N_STORE_DONGAMT (f_custseq, f_dongnm, f_amt) values (@s, '노형동', 4200)", new SqlParameter("@s", FrmMain.v_SEQ));
+                Execute("insert into N_STORE_DONGBUNGI (f_custseq, f_dongnm, f_bungi, f_amt) values (@s, '노형동', '925', 3300)", new SqlParameter("@s", FrmMain.v_SEQ));
+                Execute("insert into N_STORE_DONGADD (f_custseq, f_dongnm, f_addamt) values (@s, '노형동', 200)", new SqlParameter("@s", FrmMain.v_SEQ));
+                Execute("insert into N_STORE_POLYGON (f_custseq, f_gbn, f_amt, f_points) values (@s, '2', 700, '33.480,126.455;33.480,126.465;33.490,126.465;33.490,126.455')",
                     new SqlParameter("@s", FrmMain.v_SEQ));
-                Exec("insert into N_STORE_DISTAMT (f_custseq, f_km_from, f_km_to, f_amt) values (@s, 2, 4, 3800)", new SqlParameter("@s", FrmMain.v_SEQ));
+                Execute("insert into N_STORE_DISTAMT (f_custseq, f_km_from, f_km_to, f_amt) values (@s, 2, 4, 3800)", new SqlParameter("@s", FrmMain.v_SEQ));
                 FrmMain.v_R_OPEN_TIMEF = "000000";
                 FrmMain.v_R_OPEN_TIMEE = "235959";
                 string seq = Order("00", Ymd(0), DateTime.Now.ToString("HHmm"), "1", "2", 15000, 0);
-                FrmOrder board = Board();
+                FrmOrder board = Open<FrmOrder>(false);
                 DataGridView list = Get<DataGridView>(board, "dataGridView1");
                 list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ff_seq"].Value.ToString() == seq).Cells["F_CUST_ADDR2"];
                 Get<RadioButton>(board, "R_PAY1").Checked = true;
@@ -260,7 +194,7 @@ namespace CUSTPOS.Tests
             FrmMain.v_R_OPEN_TIMEF = "000000";
             FrmMain.v_R_OPEN_TIMEE = "235959";
             string seq = Order("00", Ymd(0), DateTime.Now.ToString("HHmm"), "1", "2", 15000, 0);
-            FrmOrder board = Board();
+            FrmOrder board = Open<FrmOrder>(false);
             DataGridView list = Get<DataGridView>(board, "dataGridView1");
             list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ff_seq"].Value.ToString() == seq).Cells["F_CUST_ADDR2"];
             Get<RadioButton>(board, "R_PAY1").Checked = true;
@@ -269,7 +203,7 @@ namespace CUSTPOS.Tests
             Assert.Equal("00", order["F_STATUS"].ToString());
             Assert.Equal("0", order["F_ORDER_TOTFEE"].ToString());
             board.Close();
-            Exec("delete N_ORDER where F_SEQ = @q", new SqlParameter("@q", seq));
+            Execute("delete N_ORDER where F_SEQ = @q", new SqlParameter("@q", seq));
         }
     }
 }

@@ -1,0 +1,99 @@
+namespace CUSTPOS.Tests
+{
+    using System;
+    using System.Data;
+    using System.Data.SqlClient;
+    using System.Linq;
+    using System.Reflection;
+    using System.Windows.Forms;
+
+    /// <summary>What the test classes share: forms' private members by reflection, SQL through DBCONN, message boxes.</summary>
+    public static class TestKit
+    {
+        public const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        /// <summary>A new T shown as the program shows it, after loading the seed store's session unless session is false.</summary>
+        public static T Open<T>(bool session = true) where T : Form, new()
+        {
+            if (session)
+                FrmMain.LoadSession();
+            T form = new T();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Any).GetValue(form);
+        }
+
+        public static void Call(object form, string handler)
+        {
+            MethodInfo m = form.GetType().GetMethod(handler, Any);
+            m.Invoke(form, m.GetParameters().Length == 0 ? null : new object[] { null, null });
+        }
+
+        /// <summary>A caller-ID frame as the serial port delivers it: 3 lead characters, the number, 2 trailing.</summary>
+        public static void Ring(FrmOrder board, string number)
+        {
+            string frame = "CID" + number.PadRight(17) + "\r\n";
+            typeof(FrmOrder).GetField("strldkpri", Any).SetValue(board, frame);
+            board.SetText(frame);
+        }
+
+        public static DataTable Query(string sql, params SqlParameter[] args)
+        {
+            DBCONN db = new DBCONN();
+            db.Open();
+            DataTable t = db.GetDataSet(sql, args).Tables[0];
+            db.Close();
+            return t;
+        }
+
+        public static void Execute(string sql, params SqlParameter[] args)
+        {
+            DBCONN db = new DBCONN();
+            db.Open();
+            db.ExecuteSQL(sql, args);
+            db.Close();
+        }
+
+        /// <summary>
+        /// Runs body, closes the message boxes it opens and returns the first one's text; the save
+        /// dialog saveAs (if given) saves to path.
+        /// </summary>
+        public static string Answering(Action body, FileDialog saveAs = null, string path = null)
+        {
+            string message = null;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    message = message ?? Get<string>(box, "msgbox_text");
+                    box.Close();
+                }
+                if (saveAs == null)
+                    return;
+                ComboBox name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(saveAs);
+                Button save = (Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(saveAs);
+                if (save.FindForm() != null && save.FindForm().Visible)
+                {
+                    name.Text = path;
+                    save.PerformClick();
+                }
+            };
+            timer.Start();
+            try
+            {
+                body();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return message;
+        }
+    }
+}
