@@ -166,8 +166,8 @@ namespace CUSTPOS
         {
             try
             {
-                // The database name comes from application settings, so each installation can
-                // point at its own database on the same server.
+                // The server and the database name come from application settings, so each
+                // installation can point at its own server and database.
                 this.con_string = "Data Source=" + CUSTPOS.Properties.Settings.Default.SqlServer + ";Persist Security Info=True;Password=YOUR_DB_PASSWORD;User ID=sa;Database=" + CUSTPOS.Properties.Settings.Default.SQlDatabase;
                 this.conn.ConnectionString = this.con_string;
                 this.conn.Open();

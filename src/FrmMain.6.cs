@@ -770,7 +770,7 @@ namespace CUSTPOS
 
             string sql = " select [dbo].[FN_CONDTE](a.f_regdte) as o_regdte, a.f_amt*-1 as o_amt, a.f_bigo as o_bigo, a.f_reg_dte as o_reg_dte ";
             sql += " from N_ALLOWANCE a with(nolock) ";
-            sql += " where a.f_regdte between @dtes and @dtee and a.f_seq = @seq and a.f_amt < 0 ";
+            sql += " where a.f_regdte between @dtes and @dtee and a.f_seq = @seq and a.F_GBN = '2' and a.f_amt < 0 ";
             sql += " order by a.f_reg_dte ";
             DataSet ds = dao.GetDataSet(sql, new SqlParameter("@seq", v_SEQ), new SqlParameter("@dtes", T_REGDTEKB.Value.ToString("yyyyMMdd")), new SqlParameter("@dtee", T_REGDTEKB1.Value.ToString("yyyyMMdd")));
 

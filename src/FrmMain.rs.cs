@@ -34,6 +34,17 @@ namespace CUSTPOS
             dataview2_clk();
         }
 
+        // The building list's captions, set again whenever its columns are made from dataview1's table.
+        private void dataGridView2_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (!this.dataGridView2.Columns.Contains("f_dong_name")) { return; }
+            this.dataGridView2.Columns["f_dong_name"].HeaderText = "동명";
+            this.dataGridView2.Columns["f_addr_name"].HeaderText = "시군";
+            this.dataGridView2.Columns["f_buildingbun"].HeaderText = "동코드";
+            this.dataGridView2.Columns["f_lat1"].HeaderText = "위도";
+            this.dataGridView2.Columns["f_lng1"].HeaderText = "경도";
+        }
+
         private void radioButton3_Click(object sender, EventArgs e)
         {
             dataview1();

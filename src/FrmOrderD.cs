@@ -146,7 +146,7 @@ namespace CUSTPOS
             if (t_lat != "" && t_lat != "0" && t_lng != "" && t_lng != "0" &&
                  FrmMain.v_lat != "" && FrmMain.v_lat != "0" && FrmMain.v_lng != "" && FrmMain.v_lng != "0")
             {
-                T_ORDER_DISTANCE.Text = Convert.ToString(((FrmOrder)this.Owner).Distance(Convert.ToDouble(FrmMain.v_lat), Convert.ToDouble(FrmMain.v_lng), Convert.ToDouble(t_lat), Convert.ToDouble(t_lng)));
+                T_ORDER_DISTANCE.Text = Convert.ToString(FrmOrder.Distance(Convert.ToDouble(FrmMain.v_lat), Convert.ToDouble(FrmMain.v_lng), Convert.ToDouble(t_lat), Convert.ToDouble(t_lng)));
             }
         }
 

@@ -11,7 +11,7 @@ namespace CUSTPOS
     public partial class FrmOrder : Form
     {
         //거리계산
-        public double Distance(double lat1, double lon1, double lat2, double lon2)
+        public static double Distance(double lat1, double lon1, double lat2, double lon2)
         {
             // Uses the spherical law of cosines. Arguments are decimal degrees, and the result is
             // kilometres rounded to two decimals.
@@ -30,13 +30,13 @@ namespace CUSTPOS
         }
 
         // This function converts decimal degrees to radians
-        private double deg2rad(double deg)
+        private static double deg2rad(double deg)
         {
             return (deg * Math.PI / 180.0);
         }
 
         // This function converts radians to decimal degrees
-        private double rad2deg(double rad)
+        private static double rad2deg(double rad)
         {
             return (rad * 180 / Math.PI);
         }

@@ -32,11 +32,11 @@ namespace CUSTPOS
             this.Load += new EventHandler(this.MDIParent1_Load);
         }
 
-        /// <summary>At start the order board and the POS entry screen open as children.</summary>
+        /// <summary>At start the POS entry screen and the order board, on top, open as children.</summary>
         private void MDIParent1_Load(object sender, EventArgs e)
         {
-            this.ShowChild<FrmOrder>();
             this.ShowChild<FrmMain>();
+            this.ShowChild<FrmOrder>();
         }
 
         /// <summary>

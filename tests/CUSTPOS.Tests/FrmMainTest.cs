@@ -198,7 +198,7 @@ namespace CUSTPOS.Tests
             FrmMain f = Open<FrmMain>();
             Execute("insert into N_ALLOWANCE (F_GBN, F_SEQ, F_AMT, F_BIGO, F_REGDTE, f_delvgbn) values ('2', @s, -5000, '출금', @d, '')",
                 new SqlParameter("@s", FrmMain.v_SEQ), new SqlParameter("@d", DateTime.Today.ToString("yyyyMMdd")));
-            DataTable withdrawals = Query("select F_AMT from N_ALLOWANCE where F_SEQ = @s and F_AMT < 0 and F_REGDTE between @f and @t", new SqlParameter("@s", FrmMain.v_SEQ),
+            DataTable withdrawals = Query("select F_AMT from N_ALLOWANCE where F_SEQ = @s and F_GBN = '2' and F_AMT < 0 and F_REGDTE between @f and @t", new SqlParameter("@s", FrmMain.v_SEQ),
                 new SqlParameter("@f", DateTime.Today.AddDays(-60).ToString("yyyyMMdd")), new SqlParameter("@t", DateTime.Today.ToString("yyyyMMdd")));
             Get<DateTimePicker>(f, "T_REGDTEKB").Value = DateTime.Today.AddDays(-60);
             Get<DateTimePicker>(f, "T_REGDTEKB1").Value = DateTime.Today;

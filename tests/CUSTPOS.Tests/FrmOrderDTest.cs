@@ -25,7 +25,10 @@ namespace CUSTPOS.Tests
         [Fact]
         public void NewCallerPopsUpAndSavingRegistersCustomerAndWaitingOrder()
         {
-            FrmOrder board = Open<FrmOrder>();
+            // As the program opens it: an MDI child of MDIParent1, which then owns the popup.
+            FrmMain.LoadSession();
+            MDIParent1 main = new MDIParent1();
+            FrmOrder board = main.ShowChild<FrmOrder>();
             Get<CheckBox>(board, "checkBox9").Checked = true;
             Ring(board, "01099990001");
 
@@ -52,6 +55,7 @@ namespace CUSTPOS.Tests
             Assert.NotNull(BoardRow(board, "ff_seq", order.Rows[0]["F_SEQ"].ToString()));
             Assert.True(popup.IsDisposed);
             board.Close();
+            main.Dispose();
         }
 
         [Fact]

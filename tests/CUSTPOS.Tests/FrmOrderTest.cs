@@ -14,7 +14,7 @@ namespace CUSTPOS.Tests
     [Collection("db")]
     public class FrmOrderTest
     {
-        /// <summary>The board as the program opens it (its Load lists today's orders), without the auto-dispatch timer.</summary>
+        /// <summary>The board as the program opens it (its constructor lists today's orders), without the auto-dispatch timer.</summary>
         private static FrmOrder Board()
         {
             FrmMain.LoadSession();

@@ -18,8 +18,8 @@ namespace CUSTPOS.Tests
 
     /// <summary>
     /// Starts the SQL Server stand-in (stubs/SqlServer) on a free port with a fresh data folder and points
-    /// DBCONN's settings at it. The stand-in is $STANDIN_DLL, else the one built beside the tests with -p:HelperOut,
-    /// else the repo's stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll.
+    /// DBCONN's settings at it. The stand-in is the repo's stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll,
+    /// which the test project builds first.
     /// </summary>
     public class StandInFixture : IDisposable
     {
@@ -29,10 +29,7 @@ namespace CUSTPOS.Tests
 
         public StandInFixture()
         {
-            string dll = Environment.GetEnvironmentVariable("STANDIN_DLL");
-            string beside = Path.Combine(TestFolder(), "..", "..", "SqlServer", "net10.0", "SqlServer.dll");
-            if (string.IsNullOrEmpty(dll))
-                dll = File.Exists(beside) ? beside : Path.Combine(RepoRoot(), "stubs", "SqlServer", "bin", "Debug", "net10.0", "SqlServer.dll");
+            string dll = Path.Combine(RepoRoot(), "stubs", "SqlServer", "bin", "Debug", "net10.0", "SqlServer.dll");
             if (!File.Exists(dll))
                 throw new FileNotFoundException("SQL Server stand-in not built", dll);
             var probe = new TcpListener(IPAddress.Loopback, 0);
@@ -66,12 +63,6 @@ namespace CUSTPOS.Tests
             }
             CUSTPOS.Properties.Settings.Default["SqlServer"] = "127.0.0.1," + port;
             CUSTPOS.Properties.Settings.Default["SQlDatabase"] = "CUSTPOS";
-        }
-
-        /// <summary>The stand-in's output so far (errors it logged).</summary>
-        public string Log
-        {
-            get { lock (log) return log.ToString(); }
         }
 
         public void Dispose()
