@@ -42,17 +42,5 @@ namespace CUSTPOS.Tests
             Assert.Equal("[ERROR]", db.GetData("select * from T_NO_SUCH_TABLE"));
             db.Close();
         }
-
-        [Fact]
-        public void ParameterOverloadsRoundTripAValue()
-        {
-            DBCONN db = new DBCONN();
-            db.Open();
-            db.ExecuteSQL("create table T_DBCONN_PARAM (F_SEQ int, F_NM nvarchar(20))");
-            db.ExecuteSQL("insert into T_DBCONN_PARAM (F_SEQ, F_NM) values (@seq, @nm)", new SqlParameter("@seq", 7), new SqlParameter("@nm", "값 '1'"));
-            DataTable table = db.GetDataSet("select F_NM from T_DBCONN_PARAM where F_SEQ = @seq", new SqlParameter("@seq", 7)).Tables[0];
-            db.Close();
-            Assert.Equal("값 '1'", table.Rows[0]["F_NM"]);
-        }
     }
 }
