@@ -171,13 +171,8 @@ namespace CUSTPOS.Tests
                 Execute("insert into N_STORE_POLYGON (f_custseq, f_gbn, f_amt, f_points) values (@s, '2', 700, '33.480,126.455;33.480,126.465;33.490,126.465;33.490,126.455')",
                     new SqlParameter("@s", FrmMain.v_SEQ));
                 Execute("insert into N_STORE_DISTAMT (f_custseq, f_km_from, f_km_to, f_amt) values (@s, 2, 4, 3800)", new SqlParameter("@s", FrmMain.v_SEQ));
-                FrmMain.v_R_OPEN_TIMEF = "000000";
-                FrmMain.v_R_OPEN_TIMEE = "235959";
-                string seq = Order("00", Ymd(0), DateTime.Now.ToString("HHmm"), "1", "2", 15000, 0);
-                FrmOrder board = Open<FrmOrder>(false);
-                DataGridView list = Get<DataGridView>(board, "dataGridView1");
-                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ff_seq"].Value.ToString() == seq).Cells["F_CUST_ADDR2"];
-                Get<RadioButton>(board, "R_PAY1").Checked = true;
+                string seq;
+                FrmOrder board = WaitingOrderOnBoard(out seq);
                 Assert.Null(Answering(() => Call(board, "button19_Click")));
                 DataRow order = Query("select F_STATUS, F_ORDER_TOTFEE, F_DISTANCE from N_ORDER where F_SEQ = @q", new SqlParameter("@q", seq)).Rows[0];
                 Assert.Equal("01", order["F_STATUS"].ToString());
@@ -187,17 +182,29 @@ namespace CUSTPOS.Tests
             });
         }
 
+        /// <summary>
+        /// A new waiting order of the session's store, selected with cash pay on a fresh board, with
+        /// the board's HHmmss opening window set to the whole day.
+        /// </summary>
+        private static FrmOrder WaitingOrderOnBoard(out string seq)
+        {
+            FrmMain.v_R_OPEN_TIMEF = "000000";
+            FrmMain.v_R_OPEN_TIMEE = "235959";
+            seq = Order("00", Ymd(0), DateTime.Now.ToString("HHmm"), "1", "2", 15000, 0);
+            string q = seq;
+            FrmOrder board = Open<FrmOrder>(false);
+            DataGridView list = Get<DataGridView>(board, "dataGridView1");
+            list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ff_seq"].Value.ToString() == q).Cells["F_CUST_ADDR2"];
+            Get<RadioButton>(board, "R_PAY1").Checked = true;
+            return board;
+        }
+
         [Fact]
         public void DispatchIsRefusedWhileTheSeedStoresDepositIsShort()
         {
             FrmMain.LoadSession();
-            FrmMain.v_R_OPEN_TIMEF = "000000";
-            FrmMain.v_R_OPEN_TIMEE = "235959";
-            string seq = Order("00", Ymd(0), DateTime.Now.ToString("HHmm"), "1", "2", 15000, 0);
-            FrmOrder board = Open<FrmOrder>(false);
-            DataGridView list = Get<DataGridView>(board, "dataGridView1");
-            list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ff_seq"].Value.ToString() == seq).Cells["F_CUST_ADDR2"];
-            Get<RadioButton>(board, "R_PAY1").Checked = true;
+            string seq;
+            FrmOrder board = WaitingOrderOnBoard(out seq);
             Assert.Equal("상점적립금이 부족합니다", Answering(() => Call(board, "button19_Click")));
             DataRow order = Query("select F_STATUS, F_ORDER_TOTFEE from N_ORDER where F_SEQ = @q", new SqlParameter("@q", seq)).Rows[0];
             Assert.Equal("00", order["F_STATUS"].ToString());
