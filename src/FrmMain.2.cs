@@ -27,79 +27,10 @@ namespace CUSTPOS
             {
                 customersave();
             }
-            DBCONN db = new DBCONN();
-            db.Open();
-
-            // Style 114 gives hh:mi:ss:mmm, and substring from 0 with length 5 keeps the first
-            // four digits, giving HHMM (14:35:07:123 becomes 1435). Style 112 gives yyyymmdd so
-            // the dates compare as integers.
-            string contract_sql = " select isnull(R_CONTRACT_CALLCNT,0)-isnull(R_CONTRACT_USECNT,0) as cnt ,substring(replace(convert(varchar,getdate(),114),':',''),0,5) as curtime,R_CONTRACT_DTEE,convert(varchar,getdate(),112) as todte   ";
-            contract_sql += " from n_customer with(nolock)";
-            contract_sql = contract_sql + " where f_seq = '" + SqlText(v_SEQ) + "'";
-
-            DataSet ds_contract = db.GetDataSet(contract_sql);
-            // With no contract row for v_SEQ, the hours, expiry and call checks are all skipped
-            // and the order goes ahead.
-            if (ds_contract.Tables[0].Rows.Count > 0)
+            if (!contractcheck())
             {
-                string curtime = ds_contract.Tables[0].Rows[0]["curtime"].ToString();
-                // A start below the end is a same-day window with inclusive bounds, e.g. 0900-2200
-                // rejects 0859 and 2201.
-                if (Convert.ToInt32(v_R_OPEN_TIMEF) < Convert.ToInt32(v_R_OPEN_TIMEE))
-                {
-                    if (Convert.ToInt32(v_R_OPEN_TIMEF) > Convert.ToInt32(curtime))
-                    {
-                        MessageBox.Show("업무시간이 아닙니다\n업무시간: " + v_R_OPEN_TIMEF + "-" + v_R_OPEN_TIMEE);
-                        db.Close();
-
-                        return;
-                    }
-                    if (Convert.ToInt32(v_R_OPEN_TIMEE) < Convert.ToInt32(curtime))
-                    {
-                        MessageBox.Show("업무시간이 아닙니다\n업무시간: " + v_R_OPEN_TIMEF + "-" + v_R_OPEN_TIMEE);
-                        db.Close();
-
-                        return;
-                    }
-                }
-                else
-                {
-                    // Otherwise the window crosses midnight, e.g. 1800-0300 is closed only
-                    // strictly between 0300 and 1800.
-                    if (Convert.ToInt32(curtime) < Convert.ToInt32(v_R_OPEN_TIMEF) && Convert.ToInt32(curtime) > Convert.ToInt32(v_R_OPEN_TIMEE))
-                    {
-                        MessageBox.Show("업무시간이 아닙니다\n업무시간: " + v_R_OPEN_TIMEF + "-" + v_R_OPEN_TIMEE);
-                        db.Close();
-
-                        return;
-                    }
-                }
-                if (v_R_CONTRACT_CTD == "3")
-                {
-                    // yyyymmdd values compare as integers, so orders are still allowed on the
-                    // expiry day itself.
-                    if (Convert.ToInt32(ds_contract.Tables[0].Rows[0]["R_CONTRACT_DTEE"].ToString()) < Convert.ToInt32(ds_contract.Tables[0].Rows[0]["todte"].ToString()))
-                    {
-                        MessageBox.Show("기간이 만료되었습니다. 계약갱신 후 사용하세요");
-                        db.Close();
-
-                        return;
-                    }
-                }
-                if (v_R_CONTRACT_CTD == "2" || v_R_CONTRACT_CTD == "4")
-                {
-                    // Blocks only when the remaining count (called calls minus used calls) reads
-                    // exactly "0".
-                    if(ds_contract.Tables[0].Rows[0]["cnt"].ToString()=="0")
-                    {
-                        MessageBox.Show("사용가능 계약콜이 없습니다 계약갱신 후 사용하세요");
-                        db.Close();
-
-                        return;
-                    }
-                }
+                return;
             }
-            db.Close();
             // Stops the timer while the save dialog is built and shown; every path from here turns
             // it back on.
             timer1.Enabled = false;
@@ -240,6 +171,88 @@ namespace CUSTPOS
                 timer1.Enabled = true;
 
             }
+        }
+
+        /// <summary>
+        /// The order button's business-hours, contract-period and calls-left checks on the store's
+        /// contract; shows the refusal and returns false when no order may be taken.
+        /// </summary>
+        public static bool contractcheck()
+        {
+            DBCONN db = new DBCONN();
+            db.Open();
+
+            // Style 114 gives hh:mi:ss:mmm, and substring from 0 with length 5 keeps the first
+            // four digits, giving HHMM (14:35:07:123 becomes 1435). Style 112 gives yyyymmdd so
+            // the dates compare as integers.
+            string contract_sql = " select isnull(R_CONTRACT_CALLCNT,0)-isnull(R_CONTRACT_USECNT,0) as cnt ,substring(replace(convert(varchar,getdate(),114),':',''),0,5) as curtime,R_CONTRACT_DTEE,convert(varchar,getdate(),112) as todte   ";
+            contract_sql += " from n_customer with(nolock)";
+            contract_sql = contract_sql + " where f_seq = '" + SqlText(v_SEQ) + "'";
+
+            DataSet ds_contract = db.GetDataSet(contract_sql);
+            // With no contract row for v_SEQ, the hours, expiry and call checks are all skipped
+            // and the order goes ahead.
+            if (ds_contract.Tables[0].Rows.Count > 0)
+            {
+                string curtime = ds_contract.Tables[0].Rows[0]["curtime"].ToString();
+                // A start below the end is a same-day window with inclusive bounds, e.g. 0900-2200
+                // rejects 0859 and 2201.
+                if (Convert.ToInt32(v_R_OPEN_TIMEF) < Convert.ToInt32(v_R_OPEN_TIMEE))
+                {
+                    if (Convert.ToInt32(v_R_OPEN_TIMEF) > Convert.ToInt32(curtime))
+                    {
+                        MessageBox.Show("업무시간이 아닙니다\n업무시간: " + v_R_OPEN_TIMEF + "-" + v_R_OPEN_TIMEE);
+                        db.Close();
+
+                        return false;
+                    }
+                    if (Convert.ToInt32(v_R_OPEN_TIMEE) < Convert.ToInt32(curtime))
+                    {
+                        MessageBox.Show("업무시간이 아닙니다\n업무시간: " + v_R_OPEN_TIMEF + "-" + v_R_OPEN_TIMEE);
+                        db.Close();
+
+                        return false;
+                    }
+                }
+                else
+                {
+                    // Otherwise the window crosses midnight, e.g. 1800-0300 is closed only
+                    // strictly between 0300 and 1800.
+                    if (Convert.ToInt32(curtime) < Convert.ToInt32(v_R_OPEN_TIMEF) && Convert.ToInt32(curtime) > Convert.ToInt32(v_R_OPEN_TIMEE))
+                    {
+                        MessageBox.Show("업무시간이 아닙니다\n업무시간: " + v_R_OPEN_TIMEF + "-" + v_R_OPEN_TIMEE);
+                        db.Close();
+
+                        return false;
+                    }
+                }
+                if (v_R_CONTRACT_CTD == "3")
+                {
+                    // yyyymmdd values compare as integers, so orders are still allowed on the
+                    // expiry day itself.
+                    if (Convert.ToInt32(ds_contract.Tables[0].Rows[0]["R_CONTRACT_DTEE"].ToString()) < Convert.ToInt32(ds_contract.Tables[0].Rows[0]["todte"].ToString()))
+                    {
+                        MessageBox.Show("기간이 만료되었습니다. 계약갱신 후 사용하세요");
+                        db.Close();
+
+                        return false;
+                    }
+                }
+                if (v_R_CONTRACT_CTD == "2" || v_R_CONTRACT_CTD == "4")
+                {
+                    // Blocks only when the remaining count (called calls minus used calls) reads
+                    // exactly "0".
+                    if(ds_contract.Tables[0].Rows[0]["cnt"].ToString()=="0")
+                    {
+                        MessageBox.Show("사용가능 계약콜이 없습니다 계약갱신 후 사용하세요");
+                        db.Close();
+
+                        return false;
+                    }
+                }
+            }
+            db.Close();
+            return true;
         }
 
         /// <summary>

@@ -973,7 +973,7 @@ namespace CUSTPOS
 				pu.Location = new System.Drawing.Point(Common.order_global.P_ORDERPOP_POS,10);
 				
 				pu.FormSendEvent +=new CUSTPOS.FrmOrderD.FormSendDataHandler(CallFunc);
-				pu.p_seq = F_SEQ;
+				pu.p_seq = msg6.ToString();
 				pu.p_c_seq = vF_CUSTOMER_SEQ2;
 				
 				if(chkvoice.Checked)

@@ -16,7 +16,6 @@ namespace CUSTPOS
         private System.Windows.Forms.RadioButton R_PAY1;
         private System.Windows.Forms.RadioButton R_PAY2;
         private System.Windows.Forms.RadioButton R_PAY3;
-        private System.Windows.Forms.ComboBox R_TIME;
         private System.Windows.Forms.TextBox T_ORDER_BIGO;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Button button2;
@@ -37,7 +36,6 @@ namespace CUSTPOS
             this.R_PAY1 = new System.Windows.Forms.RadioButton();
             this.R_PAY2 = new System.Windows.Forms.RadioButton();
             this.R_PAY3 = new System.Windows.Forms.RadioButton();
-            this.R_TIME = new System.Windows.Forms.ComboBox();
             this.T_ORDER_BIGO = new System.Windows.Forms.TextBox();
             this.button1 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
@@ -45,8 +43,8 @@ namespace CUSTPOS
             this.SuspendLayout();
 
             // One label per row on the left, its field on the right.
-            string[] captions = { "구분", "전화번호", "고객명", "주소 선택", "시군", "동", "건물", "번지", "동호", "거리(km)", "음식금액", "결제", "픽업시간", "메모" };
-            int[] tops = { 12, 42, 72, 102, 232, 262, 292, 322, 352, 382, 412, 442, 472, 502 };
+            string[] captions = { "구분", "전화번호", "고객명", "주소 선택", "시군", "동", "건물", "번지", "동호", "거리(km)", "음식금액", "결제", "메모" };
+            int[] tops = { 12, 42, 72, 102, 232, 262, 292, 322, 352, 382, 412, 442, 472 };
             for (int i = 0; i < captions.Length; i++)
             {
                 System.Windows.Forms.Label label = new System.Windows.Forms.Label();
@@ -106,27 +104,20 @@ namespace CUSTPOS
             this.R_PAY2.Size = new System.Drawing.Size(65, 22);
             this.R_PAY3.Size = new System.Drawing.Size(75, 22);
 
-            // Index n is F_REQ_TIME code n+1, as FrmMain's R_TIME1..7 ("01".."07").
-            this.R_TIME.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.R_TIME.Items.AddRange(new object[] { "즉시", "5분", "10분", "15분", "20분", "25분", "30분" });
-            this.R_TIME.SelectedIndex = 0;
-            this.R_TIME.Location = new System.Drawing.Point(100, 472);
-            this.R_TIME.Size = new System.Drawing.Size(100, 21);
-
-            this.T_ORDER_BIGO.Location = new System.Drawing.Point(100, 502);
+            this.T_ORDER_BIGO.Location = new System.Drawing.Point(100, 472);
             this.T_ORDER_BIGO.Size = new System.Drawing.Size(330, 50);
             this.T_ORDER_BIGO.Multiline = true;
 
             this.button1.Text = "저장";
-            this.button1.Location = new System.Drawing.Point(250, 565);
+            this.button1.Location = new System.Drawing.Point(250, 535);
             this.button1.Size = new System.Drawing.Size(85, 30);
             this.button1.Click += new System.EventHandler(this.button1_Click);
             this.button2.Text = "취소";
-            this.button2.Location = new System.Drawing.Point(345, 565);
+            this.button2.Location = new System.Drawing.Point(345, 535);
             this.button2.Size = new System.Drawing.Size(85, 30);
             this.button2.Click += new System.EventHandler(this.button2_Click);
 
-            this.ClientSize = new System.Drawing.Size(445, 608);
+            this.ClientSize = new System.Drawing.Size(445, 578);
             this.Controls.Add(this.T_GBN);
             this.Controls.Add(this.T_CUST_HPNO);
             this.Controls.Add(this.T_CUST_COMPNM);
@@ -135,7 +126,6 @@ namespace CUSTPOS
             this.Controls.Add(this.R_PAY1);
             this.Controls.Add(this.R_PAY2);
             this.Controls.Add(this.R_PAY3);
-            this.Controls.Add(this.R_TIME);
             this.Controls.Add(this.T_ORDER_BIGO);
             this.Controls.Add(this.button1);
             this.Controls.Add(this.button2);

@@ -6,10 +6,10 @@ using System.Windows.Forms;
 namespace CUSTPOS
 {
     /// <summary>
-    /// The order-intake popup of FrmOrder, the popup twin of FrmMain's entry panel and FrmSave.
+    /// The order-intake popup of FrmOrder, the popup twin of FrmMain's entry panel.
     /// p_gbn "신규" registers the caller p_cidhpno as a customer, "고객" loads customer p_c_seq;
-    /// both then create a waiting ('00') order. A non-empty p_seq loads that order so its address
-    /// can be corrected, and saving updates it instead.
+    /// both then create a waiting ('00') order through the board's AutoOrderSave. A non-empty
+    /// p_seq loads that order so its address can be corrected, and saving updates it instead.
     /// </summary>
     public partial class FrmOrderD : Form
     {
@@ -72,7 +72,6 @@ namespace CUSTPOS
                 R_PAY1.Enabled = false;
                 R_PAY2.Enabled = false;
                 R_PAY3.Enabled = false;
-                R_TIME.Enabled = false;
                 T_ORDER_BIGO.Enabled = false;
             }
             else if (p_gbn == "고객")
@@ -152,6 +151,20 @@ namespace CUSTPOS
 
         private void button1_Click(object sender, EventArgs e)
         {
+            // A new order is refused where FrmMain's order button refuses it; the address
+            // correction of an existing order (p_seq) is not checked.
+            if (p_seq == "")
+            {
+                if (FrmMain.v_WORK_ENDCHK == "1")
+                {
+                    MessageBox.Show("금일 영업을 종료합니다");
+                    return;
+                }
+                if (!FrmMain.contractcheck())
+                {
+                    return;
+                }
+            }
             if (T_CUST_ADDRDONGNM.Text == "")
             {
                 MessageBox.Show("시,동명을 선택하세요");
@@ -170,7 +183,6 @@ namespace CUSTPOS
 
             DBCONN db = new DBCONN();
             db.Open();
-            string seq = p_seq;
             if (p_seq != "")
             {
                 db.ExecuteSQL(" update N_ORDER set F_CUST_ADDR2 = @F_CUST_ADDR2, F_CUST_ADDRDONG2 = @F_CUST_ADDRDONG2, F_CUST_ADDRDONGNM2 = @F_CUST_ADDRDONGNM2, F_BLD = @F_BLD, F_BUNGI = @F_BUNGI, F_DONGHO = @F_DONGHO, F_DISTANCE = @F_DISTANCE, g_LAT = @g_LAT, g_LNG = @g_LNG where F_SEQ = @F_SEQ ",
@@ -181,7 +193,7 @@ namespace CUSTPOS
             else
             {
                 // A caller with no customer number is registered first, as FrmMain.customersave
-                // does; FrmSave reads the new customer's seq back for the order.
+                // does.
                 if (p_c_seq == "" || p_c_seq == "0")
                 {
                     string p_address;
@@ -205,35 +217,17 @@ namespace CUSTPOS
                         new SqlParameter("@F_SIGUN", T_ADDR.Text.Trim()), new SqlParameter("@F_GBN", gbn));
                 }
 
-                // Saved as FrmMain saves its order, through FrmSave's save, without the dialog.
-                FrmSave frm = new FrmSave();
-                frm.p_lat = t_lat;
-                frm.p_lng = t_lng;
-                frm.p_ADDRDONGNM = T_CUST_ADDRDONGNM.Text;
-                frm.p_ORDER_DELVFEE = "0";
-                frm.p_CUSTOMER_SEQ = p_c_seq;
-                frm.p_CUSTOMER_COMPNM = T_CUST_COMPNM.Text;
-                frm.p_CUSTOMER_HPNO = hpno;
-                frm.p_CUSTOMER_ADDRDONG = v_addrdong;
-                frm.p_CUSTOMER_ADDR = T_CUST_BLD.Text;
-                frm.p_BIGO = T_ORDER_BIGO.Text;
-                frm.p_ORDER_FOODFEE = T_FOOD_AMT.Text.Replace(",", "");
-                frm.p_REQ_TIME = (R_TIME.SelectedIndex + 1).ToString("00");
-                frm.p_DELV = "1";
-                frm.p_CUST_B_GBN = "0";
-                frm.p_PAY = p_PAY;
-                frm.p_F_DISTANCE = p_F_DISTANCE;
-                frm.p_BUNGI = T_BUNGI.Text;
-                frm.p_DONGHO = T_CUST_DONGHO.Text;
-                frm.p_CUST_ADDR2 = p_CUST_ADDR2;
-                frm.button1_Click(null, null);
-                seq = frm.p_seq;
+                // The board that showed this popup saves the order and refreshes its list. Shown by
+                // an MDI child board, the popup is owned by the board's MDI parent.
+                FrmOrder board = Owner as FrmOrder ?? (FrmOrder)Array.Find(Owner.MdiChildren, f => f is FrmOrder);
+                board.AutoOrderSave(p_PAY, T_CUST_COMPNM.Text, hpno, "", v_addrdong, "", T_CUST_ADDRDONGNM.Text, T_BUNGI.Text, p_CUST_ADDR2, T_CUST_DONGHO.Text, T_CUST_BLD.Text,
+                    p_gbn, T_FOOD_AMT.Text.Replace(",", ""), p_F_DISTANCE, t_lat, t_lng, T_ORDER_BIGO.Text);
             }
             db.Close();
 
             if (FormSendEvent != null)
             {
-                FormSendEvent(seq);
+                FormSendEvent(p_seq);
             }
             this.Close();
         }

@@ -9,7 +9,6 @@ namespace CUSTPOS
     /// <summary>
     /// Order save dialog of FrmMain's order button: shows the order it was handed and saves it,
     /// status '00', through DBCONN.RegisterOrderAUTO. p_seq is the saved F_SEQ, "" when cancelled.
-    /// FrmOrderD saves its new orders through button1_Click without showing the dialog.
     /// </summary>
     public class FrmSave : Form
     {
@@ -142,7 +141,7 @@ namespace CUSTPOS
             }
         }
 
-        internal void button1_Click(object sender, EventArgs e)
+        private void button1_Click(object sender, EventArgs e)
         {
             DBCONN db = new DBCONN();
             db.Open();

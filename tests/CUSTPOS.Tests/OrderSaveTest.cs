@@ -2,7 +2,6 @@ namespace CUSTPOS.Tests
 {
     using System;
     using System.Data;
-    using System.Data.SqlClient;
     using System.Linq;
     using System.Windows.Forms;
     using Xunit;
@@ -15,24 +14,6 @@ namespace CUSTPOS.Tests
         private static DataGridViewRow[] Rows(object form, string column, string value)
         {
             return Get<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[column].Value) == value).ToArray();
-        }
-
-        /// <summary>Runs body under the test's own contract type and end date (null keeps the seed's), then puts the seed's back.</summary>
-        private static void WithContract(string ctd, string dtee, Action body)
-        {
-            DataRow seed = Query("select R_CONTRACT_CTD, R_CONTRACT_DTEE from n_customer where F_SEQ = '1'").Rows[0];
-            string sql = "update n_customer set R_CONTRACT_CTD = @ctd, R_CONTRACT_DTEE = @dtee where F_SEQ = '1'";
-            Execute(sql, new SqlParameter("@ctd", ctd), new SqlParameter("@dtee", dtee ?? seed["R_CONTRACT_DTEE"].ToString()));
-            FrmMain.LoadSession();
-            try
-            {
-                body();
-            }
-            finally
-            {
-                Execute(sql, new SqlParameter("@ctd", seed["R_CONTRACT_CTD"].ToString()), new SqlParameter("@dtee", seed["R_CONTRACT_DTEE"].ToString()));
-                FrmMain.LoadSession();
-            }
         }
 
         /// <summary>

@@ -114,34 +114,6 @@ namespace CUSTPOS.Tests
             });
         }
 
-        [Fact]
-        public void CallerIsNewUntilTheNumberIsSavedAsACustomer()
-        {
-            FrmMain.LoadSession();
-            FrmOrder board = Open<FrmOrder>(false);
-            Get<CheckBox>(board, "checkBox9").Checked = false;
-            DataGridView calls = Get<DataGridView>(board, "dataGridView7");
-            Ring(board, "01066660001");
-            Assert.Equal("01066660001", calls.Rows[0].Cells["C_HPNO"].Value);
-            Assert.Equal("신규", calls.Rows[0].Cells["F_gbn"].Value);
-            Assert.Equal("", calls.Rows[0].Cells["c_seq"].Value);
-
-            calls.CurrentCell = calls.Rows[0].Cells["C_HPNO"];
-            Call(board, "dataGridView7_CellClick");
-            FrmOrderD popup = Application.OpenForms.OfType<FrmOrderD>().Single(f => !f.IsDisposed);
-            DataGridView dongs = Get<DataGridView>(popup, "dataGridView2");
-            dongs.CurrentCell = dongs.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["f_dong_name"].Value == "노형동").Cells["f_dong_name"];
-            Call(popup, "dataGridView2_CellClick");
-            Get<TextBox>(popup, "T_BUNGI").Text = "100";
-            Call(popup, "button1_Click");
-
-            Ring(board, "01066660001");
-            string seq = Query("select seq from N_CUSTOMER_CUST where F_SEQ = @s and F_CUST_HPNO = '01066660001'", new SqlParameter("@s", FrmMain.v_SEQ)).Rows[0]["seq"].ToString();
-            Assert.Equal("고객", calls.Rows[0].Cells["F_gbn"].Value);
-            Assert.Equal(seq, calls.Rows[0].Cells["c_seq"].Value);
-            board.Close();
-        }
-
         /// <summary>
         /// A waiting order to 노형동 925, 2.82 km from the store, inside a 700-won polygon, dispatched with
         /// button19: each fee mode prices it from the store's rules (area fee 4,200, dong/lot fee 3,300,

@@ -59,6 +59,24 @@ namespace CUSTPOS.Tests
             db.Close();
         }
 
+        /// <summary>Runs body under the test's own contract type and end date (null keeps the seed's), then puts the seed's back.</summary>
+        public static void WithContract(string ctd, string dtee, Action body)
+        {
+            DataRow seed = Query("select R_CONTRACT_CTD, R_CONTRACT_DTEE from n_customer where F_SEQ = '1'").Rows[0];
+            string sql = "update n_customer set R_CONTRACT_CTD = @ctd, R_CONTRACT_DTEE = @dtee where F_SEQ = '1'";
+            Execute(sql, new SqlParameter("@ctd", ctd), new SqlParameter("@dtee", dtee ?? seed["R_CONTRACT_DTEE"].ToString()));
+            FrmMain.LoadSession();
+            try
+            {
+                body();
+            }
+            finally
+            {
+                Execute(sql, new SqlParameter("@ctd", seed["R_CONTRACT_CTD"].ToString()), new SqlParameter("@dtee", seed["R_CONTRACT_DTEE"].ToString()));
+                FrmMain.LoadSession();
+            }
+        }
+
         /// <summary>
         /// Runs body, closes the message boxes it opens and returns the first one's text; the save
         /// dialog saveAs (if given) saves to path.
