@@ -1,7 +1,8 @@
 // Part of the SQL Server stand-in (stubs/SqlServer): turns the T-SQL that CUSTPOS sends into SQLite.
 // Translate splits a batch into statements and rewrites the T-SQL constructs the program uses (hints, TOP,
 // isnull, convert styles, dateadd/datediff, string +, DELETE without FROM, int typing of '' ...);
-// Register adds the functions that the rewritten SQL calls, and the user functions [dbo].[FN_...].
+// Register adds the functions that the rewritten SQL calls, and the user functions [dbo].[FN_...] that
+// are not rewritten into subqueries.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -18,7 +19,7 @@ namespace SqlServerStandIn
         public string Sql;
         /// <summary>For an EXEC: the procedure's name, lower-case, without [dbo]. and brackets.</summary>
         public string Procedure;
-        /// <summary>For an EXEC: the argument values in order (string, long, double or null).</summary>
+        /// <summary>For an EXEC: the argument values in order (the program passes only strings).</summary>
         public List<object> Args;
     }
 
@@ -49,32 +50,14 @@ namespace SqlServerStandIn
             db.CreateFunction<object, object, object>("t_plus", Plus, true);
             db.CreateFunction<object, object, string>("t_str", (x, style) => ToStr(x, style), true);
             db.CreateFunction<object, object>("t_int", ToIntColumn, true);
-            db.CreateFunction<object, object>("t_toint", ToInt, true);
-            db.CreateFunction<object, object>("t_tonum", ToNum, true);
             db.CreateFunction<object, string>("t_todt", x => x == null ? null : FormatDt(ParseDt(x)), true);
             db.CreateFunction<string, object, object, string>("dateadd", DateAdd, true);
             db.CreateFunction<string, object, object, object>("datediff", DateDiff, true);
-            db.CreateFunction<string, object, object>("datepart", DatePart, true);
-            db.CreateFunction<object, object>("len", x => x == null ? null : (object)(long)Text(x).TrimEnd(' ').Length, true);
-            db.CreateFunction<object, object, object>("charindex", (a, b) => CharIndex(a, b, 1L), true);
-            db.CreateFunction<object, object, object, object>("charindex", CharIndex, true);
-            db.CreateFunction<object, object, string>("t_left", (x, n) => x == null || n == null ? null : Left(Text(x), Convert.ToInt32(n)), true);
-            db.CreateFunction<object, object, string>("t_right", (x, n) => x == null || n == null ? null : Right(Text(x), Convert.ToInt32(n)), true);
             db.CreateFunction<object, string>("FN_HANDPH", x => x == null ? null : Handph(Text(x)), true);
             db.CreateFunction<object, string>("FN_CONDTE", x => x == null ? null : Condte(Text(x)), true);
             db.CreateFunction<object, object, string>("FN_durtime", (dt, req) => DurTime(dt), false);
             db.CreateFunction<object, object, string>("FN_durtimeend", (end, start) => DurTimeEnd(end, start), true);
             db.CreateFunction<object, string>("FN_REQ_TIMENM", x => ReqTimeNm(x == null ? "" : Text(x)), true);
-            // The lookups (FN_KISANM, FN_BRANNM, FN_CODENM, ...) are rewritten by Translate into subqueries;
-            // these registrations serve SQL that is run on the connection without Translate.
-            foreach (string fn in Lookups.Keys)
-            {
-                string name = fn;
-                if (name == "fn_codenm")
-                    db.CreateFunction<object, object, object>("FN_CODENM", (g, c) => Lookup(db, name, g, c), false);
-                else
-                    db.CreateFunction<object, object>(name.ToUpperInvariant(), v => Lookup(db, name, v, null), false);
-            }
         }
 
         // ------------------------------------------------------------------ tokens
@@ -305,12 +288,11 @@ namespace SqlServerStandIn
                 if (n.Kind == K.Word)
                 {
                     string w = Lw(n);
-                    bool start = w == "insert" || w == "update" || w == "delete" || w == "exec" || w == "execute" || w == "declare"
-                        || w == "create" || w == "drop" || w == "alter" || w == "truncate";
+                    bool start = w == "insert" || w == "update" || w == "delete" || w == "exec" || w == "execute";
                     if (w == "select")
                     {
                         Node prev = cur.Count > 0 ? cur[cur.Count - 1] : null;
-                        start = !(insertWaiting || IsW(prev, "union") || IsW(prev, "all") || IsW(prev, "except") || IsW(prev, "intersect"));
+                        start = !(insertWaiting || IsW(prev, "union") || IsW(prev, "all"));
                         insertWaiting = false;
                     }
                     if (w == "values") insertWaiting = false;
@@ -325,13 +307,6 @@ namespace SqlServerStandIn
             }
             if (cur.Count > 0) r.Add(cur);
             return r;
-        }
-
-        /// <summary>An argument of an EXEC that names a parameter (@name) of the RPC call.</summary>
-        public sealed class ParamRef
-        {
-            public string Name;
-            public override string ToString() { return Name; }
         }
 
         static Statement Exec(List<Node> st)
@@ -349,27 +324,11 @@ namespace SqlServerStandIn
             var args = new List<object>();
             if (i < st.Count)
             {
-                foreach (List<Node> a in SplitComma(st.GetRange(i, st.Count - i)))
+                foreach (List<Node> v in SplitComma(st.GetRange(i, st.Count - i)))
                 {
-                    List<Node> v = a;
-                    if (v.Count >= 3 && v[0].Kind == K.Var && IsO(v[1], "=")) v = v.GetRange(2, v.Count - 2);   // @p = value
-                    if (v.Count == 0) continue;
-                    bool neg = false;
-                    if (v.Count == 2 && (IsO(v[0], "-") || IsO(v[0], "+"))) { neg = IsO(v[0], "-"); v = v.GetRange(1, 1); }
-                    if (v.Count != 1) throw new FormatException("Incorrect syntax near '" + Emit(v) + "'.");
-                    Node x = v[0];
-                    if (x.Kind == K.Str) args.Add(x.Text);
-                    else if (x.Kind == K.Num)
-                    {
-                        string t = (neg ? "-" : "") + x.Text;
-                        long l;
-                        if (long.TryParse(t, NumberStyles.Integer, CultureInfo.InvariantCulture, out l)) args.Add(l);
-                        else args.Add(double.Parse(t, CultureInfo.InvariantCulture));
-                    }
-                    else if (IsW(x, "null")) args.Add(null);
-                    else if (x.Kind == K.Var) args.Add(new ParamRef { Name = x.Text });
-                    else if (x.Kind == K.Word || x.Kind == K.Quoted) args.Add(x.Text);   // bare word: a string, as SQL Server takes it
-                    else throw new FormatException("Incorrect syntax near '" + Emit(v) + "'.");
+                    // every EXEC the program sends is a literal batch of string arguments
+                    if (v.Count != 1 || v[0].Kind != K.Str) throw new FormatException("Incorrect syntax near '" + Emit(v) + "'.");
+                    args.Add(v[0].Text);
                 }
             }
             return new Statement { Procedure = name.ToLowerInvariant(), Args = args };
@@ -381,11 +340,6 @@ namespace SqlServerStandIn
             string first = r.Count > 0 && r[0].Kind == K.Word ? Lw(r[0]) : "";
             if (first == "delete" && r.Count > 1 && !IsW(r[1], "from"))
                 r.Insert(1, W("from"));
-            if (first == "truncate" && r.Count > 2 && IsW(r[1], "table"))
-            {
-                r[0] = W("delete");
-                r[1] = W("from");
-            }
             if (first == "insert") Insert(r);
             if (first == "update") Update(r);
             if (first == "select") NameColumns(r);
@@ -423,7 +377,7 @@ namespace SqlServerStandIn
             var seps = new List<List<Node>>();
             for (int i = 0; i < list.Count; i++)
             {
-                if (IsW(list[i], "union") || IsW(list[i], "except") || IsW(list[i], "intersect"))
+                if (IsW(list[i], "union"))
                 {
                     var sep = new List<Node> { list[i] };
                     if (i + 1 < list.Count && IsW(list[i + 1], "all")) sep.Add(list[++i]);
@@ -459,14 +413,12 @@ namespace SqlServerStandIn
             for (int i = 0; i < list.Count; i++)
             {
                 Node n = list[i];
-                // table hints: with(nolock), with (nolock, ...)
-                if (IsW(n, "with") && i + 1 < list.Count && list[i + 1].Kind == K.Group && list[i + 1].Items.Count > 0 && list[i + 1].Items[0].Kind == K.Word
-                    && Hints.Contains(list[i + 1].Items[0].Text))
+                // the table hint with(nolock)
+                if (IsW(n, "with") && i + 1 < list.Count && list[i + 1].Kind == K.Group && list[i + 1].Items.Count == 1 && IsW(list[i + 1].Items[0], "nolock"))
                 {
                     i++;
                     continue;
                 }
-                if (n.Kind == K.Group && n.Items.Count == 1 && n.Items[0].Kind == K.Word && Hints.Contains(n.Items[0].Text)) continue;
                 // TOP n
                 if (IsW(n, "top") && r.Count > 0 && (IsW(r[r.Count - 1], "select") || IsW(r[r.Count - 1], "distinct")) && i + 1 < list.Count)
                 {
@@ -526,11 +478,6 @@ namespace SqlServerStandIn
             return sc;
         }
 
-        static readonly HashSet<string> Hints = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
-        {
-            "nolock", "readuncommitted", "rowlock", "updlock", "readpast", "holdlock", "tablock", "tablockx", "paglock", "xlock", "nowait"
-        };
-
         static Node Node1(Node n)
         {
             switch (n.Kind)
@@ -569,13 +516,7 @@ namespace SqlServerStandIn
             string name = n.Text.ToLowerInvariant();
             if (name == "convert" && n.Args.Count >= 2)
                 return Convert1(n.Args[0], Rw(n.Args[1]), n.Args.Count > 2 ? Rw(n.Args[2]) : null);
-            if (name == "cast" && n.Args.Count == 1)
-            {
-                List<Node> a = n.Args[0];
-                int asAt = a.FindLastIndex(x => IsW(x, "as"));
-                if (asAt > 0) return Convert1(a.GetRange(asAt + 1, a.Count - asAt - 1), Rw(a.GetRange(0, asAt)), null);
-            }
-            if ((name == "dateadd" || name == "datediff" || name == "datepart") && n.Args.Count > 0 && n.Args[0].Count == 1 && n.Args[0][0].Kind == K.Word)
+            if ((name == "dateadd" || name == "datediff") && n.Args.Count > 0 && n.Args[0].Count == 1 && n.Args[0][0].Kind == K.Word)
             {
                 var args = new List<List<Node>> { L(S(n.Args[0][0].Text.ToLowerInvariant())) };
                 args.AddRange(n.Args.Skip(1).Select(Rw));
@@ -590,7 +531,6 @@ namespace SqlServerStandIn
                 return new Node { Kind = K.Call, Text = "ifnull", Args = rargs };
             }
             if (name == "substring") return new Node { Kind = K.Call, Text = "substr", Args = rargs };
-            if (name == "left" || name == "right") return new Node { Kind = K.Call, Text = "t_" + name, Args = rargs };
             string q;
             if (Lookups.TryGetValue(name, out q))
             {
@@ -611,21 +551,12 @@ namespace SqlServerStandIn
                 tn = type[0].Text.ToLowerInvariant();
                 if (type[0].Args.Count > 0 && type[0].Args[0].Count == 1) len = type[0].Args[0][0].Text;
             }
-            switch (tn)
-            {
-                case "varchar": case "nvarchar": case "char": case "nchar": case "text": case "ntext": case "sysname":
-                {
-                    Node s = C("t_str", x, style ?? L(W("NULL")));
-                    if (len != null && len.ToLowerInvariant() == "max") return s;
-                    return C("substr", L(s), L(N("1")), L(N(len ?? "30")));
-                }
-                case "int": case "bigint": case "smallint": case "tinyint": case "bit":
-                    return C("t_toint", x);
-                case "datetime": case "smalldatetime": case "datetime2": case "date":
-                    return C("t_todt", x);
-                default:
-                    return C("t_tonum", x);
-            }
+            // the program converts to varchar, varchar(n) (styles 108, 112, 114) and datetime
+            if (tn == "datetime")
+                return C("t_todt", x);
+            if (tn != "varchar")
+                throw new FormatException("convert to " + tn + " is not supported by the stand-in.");
+            return C("substr", L(C("t_str", x, style ?? L(W("NULL")))), L(N("1")), L(N(len ?? "30")));
         }
 
         static Node ToNumLit(Node s)
@@ -858,14 +789,13 @@ namespace SqlServerStandIn
             {
                 case "ifnull": { char a = TypeOf(n.Args[0]); return a != '?' && a != 'S' ? a : (n.Args.Count > 1 ? TypeOf(n.Args[1]) : a); }
                 case "t_plus": { char a = TypeOf(n.Args[0]), b = TypeOf(n.Args[1]); return a == 'N' || b == 'N' ? 'N' : 'T'; }
-                case "t_toint": case "t_tonum": case "count": case "sum": case "avg": case "datediff": case "datepart": case "len": case "charindex":
-                case "row_number": case "rank": case "abs": case "round": case "floor": case "ceiling": case "length": case "t_int":
+                case "count": case "sum": case "datediff": case "row_number": case "round": case "ceiling": case "t_int":
                     return 'N';
                 case "getdate": case "dateadd": case "t_todt":
                     return 'D';
-                case "max": case "min":
+                case "max":
                     return n.Args.Count > 0 ? TypeOf(n.Args[0]) : '?';
-                case "t_str": case "substr": case "replace": case "t_left": case "t_right": case "ltrim": case "rtrim": case "upper": case "lower":
+                case "t_str": case "substr": case "replace":
                 case "fn_handph": case "fn_condte": case "fn_durtime": case "fn_durtimeend": case "fn_req_timenm": case "fn_kisanm": case "fn_brannm":
                 case "fn_codenm": case "fn_kisa_jobgbnm":
                     return 'T';
@@ -1126,27 +1056,6 @@ namespace SqlServerStandIn
             throw new InvalidOperationException("Conversion failed when converting the varchar value '" + s + "' to data type int.");
         }
 
-        static object ToInt(object x)
-        {
-            if (x == null || x is long) return x;
-            if (x is double) return (long)Math.Truncate((double)x);
-            string s = Text(x).Trim();
-            if (s == "") return 0L;
-            long l;
-            if (long.TryParse(s, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out l)) return l;
-            throw new InvalidOperationException("Conversion failed when converting the varchar value '" + s + "' to data type int.");
-        }
-
-        static object ToNum(object x)
-        {
-            if (x == null || x is long || x is double) return x;
-            string s = Text(x).Trim();
-            if (s == "") return 0L;
-            object v;
-            if (TryNum(s, out v)) return v;
-            throw new InvalidOperationException("Error converting data type varchar to numeric.");
-        }
-
         static readonly string[] DtFormats =
         {
             "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy-MM-ddTHH:mm:ss",
@@ -1184,35 +1093,21 @@ namespace SqlServerStandIn
                 switch (st)
                 {
                     case 112: return d.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
-                    case 12: return d.ToString("yyMMdd", CultureInfo.InvariantCulture);
                     case 114: return d.ToString("HH:mm:ss:fff", CultureInfo.InvariantCulture);
-                    case 108: case 8: return d.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
-                    case 120: case 20: return d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-                    case 121: case 21: return d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
-                    case 23: return d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
-                    case 102: return d.ToString("yyyy.MM.dd", CultureInfo.InvariantCulture);
-                    case 111: return d.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
-                    case 126: return d.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture);
-                    default: return d.ToString("MMM d yyyy h:mmtt", CultureInfo.InvariantCulture).Replace(" 1 ", "  1 ");
+                    case 108: return d.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
                 }
             }
             return Text(x);
         }
 
-        static int Unit(string u, out bool months)
+        // The units the program's SQL uses (dd also for date + n), in seconds.
+        static int Unit(string u)
         {
-            months = false;
             switch ((u ?? "").ToLowerInvariant())
             {
-                case "year": case "yy": case "yyyy": months = true; return 12;
-                case "quarter": case "qq": case "q": months = true; return 3;
-                case "month": case "mm": case "m": months = true; return 1;
-                case "day": case "dd": case "d": case "dayofyear": case "dy": case "y": case "weekday": case "dw": return 86400;
-                case "week": case "wk": case "ww": return 7 * 86400;
+                case "dd": return 86400;
                 case "hour": case "hh": return 3600;
-                case "minute": case "mi": case "n": return 60;
-                case "second": case "ss": case "s": return 1;
-                case "millisecond": case "ms": return 0;
+                case "mi": return 60;
             }
             throw new InvalidOperationException("'" + u + "' is not a recognized dateadd option.");
         }
@@ -1221,58 +1116,19 @@ namespace SqlServerStandIn
         {
             if (n == null || x == null) return null;
             DateTime d = ParseDt(x);
-            bool months;
-            int k = Unit(unit, out months);
             long v = Convert.ToInt64(Math.Truncate(Convert.ToDouble(n, CultureInfo.InvariantCulture)));
-            if (months) return FormatDt(d.AddMonths((int)(v * k)));
-            if (k == 0) return FormatDt(d.AddMilliseconds(v));
-            return FormatDt(d.AddSeconds((double)v * k));
+            return FormatDt(d.AddSeconds((double)v * Unit(unit)));
         }
 
         static object DateDiff(string unit, object a, object b)
         {
             if (a == null || b == null) return null;
             DateTime x = ParseDt(a), y = ParseDt(b);
-            bool months;
-            int k = Unit(unit, out months);
-            if (months) return (long)((y.Year * 12 + y.Month - 1) / k - (x.Year * 12 + x.Month - 1) / k);
-            if (k == 0) return (long)(y - x).TotalMilliseconds;
-            if (k == 7 * 86400) return (long)Math.Floor((y.Date.AddDays(-(int)y.DayOfWeek) - x.Date.AddDays(-(int)x.DayOfWeek)).TotalDays / 7);
+            int k = Unit(unit);
             // SQL Server counts the unit boundaries crossed
             long tx = (long)Math.Floor((x - DateTime.MinValue).TotalSeconds) / k, ty = (long)Math.Floor((y - DateTime.MinValue).TotalSeconds) / k;
             return ty - tx;
         }
-
-        static object DatePart(string unit, object x)
-        {
-            if (x == null) return null;
-            DateTime d = ParseDt(x);
-            switch ((unit ?? "").ToLowerInvariant())
-            {
-                case "year": case "yy": case "yyyy": return (long)d.Year;
-                case "month": case "mm": case "m": return (long)d.Month;
-                case "day": case "dd": case "d": return (long)d.Day;
-                case "hour": case "hh": return (long)d.Hour;
-                case "minute": case "mi": case "n": return (long)d.Minute;
-                case "second": case "ss": case "s": return (long)d.Second;
-                case "weekday": case "dw": return (long)d.DayOfWeek + 1;
-                case "dayofyear": case "dy": case "y": return (long)d.DayOfYear;
-                case "quarter": case "qq": case "q": return (long)((d.Month - 1) / 3 + 1);
-            }
-            throw new InvalidOperationException("'" + unit + "' is not a recognized datepart option.");
-        }
-
-        static object CharIndex(object find, object s, object start)
-        {
-            if (find == null || s == null) return null;
-            int st = start == null ? 1 : Math.Max(1, Convert.ToInt32(start, CultureInfo.InvariantCulture));
-            string t = Text(s), f = Text(find);
-            if (st > t.Length) return 0L;
-            return (long)(t.IndexOf(f, st - 1, StringComparison.OrdinalIgnoreCase) + 1);
-        }
-
-        static string Left(string s, int n) { return n <= 0 ? "" : (n >= s.Length ? s : s.Substring(0, n)); }
-        static string Right(string s, int n) { return n <= 0 ? "" : (n >= s.Length ? s : s.Substring(s.Length - n)); }
 
         static string Handph(string p)
         {
@@ -1311,17 +1167,6 @@ namespace SqlServerStandIn
             int n;
             if (code.Length != 2 || !int.TryParse(code, out n) || n < 1 || n > 13) return "";
             return n == 1 ? "즉시" : ((n - 1) * 5).ToString(CultureInfo.InvariantCulture) + "분";
-        }
-
-        static object Lookup(SqliteConnection db, string fn, object a, object b)
-        {
-            using (var cmd = db.CreateCommand())
-            {
-                cmd.CommandText = "select ifnull((" + string.Format(Lookups[fn], "$a", "$b") + "), " + (fn == "fn_customer_amt" ? "0" : "''") + ")";
-                cmd.Parameters.AddWithValue("$a", a ?? DBNull.Value);
-                cmd.Parameters.AddWithValue("$b", b ?? DBNull.Value);
-                return cmd.ExecuteScalar();
-            }
         }
     }
 }

@@ -23,7 +23,6 @@ namespace SqlServerStandIn
     {
         // Korean_Wansung_CI_AS (LCID 0x412, code page 949)
         static readonly byte[] Collation = { 0x12, 0x04, 0xD0, 0x00, 0x00 };
-        static readonly Encoding Ansi = Encoding.GetEncoding(949);
         const byte DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttn = 0x20;
         const byte TokDone = 0xFD, TokDoneProc = 0xFE, TokDoneInProc = 0xFF;
 
@@ -248,12 +247,13 @@ namespace SqlServerStandIn
             return w;
         }
 
+        // Every RPC the program sends is sp_executesql (a parameterized text); its EXECs come as literal batches.
         TdsWriter Rpc(byte[] m)
         {
             var r = new TdsReader(m);
             r.Pos = BitConverter.ToInt32(m, 0);
-            int nameLength = r.UShort();
-            string proc = nameLength == 0xFFFF ? (r.UShort() == 10 ? "sp_executesql" : "?") : r.Chars(nameLength);
+            if (r.UShort() != 0xFFFF || r.UShort() != 10)
+                throw new InvalidDataException("RPC other than sp_executesql");
             r.UShort(); // option flags
             var names = new List<string>();
             var values = new List<object>();
@@ -273,29 +273,11 @@ namespace SqlServerStandIn
                 Done(w, TokDoneProc, DoneError, 0);
                 return w;
             }
-            string lower = proc.ToLowerInvariant().Replace("[", "").Replace("]", "");
-            if (lower.StartsWith("dbo."))
-                lower = lower.Substring(4);
-            int last;
-            if (lower == "sp_executesql")
-            {
-                // @stmt, @params, then the declared parameters by name
-                var parameters = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-                for (int i = 2; i < values.Count; i++)
-                    parameters[names[i].StartsWith("@") ? names[i] : "@" + names[i]] = values[i];
-                last = Execute(w, Convert.ToString(values[0], CultureInfo.InvariantCulture), parameters, TokDoneInProc);
-            }
-            else
-            {
-                try
-                {
-                    last = RunProcedure(w, lower, values.ConvertAll(ForSqlite), TokDoneInProc);
-                }
-                catch (Exception e)
-                {
-                    last = Fail(w, e, TokDoneInProc);
-                }
-            }
+            // @stmt, @params, then the declared parameters by name
+            var parameters = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            for (int i = 2; i < values.Count; i++)
+                parameters[names[i]] = values[i];
+            int last = Execute(w, (string)values[0], parameters, TokDoneInProc);
             if (last >= 0 && (w.Get(last) & DoneError) != 0)
             {
                 Done(w, TokDoneProc, DoneError, 0);
@@ -338,22 +320,7 @@ namespace SqlServerStandIn
                 {
                     if (st.Procedure != null)
                     {
-                        var args = new List<object>();
-                        foreach (object a in st.Args ?? new List<object>())
-                        {
-                            var reference = a as Dialect.ParamRef;
-                            if (reference == null)
-                            {
-                                args.Add(a);
-                                continue;
-                            }
-                            object v;
-                            string key = reference.Name.StartsWith("@") ? reference.Name : "@" + reference.Name;
-                            if (parameters == null || !parameters.TryGetValue(key, out v))
-                                throw new TdsError(137, "Must declare the scalar variable \"" + key + "\".");
-                            args.Add(ForSqlite(v));
-                        }
-                        int r = RunProcedure(w, st.Procedure, args, doneToken);
+                        int r = RunProcedure(w, st.Procedure, st.Args, doneToken);
                         if (r >= 0)
                             last = r;
                     }
@@ -404,7 +371,7 @@ namespace SqlServerStandIn
                 cmd.CommandText = sql;
                 if (parameters != null)
                     foreach (var p in parameters)
-                        cmd.Parameters.AddWithValue(p.Key, ForSqlite(p.Value) ?? DBNull.Value);
+                        cmd.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);
                 int last = -1;
                 using (SqliteDataReader reader = cmd.ExecuteReader())
                 {
@@ -463,25 +430,6 @@ namespace SqlServerStandIn
             if (name.Length == 0 || name.IndexOfAny(new[] { '(', ' ', '\'', '+', '*', '/', '|', '=' }) >= 0 || char.IsDigit(name[0]) || name[0] == '-')
                 return "";
             return name;
-        }
-
-        /// <summary>A parameter value as SQLite stores it.</summary>
-        static object ForSqlite(object v)
-        {
-            if (v is decimal)
-            {
-                decimal d = (decimal)v;
-                return d == decimal.Truncate(d) && Math.Abs(d) < long.MaxValue ? (object)(long)d : (double)d;
-            }
-            if (v is bool)
-                return (bool)v ? 1L : 0L;
-            if (v is DateTime) // as Dialect writes getdate()
-                return ((DateTime)v).ToString(((DateTime)v).Millisecond == 0 ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
-            if (v is int || v is short || v is byte)
-                return Convert.ToInt64(v);
-            if (v is float)
-                return (double)(float)v;
-            return v;
         }
 
         static void WriteResult(TdsWriter w, List<Column> columns, List<object[]> rows)
@@ -735,132 +683,19 @@ namespace SqlServerStandIn
             public string Chars(int n) { string s = Encoding.Unicode.GetString(m, Pos, n * 2); Pos += n * 2; return s; }
             public string BVarChar() { return Chars(Byte()); }
 
+            // The parameter types SqlClient sends for the values passed: nvarchar (NULL as length 0xFFFF) and int.
             public object TypedValue()
             {
                 byte type = Byte();
-                switch (type)
+                if (type == 0x26 && Byte() == 4)
+                    return Byte() == 0 ? null : (object)(long)Int();
+                if (type == 0xE7 && UShort() != 0xFFFF)
                 {
-                    case 0x1F: return null;
-                    case 0x30: return (long)Byte();
-                    case 0x32: return Byte() != 0;
-                    case 0x34: return (long)BitConverter.ToInt16(Take(2), 0);
-                    case 0x38: return (long)Int();
-                    case 0x7F: return BitConverter.ToInt64(Take(8), 0);
-                    case 0x3B: return (double)BitConverter.ToSingle(Take(4), 0);
-                    case 0x3E: return BitConverter.ToDouble(Take(8), 0);
-                    case 0x3D: return DateTime8(Take(8));
-                    case 0x3A: return DateTime4(Take(4));
-                    case 0x3C: return Money(Take(8));
-                    case 0x7A: return (decimal)BitConverter.ToInt32(Take(4), 0) / 10000m;
-                    case 0x26: case 0x68: case 0x6D: case 0x6F: case 0x6E: case 0x24:
-                        {
-                            Byte(); // max length
-                            int n = Byte();
-                            if (n == 0)
-                                return null;
-                            byte[] b = Take(n);
-                            switch (type)
-                            {
-                                case 0x26: return n == 1 ? b[0] : n == 2 ? BitConverter.ToInt16(b, 0) : n == 4 ? BitConverter.ToInt32(b, 0) : BitConverter.ToInt64(b, 0);
-                                case 0x68: return b[0] != 0;
-                                case 0x6D: return n == 4 ? (double)BitConverter.ToSingle(b, 0) : BitConverter.ToDouble(b, 0);
-                                case 0x6F: return n == 4 ? DateTime4(b) : DateTime8(b);
-                                case 0x6E: return n == 4 ? (decimal)BitConverter.ToInt32(b, 0) / 10000m : Money(b);
-                                default: return new Guid(b).ToString();
-                            }
-                        }
-                    case 0x6A: case 0x6C:
-                        {
-                            Byte(); Byte(); // max length, precision
-                            int scale = Byte();
-                            int n = Byte();
-                            if (n == 0)
-                                return null;
-                            byte[] b = Take(n);
-                            var big = new System.Numerics.BigInteger(new ReadOnlySpan<byte>(b, 1, n - 1), true, false);
-                            decimal d = (decimal)big;
-                            for (int i = 0; i < scale; i++)
-                                d /= 10;
-                            return b[0] == 0 ? -d : d;
-                        }
-                    case 0x28:
-                        {
-                            int n = Byte();
-                            if (n == 0)
-                                return null;
-                            byte[] b = Take(3);
-                            return new DateTime(1, 1, 1).AddDays(b[0] | b[1] << 8 | b[2] << 16);
-                        }
-                    case 0x29: case 0x2A: case 0x2B:
-                        {
-                            int scale = Byte();
-                            int n = Byte();
-                            if (n == 0)
-                                return null;
-                            byte[] b = Take(n);
-                            int timeBytes = scale <= 2 ? 3 : scale <= 4 ? 4 : 5;
-                            long units = 0;
-                            for (int i = timeBytes - 1; i >= 0; i--)
-                                units = units << 8 | b[i];
-                            for (int i = scale; i < 7; i++)
-                                units *= 10;
-                            if (type == 0x29)
-                                return new DateTime(1900, 1, 1).AddTicks(units);
-                            int at = timeBytes;
-                            return new DateTime(1, 1, 1).AddDays(b[at] | b[at + 1] << 8 | b[at + 2] << 16).AddTicks(units);
-                        }
-                    case 0xA7: case 0xAF: case 0xE7: case 0xEF:
-                        {
-                            int max = UShort();
-                            Take(5); // collation
-                            byte[] b = max == 0xFFFF ? Plp() : Short();
-                            if (b == null)
-                                return null;
-                            return type == 0xE7 || type == 0xEF ? Encoding.Unicode.GetString(b) : Ansi.GetString(b);
-                        }
-                    case 0xA5: case 0xAD:
-                        {
-                            int max = UShort();
-                            return max == 0xFFFF ? Plp() : Short();
-                        }
-                    default:
-                        throw new TdsError(8016, "Parameter type 0x" + type.ToString("X2") + " is not supported by the stand-in.");
+                    Take(5); // collation
+                    int n = UShort();
+                    return n == 0xFFFF ? null : Encoding.Unicode.GetString(Take(n));
                 }
-            }
-
-            byte[] Short()
-            {
-                int n = UShort();
-                return n == 0xFFFF ? null : Take(n);
-            }
-
-            byte[] Plp()
-            {
-                long total = BitConverter.ToInt64(m, Pos);
-                Pos += 8;
-                if (total == -1)
-                    return null;
-                var ms = new MemoryStream();
-                int chunk;
-                while ((chunk = Int()) != 0)
-                    ms.Write(Take(chunk), 0, chunk);
-                return ms.ToArray();
-            }
-
-            static DateTime DateTime8(byte[] b)
-            {
-                return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b, 0)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(b, 4) * 10 / 3.0));
-            }
-
-            static DateTime DateTime4(byte[] b)
-            {
-                return new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b, 0)).AddMinutes(BitConverter.ToUInt16(b, 2));
-            }
-
-            static decimal Money(byte[] b)
-            {
-                long v = (long)BitConverter.ToInt32(b, 0) << 32 | BitConverter.ToUInt32(b, 4);
-                return v / 10000m;
+                throw new TdsError(8016, "Parameter type 0x" + type.ToString("X2") + " is not supported by the stand-in.");
             }
         }
     }
