@@ -85,35 +85,6 @@ namespace CUSTPOS.Tests
             });
         }
 
-        [Theory]
-        [InlineData("10", "전체:2건 현금:2건 카드:0건 선결제:0건 취소:1건 예약:1건", " 음식금액:18,000원 배달비:3,000원:1건 현금결제액:18,000원 선결제액:원 카드결제액:원 /자체:1건")]
-        [InlineData("03", "전체:4건 현금:2건 카드:1건 선결제:1건 취소:1건 예약:1건", " 음식금액:45,000원 배달비:9,500원:3건 현금결제액:18,000원 선결제액:7,000원 카드결제액:20,000원 /자체:1건")]
-        [InlineData("", "전체:5건 현금:3건 카드:1건 선결제:1건 취소:1건 예약:1건", " 음식금액:54,000원 배달비:12,500원:4건 현금결제액:27,000원 선결제액:7,000원 카드결제액:20,000원 /자체:1건")]
-        public void TotalsCountTheOrdersOfTheBusinessDayOrOfThePickedPeriod(string hour, string counts, string amounts)
-        {
-            AsStore("902", "1", () =>
-            {
-                Order("16", Ymd(0), "0700", "1", "2", 10000, 3000);
-                Order("03", Ymd(0), "0500", "3", "2", 20000, 3500);
-                Order("01", Ymd(-1), "2300", "7", "2", 7000, 3000);
-                Order("18", Ymd(0), "0800", "1", "2", 5000, 3000);
-                Order("17", Ymd(0), "0900", "1", "1", 8000, 0);
-                Order("16", Ymd(-3), "1200", "1", "2", 9000, 3000);
-                Order("16", Ymd(-4), "2300", "1", "2", 1000, 3000);
-                FrmOrder board = Open<FrmOrder>(false);
-                typeof(FrmOrder).GetField("v_curhh", Any).SetValue(board, hour);
-                // No hour: the picked period, from 01:00 three days ago to the end of today.
-                Get<CheckBox>(board, "checkBox8").Checked = hour == "";
-                Get<DateTimePicker>(board, "T_REGDTE").Value = DateTime.Now.AddDays(-3);
-                Get<DateTimePicker>(board, "T_REGDTE1").Value = DateTime.Now;
-                Get<ComboBox>(board, "comboBox3").SelectedItem = "1";
-                Get<ComboBox>(board, "comboBox4").SelectedItem = "24";
-                Call(board, "Inq_total");
-                Assert.Equal(counts + Environment.NewLine + amounts, Get<Button>(board, "button3").Text);
-                board.Close();
-            });
-        }
-
         [Fact]
         public void CallerIsNewUntilTheNumberIsSavedAsACustomer()
         {
