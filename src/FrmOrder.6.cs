@@ -420,7 +420,7 @@ namespace CUSTPOS
             }
             string sql = "";
             string F_BIGO = FrmMain.v_CUST_COMPNM + " 상점에서 기사송금";
-            string F_BIGO1 = label53.Text + " 기사송금";
+            string F_BIGO1 = label4.Text + " 기사송금";
 
             sql = " insert into N_ALLOWANCE (F_GBN,F_SEQ,F_AMT,F_BIGO,F_REGDTE,F_RECVSEQ,F_RECVNM,f_delvgbn,F_VAT,F_FEE,F_SAMT,F_TAX,F_TAX1,F_CURAMT) values";
             sql = sql + " ('1','" + vv_KISA_SEQ + "','" + F_CUST_AMT1 + "','" + SqlText(F_BIGO) + "',convert(varchar,getdate(),112),'','" + SqlText(FrmMain.v_CUST_COMPNM) + "','','0','0','" + F_CUST_AMT1 + "','0','0','" + F_CUST_AMT1 + "')";

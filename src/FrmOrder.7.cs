@@ -789,17 +789,17 @@ namespace CUSTPOS
 			CUSTPOS.DBCONN dbconn = new CUSTPOS.DBCONN();
 			dbconn.Open();
 			// Server time in style 114 is hh:mi:ss:mmm. After the colons are removed, SUBSTRING
-			// from position 0 with length 7 returns six characters. For example, 14:05:30:123
-			// gives "140530".
-			string sql1 = " select substring(replace(convert(varchar,getdate(),114),':',''),0,7) as curtime   ";
+			// from position 0 with length 5 returns four characters. For example, 14:05:30:123
+			// gives "1405".
+			string sql1 = " select substring(replace(convert(varchar,getdate(),114),':',''),0,5) as curtime   ";
 			DataSet ds1 = dbconn.GetDataSet(sql1);
 			if (ds1.Tables[0].Rows.Count > 0)
 			{
 				string curtime = ds1.Tables[0].Rows[0]["curtime"].ToString();
 				// When the open time is earlier than the close time, the window lies within a
 				// single day. Otherwise it crosses midnight, and only times between close and open
-				// are refused. The opening times are compared as integers against the six-digit
-				// HHmmss value.
+				// are refused. The opening times are compared as integers against the four-digit
+				// HHmm value.
 				if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF) < Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE))
 				{
 					if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF) > Convert.ToInt32(curtime))

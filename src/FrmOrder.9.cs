@@ -1355,7 +1355,7 @@ namespace CUSTPOS
                 sQuery = sQuery + " where F_SEQ = '" + EscapeSqlText(F_SEQ) + "'";
             }
 
-            if (this.comboBox5.Text != "" && (R_PAY2.Checked || R_PAY1.Checked))
+            if (this.comboBox5.Text != "" && (R_PAY2.Checked || R_PAY1.Checked || R_PAY4.Checked))
             {
                 if (v_F_STOREKONGI == "5") sREQ_TIME = "02";
                 if (v_F_STOREKONGI == "10") sREQ_TIME = "03";

@@ -51,11 +51,11 @@ namespace CUSTPOS
             DBCONN v_DBCONN = new DBCONN();
             v_DBCONN.Open();
             // The server's clock decides opening hours, not the terminal's. Style 114 gives
-            // hh:mi:ss:mmm. Removing the colons and taking substring from position 0 with length 7
-            // yields only the first six characters, because SQL Server treats position 0 as one
+            // hh:mi:ss:mmm. Removing the colons and taking substring from position 0 with length 5
+            // yields only the first four characters, because SQL Server treats position 0 as one
             // place before the first character. Example: 14:05:09:123 becomes 140509123 and then
-            // 140509.
-            string v_sql = " select substring(replace(convert(varchar,getdate(),114),':',''),0,7) as curtime   ";
+            // 1405.
+            string v_sql = " select substring(replace(convert(varchar,getdate(),114),':',''),0,5) as curtime   ";
             DataSet ds = v_DBCONN.GetDataSet(v_sql);
             // If the query returns no row, the opening-hours check is skipped and orders are
             // processed.
@@ -64,8 +64,8 @@ namespace CUSTPOS
                 string v_curtime = ds.Tables[0].Rows[0]["curtime"].ToString();
                 // This is a same-day window. Outside TIMEF..TIMEE, both ends inclusive, the tick
                 // returns without handing any order on. The configured values are compared as
-                // integers against the six-digit HHmmss number, so they must use the same form:
-                // 09:30:00 is 93000.
+                // integers against the four-digit HHmm number, as FrmMain reads them: 09:30 is
+                // 930.
                 if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF) < Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE))
                 {
                     if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF) > Convert.ToInt32(v_curtime))
@@ -86,8 +86,8 @@ namespace CUSTPOS
                 {
                     // This branch handles a window that crosses midnight, where TIMEF is not below
                     // TIMEE. The screen is closed only strictly between TIMEE and TIMEF. Example:
-                    // with TIMEF 100000 and TIMEE 020000 it is closed at 030000 and open at 230000
-                    // and 010000. If TIMEF equals TIMEE this test is never true, so the screen
+                    // with TIMEF 1000 and TIMEE 0200 it is closed at 0300 and open at 2300
+                    // and 0100. If TIMEF equals TIMEE this test is never true, so the screen
                     // counts as always open.
                     if ((Convert.ToInt32(v_curtime) < Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF)) && (Convert.ToInt32(v_curtime) > Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE)))
                     {
