@@ -1564,7 +1564,7 @@ namespace CUSTPOS
                 }
                 if (comboBox5.Text != "")
                 {
-                    if (R_PAY2.Checked || R_PAY1.Checked)
+                    if (R_PAY2.Checked || R_PAY1.Checked || R_PAY4.Checked)
                     {
                         if (store_kongi_cd == "")
                         {
@@ -1640,7 +1640,7 @@ namespace CUSTPOS
                 }
                 if (comboBox5.Text != "")
                 {
-                    if (R_PAY2.Checked || R_PAY1.Checked)
+                    if (R_PAY2.Checked || R_PAY1.Checked || R_PAY4.Checked)
                     {
                         if (store_kongi_cd == "")
                         {

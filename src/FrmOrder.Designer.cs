@@ -856,6 +856,7 @@ namespace CUSTPOS
             //
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
+            this.dataGridView1.AllowUserToOrderColumns = true;
             this.dataGridView1.ReadOnly = true;
             this.dataGridView1.RowHeadersVisible = false;
             this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -1157,17 +1158,17 @@ namespace CUSTPOS
             this.ClientSize = new System.Drawing.Size(1580, 840);
             this.Text = "배차관리";
             this.Controls.AddRange(new System.Windows.Forms.Control[] {
-                this.panel16, this.panel17, this.panel42, this.panel18, this.panel20,
+                this.panel16, this.panel17, this.panel42, this.panel18, this.panel20, this.panel19, this.button19,
                 this.button1, this.button3, this.button109, this.button43, this.label6, this.label5, this.label7, this.T_KISA_AMT, this.label3,
                 this.S_ORDER_CNT, this.checkBox1, this.checkBox2, this.checkBox7, this.checkBox3, this.checkBox4, this.checkBox6, this.checkBox5,
                 this.chk1, this.chk2, this.chk3, this.chk4, this.s_gbn, this.s_comp_nm, this.label8, this.textBox1, this.chkvoice, this.button4,
                 this.checkBox8, this.T_REGDTE, this.imgCalendar, this.comboBox3, this.label9, this.T_REGDTE1, this.comboBox4, this.label10,
                 this.button5, this.button8, this.button11, this.button9, this.button23, this.button29, this.button12, this.button13, this.button18, this.button22, this.button20,
-                this.panel1, this.dataGridView1, this.button10, this.checkBox9, this.txtUse1, this.dataGridView7, this.panel19, this.button19,
+                this.panel1, this.dataGridView1, this.button10, this.checkBox9, this.txtUse1, this.dataGridView7,
                 this.webBrowser1, this.webBrowser2, this.axMulticid1 });
             this.Activated += new System.EventHandler(this.FrmOrder_Activated);
             this.Deactivate += new System.EventHandler(this.FrmOrder_Deactivate);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmOrder_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmOrder_FormClosing);
             this.Load += new System.EventHandler(this.FrmOrder_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

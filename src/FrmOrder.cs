@@ -1111,14 +1111,30 @@ namespace CUSTPOS
 
         /// <summary>
         /// Once shown as MDIParent1's child, inq_bottom reaches the parent's status strip, which
-        /// the first refresh in the constructor could not.
+        /// the first refresh in the constructor could not. The saved column layout, panel18's
+        /// settings (button26) and the caller-ID list's state (button10) come back.
         /// </summary>
         private void FrmOrder_Load(object sender, EventArgs e)
         {
             inq_bottom();
+            loc_set();
+            comboBox1.Text = getReg("CIDGBN");
+            c_port.Text = getReg("CIDID");
+            c_bit.Text = getReg("CIDPWD");
+            p_port.Text = getReg("p_port");
+            p_rate.Text = getReg("p_rate");
+            p_billength.Text = getReg("p_billength");
+            p_parity.Text = getReg("p_parity");
+            p_stopbit.Text = getReg("p_stopbit");
+            p_handshake.Text = getReg("p_handshake");
+            if (getReg("CID") == "N")
+            {
+                button10_Click(null, null);
+            }
         }
 
-        private void FrmOrder_FormClosed(object sender, FormClosedEventArgs e)
+        /// <summary>Saves the column layout while the grid still has its columns (Mono disposes them before FormClosed).</summary>
+        private void FrmOrder_FormClosing(object sender, FormClosingEventArgs e)
         {
             loc_chg();
         }

@@ -7,6 +7,7 @@ namespace CUSTPOS.Tests
     using System.Linq;
     using System.Text;
     using System.Windows.Forms;
+    using Microsoft.Win32;
     using Xunit;
     using static TestKit;
 
@@ -34,41 +35,6 @@ namespace CUSTPOS.Tests
         private static void Select(FrmOrder board, string seq)
         {
             Get<DataGridView>(board, "dataGridView1").CurrentCell = Rows(board).Single(r => (string)r.Cells["ff_seq"].Value == seq).Cells["F_CUST_ADDR2"];
-        }
-
-        /// <summary>
-        /// Runs a handler while answering its dialogs: message boxes get OK where they offer it (else they are
-        /// closed, i.e. cancelled); a save dialog gets the file name saveAs.
-        /// </summary>
-        private static void Answering(Action handler, string saveAs = null)
-        {
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    Button[] buttons = box.Controls.OfType<Button>().ToArray();
-                    ComboBox name = box.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text == "TempName");
-                    if (name != null)
-                    {
-                        name.Text = saveAs;
-                        buttons.Single(b => b.Text == "Save").PerformClick();
-                    }
-                    else if (buttons.Any(b => b.Text == "OK"))
-                        buttons.Single(b => b.Text == "OK").PerformClick();
-                    else
-                        box.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                handler();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
         }
 
         [Fact]
@@ -153,12 +119,13 @@ namespace CUSTPOS.Tests
                 Execute("update n_customer set F_CUST_AMT1 = @amt where F_SEQ = 1", new SqlParameter("@amt", 20000));
                 Answering(() => Call(board, "button15_Click"));
 
-                DataTable moves = Query("select F_GBN, F_SEQ, F_AMT from N_ALLOWANCE where F_BIGO like '%기사송금' order by F_GBN");
+                DataTable moves = Query("select F_GBN, F_SEQ, F_AMT, F_BIGO from N_ALLOWANCE where F_BIGO like '%기사송금' order by F_GBN");
                 Assert.Equal(2, moves.Rows.Count);
                 Assert.Equal("2", moves.Rows[0]["F_SEQ"].ToString());
                 Assert.Equal(5000, Convert.ToInt32(moves.Rows[0]["F_AMT"]));
                 Assert.Equal("1", moves.Rows[1]["F_SEQ"].ToString());
                 Assert.Equal(-5000, Convert.ToInt32(moves.Rows[1]["F_AMT"]));
+                Assert.Equal("이기사 기사송금", moves.Rows[1]["F_BIGO"]);
                 Assert.Equal(15000, Convert.ToInt32(Query("select F_CUST_AMT1 from n_customer where F_SEQ = 1").Rows[0][0]));
                 Assert.Equal(5000, Convert.ToInt32(Query("select F_KISA_AMT from N_KISA where F_SEQ = 2").Rows[0][0]));
             }
@@ -193,7 +160,7 @@ namespace CUSTPOS.Tests
             string file = Path.Combine(Path.GetTempPath(), "custpos-orders-" + Guid.NewGuid().ToString("N") + ".xls");
             try
             {
-                Answering(() => Call(board, "button12_Click_1"), file);
+                Answering(() => Call(board, "button12_Click_1"), Get<SaveFileDialog>(board, "saveFileDialog1"), file);
 
                 string xml = File.ReadAllText(file);
                 Assert.Contains("urn:schemas-microsoft-com:office:spreadsheet", xml);
@@ -224,6 +191,125 @@ namespace CUSTPOS.Tests
             Assert.Equal(order["F_CUST_ADDR2"].ToString(), lines[5]);
             Assert.Equal("한라식당", lines[7]);
             Assert.Equal(order["F_FOOD_PRICE"].ToString(), lines[8]);
+            board.Close();
+        }
+
+        [Fact]
+        public void AddressAndPickupTimeAreSavedForTheSelectedOrder()
+        {
+            FrmOrder board = Board();
+            Select(board, "2");
+            Call(board, "button23_Click");
+            Get<TextBox>(board, "textBox2").Text = "2층";
+            Call(board, "button24_Click");
+            Select(board, "2");
+            Get<ComboBox>(board, "R_TIME").SelectedItem = "10분";
+            Call(board, "button25_Click");
+
+            DataRow order = Query("select F_CUST_ADDR2, F_REQ_TIME from N_ORDER where F_SEQ = 2").Rows[0];
+            Assert.Equal("제주시 노형동 925  2층", order["F_CUST_ADDR2"]);
+            Assert.Equal("03", order["F_REQ_TIME"]);
+            Execute("update N_ORDER set F_CUST_ADDR2 = '제주시 노형동 925 ', F_REQ_TIME = '01' where F_SEQ = 2");
+            board.Close();
+        }
+
+        [Fact]
+        public void FoodReadyIsSentToTheOrdersRider()
+        {
+            FrmOrder board = Board();
+            Select(board, "3");
+            Assert.Equal("전송되었습니다", Answering(() => Call(board, "button29_Click")));
+            DataTable sent = Query("select f_kisa_seq, f_gbn from N_KISASTORE_KONGI where f_content = '음식이 완료되었습니다'");
+            Assert.Equal(1, sent.Rows.Count);
+            Assert.Equal("1", sent.Rows[0]["f_kisa_seq"].ToString());
+            board.Close();
+        }
+
+        [Fact]
+        public void PcRegistrationLeavesOneLoginRowForThisPc()
+        {
+            FrmOrder board = Board();
+            Call(board, "button22_Click");
+            Call(board, "button22_Click");
+            DataTable logins = Query("select F_MAC, F_YN from N_LOGINS where F_SEQ = 1 and F_BRAN_CD = 'B01'");
+            Assert.Equal(1, logins.Rows.Count);
+            Assert.Equal(typeof(FrmOrder).GetMethod("GetMACAddress", Any).Invoke(board, null), logins.Rows[0]["F_MAC"]);
+            Assert.Equal("Y", logins.Rows[0]["F_YN"]);
+            board.Close();
+        }
+
+        [Fact]
+        public void CalendarItemSetsBothDatePickers()
+        {
+            FrmOrder board = Board();
+            Get<PictureBox>(board, "imgCalendar").ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "지난달").PerformClick();
+            DateTime first = DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(-1);
+            Assert.Equal(first, Get<DateTimePicker>(board, "T_REGDTE").Value.Date);
+            Assert.Equal(first.AddMonths(1).AddDays(-1), Get<DateTimePicker>(board, "T_REGDTE1").Value.Date);
+            board.Close();
+        }
+
+        [Fact]
+        public void ExtensionTellsAStoreWithCallsLeftThatItHasCalls()
+        {
+            Execute("update n_customer set R_CONTRACT_CTD = '2', R_CONTRACT_USECNT = 100 where F_SEQ = 1");
+            try
+            {
+                FrmOrder board = Board();
+                Assert.Equal("사용가능 계약콜이 있습니다", Answering(() => Call(board, "button43_Click")));
+                Assert.False(Get<bool>(board, "isStop"));
+                board.Close();
+            }
+            finally
+            {
+                Execute("update n_customer set R_CONTRACT_CTD = '3', R_CONTRACT_USECNT = 300 where F_SEQ = 1");
+                FrmMain.LoadSession();
+            }
+        }
+
+        [Fact]
+        public void SavedSettingsAndCallerListStateComeBackOnANewBoard()
+        {
+            FrmOrder board = Board();
+            Call(board, "button18_Click");
+            Get<ComboBox>(board, "comboBox1").SelectedItem = "부르미";
+            Get<TextBox>(board, "c_port").Text = "COM5";
+            Get<TextBox>(board, "p_rate").Text = "38400";
+            Call(board, "button26_Click");
+            Call(board, "button10_Click");
+            board.Close();
+            try
+            {
+                board = Board();
+                Assert.Equal("부르미", Get<ComboBox>(board, "comboBox1").Text);
+                Assert.Equal("COM5", Get<TextBox>(board, "c_port").Text);
+                Assert.Equal("38400", Get<TextBox>(board, "p_rate").Text);
+                Assert.False(Get<DataGridView>(board, "dataGridView7").Visible);
+                Assert.Equal("CID보기", Get<Button>(board, "button10").Text);
+                board.Close();
+            }
+            finally
+            {
+                Registry.CurrentUser.CreateSubKey("ResCust").SetValue("CID", "Y");
+            }
+        }
+
+        [Fact]
+        public void ColumnLayoutSavedOnCloseComesBackOnANewBoard()
+        {
+            FrmOrder board = Board();
+            DataGridView grid = Get<DataGridView>(board, "dataGridView1");
+            grid.Columns["F_KISA_NM"].DisplayIndex = 0;
+            grid.Columns["F_STATUSNM"].DisplayIndex = 30;
+            grid.Columns["F_CUST_ADDR2"].Width = 321;
+            Func<DataGridView, string[]> shown = g => g.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Take(49).Select(c => c.Name).ToArray();
+            string[] order = shown(grid);
+            board.Close();
+
+            board = Board();
+            grid = Get<DataGridView>(board, "dataGridView1");
+            Assert.Equal(order, shown(grid));
+            Assert.Equal(321, grid.Columns["F_CUST_ADDR2"].Width);
             board.Close();
         }
     }

@@ -5,6 +5,7 @@ namespace CUSTPOS.Tests
     using System.Data.SqlClient;
     using System.Linq;
     using System.Windows.Forms;
+    using Microsoft.Win32;
     using Xunit;
     using static TestKit;
 
@@ -184,12 +185,12 @@ namespace CUSTPOS.Tests
 
         /// <summary>
         /// A new waiting order of the session's store, selected with cash pay on a fresh board, with
-        /// the board's HHmmss opening window set to the whole day.
+        /// the board's HHmm opening window set to the whole day.
         /// </summary>
         private static FrmOrder WaitingOrderOnBoard(out string seq)
         {
-            FrmMain.v_R_OPEN_TIMEF = "000000";
-            FrmMain.v_R_OPEN_TIMEE = "235959";
+            FrmMain.v_R_OPEN_TIMEF = "0000";
+            FrmMain.v_R_OPEN_TIMEE = "2359";
             seq = Order("00", Ymd(0), DateTime.Now.ToString("HHmm"), "1", "2", 15000, 0);
             string q = seq;
             FrmOrder board = Open<FrmOrder>(false);
@@ -197,6 +198,54 @@ namespace CUSTPOS.Tests
             list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ff_seq"].Value.ToString() == q).Cells["F_CUST_ADDR2"];
             Get<RadioButton>(board, "R_PAY1").Checked = true;
             return board;
+        }
+
+        [Fact]
+        public void CreditOrderWithAFoodAmountIsDispatched()
+        {
+            AsStore("904", "5", () =>
+            {
+                string seq;
+                FrmOrder board = WaitingOrderOnBoard(out seq);
+                Get<RadioButton>(board, "R_PAY4").Checked = true;
+                Get<ComboBox>(board, "comboBox5").Text = "5000";
+                Assert.Null(Answering(() => Call(board, "button19_Click")));
+                DataRow order = Query("select F_STATUS, F_ETC4, F_FOOD_AMT from N_ORDER where F_SEQ = @q", new SqlParameter("@q", seq)).Rows[0];
+                Assert.Equal("01", order["F_STATUS"].ToString());
+                Assert.Equal("2", order["F_ETC4"].ToString());
+                Assert.Equal(20000, Convert.ToInt32(order["F_FOOD_AMT"]));
+                board.Close();
+            });
+        }
+
+        /// <summary>With a one-minute wait, timer2 dispatches a five-minute-old waiting order only inside the store's HHmm hours.</summary>
+        [Fact]
+        public void TimerHandsAWaitingOrderOnOnlyWithinTheOpeningHours()
+        {
+            AsStore("905", "5", () =>
+            {
+                string seq = Order("00", Ymd(0), DateTime.Now.ToString("HHmm"), "1", "2", 15000, 0);
+                Execute("update N_ORDER set F_INPUTDTE = @d where F_SEQ = @q", new SqlParameter("@d", DateTime.Now.AddMinutes(-5).ToString("yyyy-MM-dd HH:mm:ss")),
+                    new SqlParameter("@q", seq));
+                Registry.CurrentUser.CreateSubKey("ResCust").SetValue("wtime", "1분");
+                FrmOrder board = Open<FrmOrder>(false);
+                Get<Timer>(board, "timer2").Enabled = false;
+                try
+                {
+                    foreach (int hours in new[] { 1, -1 })
+                    {
+                        FrmMain.v_R_OPEN_TIMEF = DateTime.Now.AddHours(hours).ToString("HHmm");
+                        FrmMain.v_R_OPEN_TIMEE = DateTime.Now.AddHours(hours + 2).ToString("HHmm");
+                        Call(board, "timer2_Tick");
+                        Assert.Equal(hours == 1 ? "00" : "01", Query("select F_STATUS from N_ORDER where F_SEQ = @q", new SqlParameter("@q", seq)).Rows[0][0].ToString());
+                    }
+                }
+                finally
+                {
+                    Registry.CurrentUser.CreateSubKey("ResCust").DeleteValue("wtime");
+                }
+                board.Close();
+            });
         }
 
         [Fact]

@@ -60,8 +60,8 @@ namespace CUSTPOS.Tests
         }
 
         /// <summary>
-        /// Runs body, closes the message boxes it opens and returns the first one's text; the save
-        /// dialog saveAs (if given) saves to path.
+        /// Runs body, answers the message boxes it opens with OK where they offer it (else closes
+        /// them) and returns the first one's text; the save dialog saveAs (if given) saves to path.
         /// </summary>
         public static string Answering(Action body, FileDialog saveAs = null, string path = null)
         {
@@ -72,7 +72,11 @@ namespace CUSTPOS.Tests
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToList())
                 {
                     message = message ?? Get<string>(box, "msgbox_text");
-                    box.Close();
+                    Button ok = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                    if (ok != null)
+                        ok.PerformClick();
+                    else
+                        box.Close();
                 }
                 if (saveAs == null)
                     return;
