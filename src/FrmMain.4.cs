@@ -1,5 +1,6 @@
 namespace CUSTPOS
 {
+    using AxMULTICIDLib;
     using System;
     using System.Data;
     using System.IO.Ports;
@@ -704,7 +705,7 @@ namespace CUSTPOS
                 if (((v_R_CONTRACT_CTD == "2") && (v_CONTRACT_AUTO == "2")) && ((dataSet.Tables[1].Rows[0]["F_CUST_RESAMT"].ToString() == "0") && !this.isStop))
                 {
                     this.isStop = true;
-                    this.button43_Click(null, null);
+                    this.button43_Click_1(null, null);
                 }
             }
             dbconn.Close();

@@ -87,6 +87,27 @@ namespace CUSTPOS
             }
         }
 
+        /// <summary>
+        /// Fills the device fields with what button26 saved under HKCU\ResCust, so that 포트열기
+        /// (OpenComm) opens the saved ports after a restart. The device type keeps its first item
+        /// until one is saved.
+        /// </summary>
+        private void reg_set()
+        {
+            if (getReg("CIDGBN") != "")
+            {
+                this.comboBox1.Text = getReg("CIDGBN");
+            }
+            this.c_port.Text = getReg("CIDID");
+            this.c_bit.Text = getReg("CIDPWD");
+            this.p_port.Text = getReg("p_port");
+            this.p_rate.Text = getReg("p_rate");
+            this.p_billength.Text = getReg("p_billength");
+            this.p_parity.Text = getReg("p_parity");
+            this.p_stopbit.Text = getReg("p_stopbit");
+            this.p_handshake.Text = getReg("p_handshake");
+        }
+
         private void dataGridView7_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (dataGridView7.Rows.Count == 0) { return; }
@@ -375,6 +396,11 @@ namespace CUSTPOS
         }
 
         private void button43_Click(object sender, EventArgs e)
+        {
+            
+        }
+
+        private void button43_Click_1(object sender, EventArgs e)
         {
             isStop = FrmOrder.ContractExtension();
         }

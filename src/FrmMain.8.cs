@@ -250,12 +250,50 @@ namespace CUSTPOS
         }
 
         /// <summary>
-        /// FormClosed fires only after the close can no longer be cancelled, so loc_chg runs
-        /// exactly once per real close.
+        /// FormClosed fires only after the close can no longer be cancelled. Under Mono an MDI
+        /// child's grid has no columns left by then, so FormClosing saves the layout as well.
         /// </summary>
         private void FrmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             loc_chg();
+        }
+
+        private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            loc_chg();
+        }
+
+        /// <summary>
+        /// Puts back the order list layout that loc_chg (or FrmOrder's, under the same key) saved
+        /// in HKCU\Pos: the column order of "strheader" and each column's "&lt;name&gt;w" width.
+        /// Names the grid lacks are skipped.
+        /// </summary>
+        private void loc_set()
+        {
+            string[] names = getReg1("strheader").Split('|');
+            for (int i = 0; i < names.Length; i++)
+            {
+                if (names[i] != "" && dataGridView1.Columns.Contains(names[i]))
+                {
+                    DataGridViewColumn column = dataGridView1.Columns[names[i]];
+                    column.DisplayIndex = i;
+                    // Mono puts the column either side of the one it ties with at i: that one moves on.
+                    foreach (DataGridViewColumn other in dataGridView1.Columns)
+                    {
+                        if (column.DisplayIndex != i && other.DisplayIndex == i)
+                        {
+                            other.DisplayIndex = i + 2;
+                        }
+                    }
+                }
+            }
+            foreach (DataGridViewColumn column in dataGridView1.Columns)
+            {
+                if (getReg1(column.Name + "w") != "")
+                {
+                    column.Width = System.Convert.ToInt32(getReg1(column.Name + "w"));
+                }
+            }
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Microsoft.Win32;
 
 namespace CUSTPOS
 {
@@ -130,19 +129,6 @@ namespace CUSTPOS
             {
                 v_FOOD_FEE = ds.Tables[1].Rows[0]["F_FOOD_FEE"].ToString();
             }
-        }
-
-        /// <summary>
-        /// Same as getReg1 but under HKCU\ResCust.
-        /// </summary>
-        internal static string getReg(string regVal)
-        {
-            RegistryKey HKCU = Registry.CurrentUser;
-            HKCU = HKCU.OpenSubKey("ResCust", true);
-            if (HKCU == null)
-                return "";
-            else
-                return Convert.ToString(HKCU.GetValue(regVal));
         }
     }
 }

@@ -214,6 +214,18 @@ namespace CUSTPOS
         }
 
         /// <summary>
+        /// Same as getReg1 but under HKCU\ResCust.
+        /// </summary>
+        internal static string getReg(string regVal)
+        {
+            RegistryKey HKCU = Registry.CurrentUser;
+            HKCU = HKCU.OpenSubKey("ResCust", true);
+            if (HKCU == null)
+                return "";
+            else
+                return Convert.ToString(HKCU.GetValue(regVal));
+        }
+        /// <summary>
         /// Maps the day to its Korean name. All seven days are covered, so the result is never
         /// empty.
         /// </summary>
@@ -251,6 +263,7 @@ namespace CUSTPOS
 
         public void timer_Tick(Object sender, EventArgs e)
         {
+            auto_inq();
         }
 
 

@@ -654,8 +654,9 @@ namespace CUSTPOS
             if (v_lat1 == "") { v_lat1 = "0"; }
             if (v_lng1 == "") { v_lng1 = "0"; }
 
-            // The distance from the store to the picked place.
-            T_ORDER_DISTANCE.Text = System.Convert.ToString(Distance(System.Convert.ToDouble(v_lat), System.Convert.ToDouble(v_lng), System.Convert.ToDouble(v_lat1), System.Convert.ToDouble(v_lng1)));
+            // Picking a detail address always resets the distance to "0". No distance is
+            // calculated here.
+            T_ORDER_DISTANCE.Text =  "0";
 
         }
     }

@@ -5,6 +5,7 @@ using System.IO.Ports;
 using System.Security.Permissions;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using AxMULTICIDLib;
 
 namespace CUSTPOS
 {

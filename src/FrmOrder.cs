@@ -15,6 +15,7 @@ using System.Web.Script.Serialization;
 
 using Microsoft.Win32;
 
+using AxMULTICIDLib;
 
 using System.Windows.Forms;
 

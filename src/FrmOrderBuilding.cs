@@ -10,6 +10,7 @@ using System.Net.NetworkInformation;
 using System.Security.Permissions;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
+using AxMULTICIDLib;
 using System.Web;
 using System.Timers;
 using System.Management;

@@ -25,7 +25,7 @@ namespace CUSTPOS.Tests
         }
 
         [Fact]
-        public void PickingABuildingAndAPlaceFillsTheAddressAndTheDistance()
+        public void PickingABuildingFillsTheDistanceAndAPlaceResetsIt()
         {
             FrmMain f = Open<FrmMain>();
             Call(f, "radioButton3_Click");
@@ -34,6 +34,9 @@ namespace CUSTPOS.Tests
             Call(f, "dataGridView2_CellClick");
             Assert.Equal("제주시", Text(f, "T_ADDR"));
             Assert.Equal("이도이동", Text(f, "T_CUST_ADDRDONGNM"));
+            DataGridViewRow building = buildings.CurrentRow;
+            double km = f.Distance(Convert.ToDouble(FrmMain.v_lat), Convert.ToDouble(FrmMain.v_lng), Convert.ToDouble(building.Cells["f_lat1"].Value), Convert.ToDouble(building.Cells["f_lng1"].Value));
+            Assert.Equal(Convert.ToString(km), Text(f, "T_ORDER_DISTANCE"));
 
             Call(f, "button15_Click");
             DataGridView places = Get<DataGridView>(f, "dataGridView4");
@@ -43,8 +46,7 @@ namespace CUSTPOS.Tests
             Assert.Equal("도남빌라", Text(f, "T_CUST_BLD"));
             Assert.Equal("1301-2", Text(f, "T_BUNGI"));
             Assert.Equal("5011010100", Text(f, "T_CUST_ADDRDONG"));
-            double km = f.Distance(Convert.ToDouble(FrmMain.v_lat), Convert.ToDouble(FrmMain.v_lng), 33.4962, 126.5290);
-            Assert.Equal(Convert.ToString(km), Text(f, "T_ORDER_DISTANCE"));
+            Assert.Equal("0", Text(f, "T_ORDER_DISTANCE"));
             f.Close();
         }
 
@@ -81,6 +83,23 @@ namespace CUSTPOS.Tests
             Assert.Equal("000", Text(f, "T_CUST_HPNO"));
             Call(f, "voidOrderButton_Click_1");
             Assert.Equal("", Text(f, "T_CUST_HPNO") + Text(f, "T_CUST_DONGHO"));
+            f.Close();
+        }
+
+        [Fact]
+        public void KeypadsABAndCTypeIntoTheirBoxes()
+        {
+            FrmMain f = Open<FrmMain>();
+            Call(f, "button65_Click");
+            Assert.Equal("7", Text(f, "s_text"));
+            Call(f, "textBox12_Click");
+            Call(f, "button50_Click");
+            Call(f, "textBox11_Click");
+            Call(f, "button58_Click");
+            Assert.Equal("8", Text(f, "textBox12"));
+            Assert.Equal("1", Text(f, "textBox11"));
+            Call(f, "button76_Click");
+            Assert.Equal("00", Text(f, "textBox8"));
             f.Close();
         }
 
@@ -135,10 +154,37 @@ namespace CUSTPOS.Tests
         }
 
         [Fact]
+        public void RiderMapOnAnOrderWithoutRiderLocationWarns()
+        {
+            FrmMain f = Open<FrmMain>();
+            DataGridView list = Get<DataGridView>(f, "dataGridView1");
+            Pick(list, list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["F_KISA_SEQ"].Value.ToString() == "").Index);
+            Assert.Equal("기사위치가 정확하지않습니다", Answering(() => Call(f, "button24_Click")));
+            Assert.Equal("기사관제", Text(f, "button24"));
+            f.Close();
+        }
+
+        [Fact]
+        public void NoticesPageListsOnlyTheStoresNotices()
+        {
+            string sql = "insert into n_kongi (f_title, f_bigo, f_regdte, f_gbn, f_bran_cd, f_kisahpno) values ('공지', @b, '20240101', 'C', @bran, @seq)";
+            Execute(sql, new SqlParameter("@b", "이 가게에만"), new SqlParameter("@bran", "B01"), new SqlParameter("@seq", "1"));
+            Execute(sql, new SqlParameter("@b", "다른 가게에만"), new SqlParameter("@bran", "B01"), new SqlParameter("@seq", "2"));
+            Execute(sql, new SqlParameter("@b", "다른 지사"), new SqlParameter("@bran", "B02"), new SqlParameter("@seq", ""));
+            FrmMain f = Open<FrmMain>();
+            Get<TabControl>(f, "tabControl1").SelectedIndex = 4;
+            Application.DoEvents();
+            Form notices = Application.OpenForms.Cast<Form>().Single(o => o is FrmKongi);
+            DataGridView grid = Get<DataGridView>(notices, "dataGridView1");
+            Assert.Equal(new[] { "오늘은 비 예보가 있습니다", "이 가게에만" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["내용"].Value.ToString()).OrderBy(s => s));
+            notices.Close();
+            f.Close();
+        }
+
+        [Fact]
         public void OrderListShowsTodaysOrdersWithStatusNames()
         {
             FrmMain f = Open<FrmMain>();
-            Call(f, "button7_Click");
             DataTable orders = Query("select F_SEQ, F_STATUS from N_ORDER where F_CUSTOMER_SEQ = @s and F_BRAN_CD = @b and F_ORDER_DTE = convert(varchar,getdate(),112)",
                 new SqlParameter("@s", FrmMain.v_SEQ), new SqlParameter("@b", FrmMain.v_BRAN_CD));
             DataGridView list = Get<DataGridView>(f, "dataGridView1");
@@ -224,7 +270,34 @@ namespace CUSTPOS.Tests
         }
 
         [Fact]
-        public void DeviceSettingsReachTheRegistryAndPrintsetIni()
+        public void OrderListLayoutSavedOnCloseComesBack()
+        {
+            FrmMain.LoadSession();
+            MDIParent1 main = new MDIParent1();
+            main.Show();
+            Application.DoEvents();
+            FrmMain f = main.ShowChild<FrmMain>();
+            DataGridView list = Get<DataGridView>(f, "dataGridView1");
+            list.Columns["F_KISA_NM"].DisplayIndex = 0;
+            list.Columns["F_CUST_ADDR2"].Width = 321;
+            string[] order = list.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Take(10).Select(c => c.Name).ToArray();
+            Assert.Contains("F_KISA_NM", order.Take(2));
+            f.Close();
+            try
+            {
+                list = Get<DataGridView>(main.ShowChild<FrmMain>(), "dataGridView1");
+                Assert.Equal(order, list.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Take(10).Select(c => c.Name));
+                Assert.Equal(321, list.Columns["F_CUST_ADDR2"].Width);
+            }
+            finally
+            {
+                main.Close();
+                Registry.CurrentUser.DeleteSubKeyTree("Pos", false);
+            }
+        }
+
+        [Fact]
+        public void DeviceSettingsComeBackInANewFrmMainAndReachPrintsetIni()
         {
             string cwd = Environment.CurrentDirectory;
             string dir = Path.Combine(Path.GetTempPath(), "frmmain-" + Guid.NewGuid().ToString("N"));
@@ -241,18 +314,21 @@ namespace CUSTPOS.Tests
                 for (int i = 0; i < 6; i++)
                     Get<Control>(f, printer[i]).Text = values[i];
                 Call(f, "button26_Click");
-                RegistryKey key = Registry.CurrentUser.OpenSubKey("ResCust");
-                Assert.Equal("부르미", key.GetValue("CIDGBN"));
-                Assert.Equal("COM7", key.GetValue("CIDID"));
-                Assert.Equal("9600", key.GetValue("CIDPWD"));
-                Assert.Equal("19200", key.GetValue("p_rate"));
-                Assert.Equal(values, File.ReadAllLines(Path.Combine(dir, "printset.ini")));
                 f.Close();
+                Assert.Equal(values, File.ReadAllLines(Path.Combine(dir, "printset.ini")));
+
+                FrmMain g = Open<FrmMain>();
+                Assert.Equal("부르미", Text(g, "comboBox1"));
+                Assert.Equal("COM7", Text(g, "c_port"));
+                Assert.Equal("9600", Text(g, "c_bit"));
+                Assert.Equal(values, printer.Select(p => Text(g, p)));
+                g.Close();
             }
             finally
             {
                 Environment.CurrentDirectory = cwd;
                 Directory.Delete(dir, true);
+                Registry.CurrentUser.DeleteSubKeyTree("ResCust", false);
             }
         }
 

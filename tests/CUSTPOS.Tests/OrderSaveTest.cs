@@ -134,10 +134,12 @@ namespace CUSTPOS.Tests
             });
         }
 
-        [Fact]
-        public void OrderButtonRefusesOnTheSeedsEndedContract()
+        [Theory]
+        [InlineData("3", "기간이 만료되었습니다. 계약갱신 후 사용하세요")]
+        [InlineData("2", "사용가능 계약콜이 없습니다 계약갱신 후 사용하세요")]
+        public void OrderButtonRefusesOnTheSeedsEndedContractOrUsedUpCalls(string ctd, string refusal)
         {
-            WithContract("3", null, () =>
+            WithContract(ctd, null, () =>
             {
                 string message = null;
                 int before = Query("select F_SEQ from N_ORDER").Rows.Count;
@@ -146,7 +148,7 @@ namespace CUSTPOS.Tests
                     message = message ?? Get<string>(box, "msgbox_text");
                     box.Close();
                 });
-                Assert.Equal("기간이 만료되었습니다. 계약갱신 후 사용하세요", message);
+                Assert.Equal(refusal, message);
                 Assert.Equal(before, Query("select F_SEQ from N_ORDER").Rows.Count);
                 f.Close();
             });
