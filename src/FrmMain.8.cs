@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Net.Sockets;
 using System.Data.Sql;
 using System.Data.SqlClient;
@@ -270,29 +272,27 @@ namespace CUSTPOS
         /// </summary>
         private void loc_set()
         {
-            string[] names = getReg1("strheader").Split('|');
-            for (int i = 0; i < names.Length; i++)
-            {
-                if (names[i] != "" && dataGridView1.Columns.Contains(names[i]))
-                {
-                    DataGridViewColumn column = dataGridView1.Columns[names[i]];
-                    column.DisplayIndex = i;
-                    // Mono puts the column either side of the one it ties with at i: that one moves on.
-                    foreach (DataGridViewColumn other in dataGridView1.Columns)
-                    {
-                        if (column.DisplayIndex != i && other.DisplayIndex == i)
-                        {
-                            other.DisplayIndex = i + 2;
-                        }
-                    }
-                }
-            }
+            loc_order(dataGridView1, getReg1("strheader").Split('|').Where(n => n != "" && dataGridView1.Columns.Contains(n)).Select(n => dataGridView1.Columns[n]));
             foreach (DataGridViewColumn column in dataGridView1.Columns)
             {
                 if (getReg1(column.Name + "w") != "")
                 {
                     column.Width = System.Convert.ToInt32(getReg1(column.Name + "w"));
                 }
+            }
+        }
+
+        /// <summary>
+        /// Orders grid's columns: the saved ones first in their order, then the others as they
+        /// stand. Each moves to the end in turn, so it lands after the one before; setting the saved
+        /// index itself does not hold under Mono, which orders a column set onto an occupied index
+        /// by column index.
+        /// </summary>
+        internal static void loc_order(DataGridView grid, IEnumerable<DataGridViewColumn> saved)
+        {
+            foreach (DataGridViewColumn column in saved.Concat(grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex)).Distinct().ToList())
+            {
+                column.DisplayIndex = grid.Columns.Count - 1;
             }
         }
 

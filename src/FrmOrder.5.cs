@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -64,18 +63,8 @@ namespace CUSTPOS
 		private void loc_set()
 		{
 			RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("Pos");
-			// Every column moves to the end in turn, the saved ones first in their saved order,
-			// then the others as they stand, so each lands after the one before. Setting the saved
-			// index itself does not hold under Mono, which orders a column set onto an occupied
-			// index by column index.
-			IEnumerable<string> saved = Convert.ToString(registryKey.GetValue("strheader")).Split('|')
-				.Select(h => Array.Find(layoutColumnNames, n => GetLayoutSettingName(n) == h)).Where(n => n != null);
-			List<DataGridViewColumn> order = saved.Select(n => this.dataGridView1.Columns[n])
-				.Concat(this.dataGridView1.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex)).Distinct().ToList();
-			foreach (DataGridViewColumn column in order)
-			{
-				column.DisplayIndex = this.dataGridView1.Columns.Count - 1;
-			}
+			FrmMain.loc_order(this.dataGridView1, Convert.ToString(registryKey.GetValue("strheader")).Split('|')
+				.Select(h => Array.Find(layoutColumnNames, n => GetLayoutSettingName(n) == h)).Where(n => n != null).Select(n => this.dataGridView1.Columns[n]));
 			for (int i = 0; i < savedWidthCount; i++)
 			{
 				object width = registryKey.GetValue(GetLayoutSettingName(layoutColumnNames[i]) + "w");
