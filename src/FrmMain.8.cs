@@ -275,9 +275,10 @@ namespace CUSTPOS
             loc_order(dataGridView1, getReg1("strheader").Split('|').Where(n => n != "" && dataGridView1.Columns.Contains(n)).Select(n => dataGridView1.Columns[n]));
             foreach (DataGridViewColumn column in dataGridView1.Columns)
             {
-                if (getReg1(column.Name + "w") != "")
+                string width = getReg1(column.Name + "w");
+                if (width != "")
                 {
-                    column.Width = System.Convert.ToInt32(getReg1(column.Name + "w"));
+                    column.Width = System.Convert.ToInt32(width);
                 }
             }
         }
