@@ -171,6 +171,9 @@ namespace CUSTPOS
                 T_CUST_ADDRDONGNM.Focus();
                 return;
             }
+            // The board saves the order and refreshes its list. Shown by an MDI child board, the
+            // popup is owned by the MDI parent, which hands on the open board or opens it again.
+            FrmOrder board = Owner as FrmOrder ?? ((MDIParent1)Owner).ShowChild<FrmOrder>();
             string hpno = T_CUST_HPNO.Text.Replace("-", "");
             string p_F_DISTANCE = T_ORDER_DISTANCE.Text;
             if (p_F_DISTANCE == "") { p_F_DISTANCE = "0"; }
@@ -217,9 +220,6 @@ namespace CUSTPOS
                         new SqlParameter("@F_SIGUN", T_ADDR.Text.Trim()), new SqlParameter("@F_GBN", gbn));
                 }
 
-                // The board that showed this popup saves the order and refreshes its list. Shown by
-                // an MDI child board, the popup is owned by the board's MDI parent.
-                FrmOrder board = Owner as FrmOrder ?? (FrmOrder)Array.Find(Owner.MdiChildren, f => f is FrmOrder);
                 board.AutoOrderSave(p_PAY, T_CUST_COMPNM.Text, hpno, "", v_addrdong, "", T_CUST_ADDRDONGNM.Text, T_BUNGI.Text, p_CUST_ADDR2, T_CUST_DONGHO.Text, T_CUST_BLD.Text,
                     p_gbn, T_FOOD_AMT.Text.Replace(",", ""), p_F_DISTANCE, t_lat, t_lng, T_ORDER_BIGO.Text);
             }

@@ -27,7 +27,8 @@ namespace CUSTPOS.Tests
         {
             WithContract("3", DateTime.Now.AddDays(30).ToString("yyyyMMdd"), () =>
             {
-                // As the program opens it: an MDI child of MDIParent1, which then owns the popup.
+                // As the program opens it: an MDI child of MDIParent1, which then owns the popup;
+                // the board is closed before 저장 and opened again by it.
                 MDIParent1 main = new MDIParent1();
                 FrmOrder board = main.ShowChild<FrmOrder>();
                 Get<CheckBox>(board, "checkBox9").Checked = true;
@@ -41,7 +42,9 @@ namespace CUSTPOS.Tests
                 Call(popup, "dataGridView2_CellClick");
                 Get<TextBox>(popup, "T_BUNGI").Text = "100";
                 Get<TextBox>(popup, "T_FOOD_AMT").Text = "12000";
+                board.Close();
                 Call(popup, "button1_Click");
+                board = main.MdiChildren.OfType<FrmOrder>().Single();
 
                 Assert.Equal(1, Query("select seq from N_CUSTOMER_CUST where F_CUST_HPNO = '01099990001'").Rows.Count);
                 DataTable order = Query("select F_SEQ, F_STATUS, F_CUST_ADDR2, F_FOOD_AMT, F_DISTANCE, g_LAT from N_ORDER where F_CUST_HPNO2 = '01099990001'");

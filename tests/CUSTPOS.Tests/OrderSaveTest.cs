@@ -7,7 +7,7 @@ namespace CUSTPOS.Tests
     using Xunit;
     using static TestKit;
 
-    /// <summary>Creating orders: FrmOrder.AutoOrderSave and FrmMain's order button with FrmSave, against the stand-in.</summary>
+    /// <summary>Creating orders: FrmMain's order button with FrmSave, against the stand-in.</summary>
     [Collection("db")]
     public class OrderSaveTest
     {
@@ -57,22 +57,6 @@ namespace CUSTPOS.Tests
                 timer.Stop();
             }
             return f;
-        }
-
-        [Fact]
-        public void AutoOrderSaveLeavesOneWaitingOrderOnTheBoard()
-        {
-            FrmMain.LoadSession();
-            FrmOrder board = new FrmOrder();
-            board.Show();
-            board.AutoOrderSave("1", "01099991001", "01099991001", "", "5011010300", "", "연동", "12", "제주시 연동 12 그린빌라", "", "그린빌라", "", "15000", "1.2", "33.4890", "126.4900", "문 앞");
-
-            DataGridViewRow[] rows = Rows(board, "F_CUST_COMPNM2", "01099991001");
-            Assert.Single(rows);
-            Assert.Equal("00", rows[0].Cells["F_STATUS"].Value);
-            Assert.Equal("제주시 연동 12 그린빌라", rows[0].Cells["F_CUST_ADDR2"].Value);
-            Assert.Equal("15,000", rows[0].Cells["F_FOOD_AMT"].Value);
-            board.Close();
         }
 
         [Fact]
