@@ -171,9 +171,6 @@ namespace CUSTPOS
                 T_CUST_ADDRDONGNM.Focus();
                 return;
             }
-            // The board saves the order and refreshes its list. Shown by an MDI child board, the
-            // popup is owned by the MDI parent, which hands on the open board or opens it again.
-            FrmOrder board = Owner as FrmOrder ?? ((MDIParent1)Owner).ShowChild<FrmOrder>();
             string hpno = T_CUST_HPNO.Text.Replace("-", "");
             string p_F_DISTANCE = T_ORDER_DISTANCE.Text;
             if (p_F_DISTANCE == "") { p_F_DISTANCE = "0"; }
@@ -195,6 +192,9 @@ namespace CUSTPOS
             }
             else
             {
+                // The board saves the order and refreshes its list. Shown by an MDI child board, the
+                // popup is owned by the MDI parent, which hands on the open board or opens it again.
+                FrmOrder board = Owner as FrmOrder ?? ((MDIParent1)Owner).ShowChild<FrmOrder>();
                 // A caller with no customer number is registered first, as FrmMain.customersave
                 // does.
                 if (p_c_seq == "" || p_c_seq == "0")

@@ -110,7 +110,10 @@ namespace CUSTPOS.Tests
         [Fact]
         public void UnplacedAddressOpensPopupOnTheOrderGivenAndSavingCorrectsIt()
         {
-            FrmOrder board = Open<FrmOrder>();
+            // As the program shows it: an MDI child of MDIParent1, closed before 저장; a
+            // correction opens no board.
+            MDIParent1 main = new MDIParent1();
+            FrmOrder board = main.ShowChild<FrmOrder>();
             int orders = Query("select F_SEQ from N_ORDER").Rows.Count;
             DataGridView list = Get<DataGridView>(board, "dataGridView1");
             list.CurrentCell = BoardRow(board, "ff_seq", "1").Cells["F_CUST_ADDR2"];
@@ -123,13 +126,15 @@ namespace CUSTPOS.Tests
             Assert.Equal("연동", Get<TextBox>(popup, "T_CUST_ADDRDONGNM").Text);
             Get<TextBox>(popup, "T_CUST_ADDRDONGNM").Text = "노형동";
             Get<TextBox>(popup, "T_BUNGI").Text = "300-1";
+            board.Close();
             Call(popup, "button1_Click");
 
             Assert.Equal(orders, Query("select F_SEQ from N_ORDER").Rows.Count);
             DataTable order = Query("select F_CUST_ADDRDONGNM2, F_CUST_ADDR2, F_BUNGI from N_ORDER where F_SEQ = 1");
             Assert.Equal("노형동", order.Rows[0]["F_CUST_ADDRDONGNM2"].ToString());
             Assert.Equal("제주시 노형동 300-1 한라아파트", order.Rows[0]["F_CUST_ADDR2"].ToString());
-            board.Close();
+            Assert.Empty(main.MdiChildren.OfType<FrmOrder>());
+            main.Dispose();
         }
     }
 }
