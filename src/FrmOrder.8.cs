@@ -128,6 +128,7 @@ namespace CUSTPOS
             {
                 MessageBox.Show("금일 영업을 종료합니다");
                 this.Close();
+                return;
             }
 
             string no_distance = "";
@@ -254,6 +255,7 @@ namespace CUSTPOS
                         }
                         else
                         {
+                            v_amt2 = Math.Round(Convert.ToDouble(v_amt2)).ToString();
                             if (Convert.ToInt32(v_amt2) >= Convert.ToInt32(vf_addamt1))
                             {
                                 v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(vf_addfee1)).ToString();
@@ -455,6 +457,7 @@ namespace CUSTPOS
                         }
                         else
                         {
+                            v_amt2 = Math.Round(Convert.ToDouble(v_amt2)).ToString();
                             if (Convert.ToInt32(v_amt2) >= Convert.ToInt32(vf_addamt1))
                             {
                                 v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(vf_addfee1)).ToString();
@@ -555,6 +558,7 @@ namespace CUSTPOS
                         }
                         else
                         {
+                            v_amt2 = Math.Round(Convert.ToDouble(v_amt2)).ToString();
                             if (Convert.ToInt32(v_amt2) >= Convert.ToInt32(vf_addamt1))
                             {
                                 v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(vf_addfee1)).ToString();
@@ -678,6 +682,7 @@ namespace CUSTPOS
                         }
                         else
                         {
+                            v_amt2 = Math.Round(Convert.ToDouble(v_amt2)).ToString();
                             if (Convert.ToInt32(v_amt2) >= Convert.ToInt32(vf_addamt1))
                             {
                                 v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(vf_addfee1)).ToString();
@@ -818,8 +823,8 @@ namespace CUSTPOS
 
                             if (hk == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
                                 distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
                             }
                         }
 
@@ -833,8 +838,8 @@ namespace CUSTPOS
 
                             if (hk2 == "2")
                             {
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01));
                                 v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(k));
                             }
 
                         }
@@ -849,8 +854,8 @@ namespace CUSTPOS
 
                             if (icejg == "2")
                             {
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01));
                                 v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(ice));
                             }
 
                         }
@@ -866,8 +871,8 @@ namespace CUSTPOS
 
                             if (h2 == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
                                 distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
                             }
 
                         }
@@ -882,8 +887,8 @@ namespace CUSTPOS
 
                             if (tm1e == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
                                 distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
                             }
 
                         }
@@ -907,6 +912,7 @@ namespace CUSTPOS
                             no_luuny = "0";
                         }
 
+                        v_amt2 = Math.Round(Convert.ToDouble(v_amt2)).ToString();
                         if (Convert.ToInt32(v_amt2) >= Convert.ToInt32(vf_addamt1))
                         {
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(vf_addfee1)).ToString();
@@ -916,7 +922,7 @@ namespace CUSTPOS
                         v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
                         add1 = Convert.ToInt32(no_luuny).ToString();
-                        add2 = (Convert.ToInt32(distance2) + Convert.ToInt32(vf_addfee1)).ToString();
+                        add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
                     }
 
                 }
@@ -1034,6 +1040,7 @@ namespace CUSTPOS
                         }
                         else
                         {
+                            v_amt2 = Math.Round(Convert.ToDouble(v_amt2)).ToString();
                             if (Convert.ToInt32(v_amt2) >= Convert.ToInt32(vf_addamt1))
                             {
                                 v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(vf_addfee1)).ToString();
@@ -1204,6 +1211,7 @@ namespace CUSTPOS
                         }
                         else
                         {
+                            v_amt2 = Math.Round(Convert.ToDouble(v_amt2)).ToString();
                             if (Convert.ToInt32(v_amt2) >= Convert.ToInt32(vf_addamt1))
                             {
                                 v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(vf_addfee1)).ToString();
@@ -1356,8 +1364,8 @@ namespace CUSTPOS
 
                             if (hk == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
                                 distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
                             }
 
                         }
@@ -1372,8 +1380,8 @@ namespace CUSTPOS
 
                             if (hk2 == "2")
                             {
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01));
                                 v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(k));
                             }
 
                         }
@@ -1388,8 +1396,8 @@ namespace CUSTPOS
 
                             if (icejg == "2")
                             {
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01));
                                 v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(ice));
                             }
 
                         }
@@ -1404,8 +1412,8 @@ namespace CUSTPOS
 
                             if (h2 == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
                                 distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
                             }
 
                         }
@@ -1420,8 +1428,8 @@ namespace CUSTPOS
 
                             if (tm1e == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
                                 distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
                             }
 
                         }
@@ -1440,6 +1448,7 @@ namespace CUSTPOS
                     }
                     else
                     {
+                        v_amt2 = Math.Round(Convert.ToDouble(v_amt2)).ToString();
                         if (Convert.ToInt32(v_amt2) >= Convert.ToInt32(vf_addamt1))
                         {
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(vf_addfee1)).ToString();                                

@@ -120,6 +120,7 @@ namespace CUSTPOS
             {
                 System.Windows.Forms.MessageBox.Show("금일 영업을 종료합니다");
                 Close();
+                return;
             }
 
             string ss_distance = "";
@@ -242,6 +243,7 @@ namespace CUSTPOS
                         }
                         else
                         {
+                            s대리금액 = System.Math.Round(System.Convert.ToDouble(s대리금액)).ToString();
                             if (System.Convert.ToInt32(s대리금액) >= System.Convert.ToInt32(sADDAMT1))
                             {
                                 s대리금액 = (System.Convert.ToInt32(s대리금액) + System.Convert.ToInt32(sADDFEE1)).ToString();
@@ -429,6 +431,7 @@ namespace CUSTPOS
                         }
                         else
                         {
+                            s대리금액 = System.Math.Round(System.Convert.ToDouble(s대리금액)).ToString();
                             if (System.Convert.ToInt32(s대리금액) >= System.Convert.ToInt32(sADDAMT1))
                             {
                                 s대리금액 = (System.Convert.ToInt32(s대리금액) + System.Convert.ToInt32(sADDFEE1)).ToString();
@@ -518,6 +521,7 @@ namespace CUSTPOS
                         }
                         else
                         {
+                            s대리금액 = System.Math.Round(System.Convert.ToDouble(s대리금액)).ToString();
                             if (System.Convert.ToInt32(s대리금액) >= System.Convert.ToInt32(sADDAMT1))
                             {
                                 s대리금액 = (System.Convert.ToInt32(s대리금액) + System.Convert.ToInt32(sADDFEE1)).ToString();
@@ -637,6 +641,7 @@ namespace CUSTPOS
                         }
                         else
                         {
+                            s대리금액 = System.Math.Round(System.Convert.ToDouble(s대리금액)).ToString();
                             if (System.Convert.ToInt32(s대리금액) >= System.Convert.ToInt32(sADDAMT1))
                             {
                                 s대리금액 = (System.Convert.ToInt32(s대리금액) + System.Convert.ToInt32(sADDFEE1)).ToString();
@@ -770,8 +775,8 @@ namespace CUSTPOS
                             }
                             if (sf_hal_rsgbn == "2")
                             {
-                                s대리금액 = System.Convert.ToString(System.Convert.ToDouble(s대리금액) + System.Convert.ToDouble(s대리금액) * (System.Convert.ToDouble(sF_HAL_RAIN) * 0.01));
                                 sHAL_SUM = System.Convert.ToString(System.Convert.ToDouble(sHAL_SUM) + System.Convert.ToDouble(s대리금액) * (System.Convert.ToDouble(sF_HAL_RAIN) * 0.01));
+                                s대리금액 = System.Convert.ToString(System.Convert.ToDouble(s대리금액) + System.Convert.ToDouble(s대리금액) * (System.Convert.ToDouble(sF_HAL_RAIN) * 0.01));
                             }
                         }
 
@@ -784,8 +789,8 @@ namespace CUSTPOS
                             }
                             if (sf_hal_khgbn == "2")
                             {
+                                sHAL_SUM = System.Convert.ToString(System.Convert.ToDouble(sHAL_SUM) + System.Convert.ToDouble(s대리금액) * (System.Convert.ToDouble(sF_HAL_K) * 0.01));
                                 s대리금액 = System.Convert.ToString(System.Convert.ToDouble(s대리금액) + System.Convert.ToDouble(s대리금액) * (System.Convert.ToDouble(sF_HAL_K) * 0.01));
-                                sHAL_SUM = System.Convert.ToString(System.Convert.ToDouble(sHAL_SUM) + System.Convert.ToDouble(sF_HAL_K));
                             }
                         }
 
@@ -798,8 +803,8 @@ namespace CUSTPOS
                             }
                             if (sf_hal_igbn == "2")
                             {
+                                sHAL_SUM = System.Convert.ToString(System.Convert.ToDouble(sHAL_SUM) + System.Convert.ToDouble(s대리금액) * (System.Convert.ToDouble(sF_HAL_I) * 0.01));
                                 s대리금액 = System.Convert.ToString(System.Convert.ToDouble(s대리금액) + System.Convert.ToDouble(s대리금액) * (System.Convert.ToDouble(sF_HAL_I) * 0.01));
-                                sHAL_SUM = System.Convert.ToString(System.Convert.ToDouble(sHAL_SUM) + System.Convert.ToDouble(sF_HAL_I));
                             }
                         }
 
@@ -812,8 +817,8 @@ namespace CUSTPOS
                             }
                             if (sf_hal_knhgbn == "2")
                             {
-                                s대리금액 = System.Convert.ToString(System.Convert.ToDouble(s대리금액) + System.Convert.ToDouble(s대리금액) * (System.Convert.ToDouble(sF_HAL_KONG) * 0.01));
                                 sHAL_SUM = System.Convert.ToString(System.Convert.ToDouble(sHAL_SUM) + System.Convert.ToDouble(s대리금액) * (System.Convert.ToDouble(sF_HAL_KONG) * 0.01));
+                                s대리금액 = System.Convert.ToString(System.Convert.ToDouble(s대리금액) + System.Convert.ToDouble(s대리금액) * (System.Convert.ToDouble(sF_HAL_KONG) * 0.01));
                             }
                         }
 
@@ -826,8 +831,8 @@ namespace CUSTPOS
                             }
                             if (sf_hal_cgbn == "2")
                             {
-                                s대리금액 = System.Convert.ToString(System.Convert.ToDouble(s대리금액) + System.Convert.ToDouble(s대리금액) * (System.Convert.ToDouble(sF_HAL_C) * 0.01));
                                 sHAL_SUM = System.Convert.ToString(System.Convert.ToDouble(sHAL_SUM) + System.Convert.ToDouble(s대리금액) * (System.Convert.ToDouble(sF_HAL_C) * 0.01));
+                                s대리금액 = System.Convert.ToString(System.Convert.ToDouble(s대리금액) + System.Convert.ToDouble(s대리금액) * (System.Convert.ToDouble(sF_HAL_C) * 0.01));
                             }
                         }
                     }
@@ -847,6 +852,7 @@ namespace CUSTPOS
                     else
                     {
                         if (s콜비 == "") s콜비 = "0";
+                        s대리금액 = System.Math.Round(System.Convert.ToDouble(s대리금액)).ToString();
                         if (System.Convert.ToInt32(s대리금액) >= System.Convert.ToInt32(sADDAMT1))
                         {
                             s대리금액 = (System.Convert.ToInt32(s대리금액) + System.Convert.ToInt32(sADDFEE1)).ToString();
@@ -857,7 +863,7 @@ namespace CUSTPOS
                         s대리금액 = (System.Convert.ToInt32(s대리금액) + System.Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
                         ss_amt2_first = System.Convert.ToInt32(s콜비).ToString();
-                        ss_amt2_tot = (System.Convert.ToInt32(sHAL_SUM) + System.Convert.ToInt32(sADDFEE1)).ToString();
+                        ss_amt2_tot = (System.Convert.ToInt32(s대리금액) - System.Convert.ToInt32(s콜비)).ToString();
                     }
                 }
 
@@ -962,6 +968,7 @@ namespace CUSTPOS
                         }
                         else
                         {
+                            s대리금액 = System.Math.Round(System.Convert.ToDouble(s대리금액)).ToString();
                             if (System.Convert.ToInt32(s대리금액) >= System.Convert.ToInt32(sADDAMT1))
                             {
                                 s대리금액 = (System.Convert.ToInt32(s대리금액) + System.Convert.ToInt32(sADDFEE1)).ToString();
@@ -1112,6 +1119,7 @@ namespace CUSTPOS
                         }
                         else
                         {
+                            s대리금액 = System.Math.Round(System.Convert.ToDouble(s대리금액)).ToString();
                             if (System.Convert.ToInt32(s대리금액) >= System.Convert.ToInt32(sADDAMT1))
                             {
                                 s대리금액 = (System.Convert.ToInt32(s대리금액) + System.Convert.ToInt32(sADDFEE1)).ToString();
@@ -1280,6 +1288,7 @@ namespace CUSTPOS
                     }
                     else
                     {
+                        s대리금액 = System.Math.Round(System.Convert.ToDouble(s대리금액)).ToString();
                         if (System.Convert.ToInt32(s대리금액) >= System.Convert.ToInt32(sADDAMT1))
                         {
                             s대리금액 = (System.Convert.ToInt32(s대리금액) + System.Convert.ToInt32(sADDFEE1)).ToString();

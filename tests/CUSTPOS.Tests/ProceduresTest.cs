@@ -94,11 +94,11 @@ namespace CUSTPOS.Tests
         [Theory]
         [InlineData("1", 4900)]
         [InlineData("2", 4700)]
-        [InlineData("3", 4200)]
-        [InlineData("4", 4200)]
+        [InlineData("3", 5100)]
+        [InlineData("4", 4400)]
         [InlineData("5", 3500)]
         [InlineData("6", 4400)]
-        [InlineData("7", 4200)]
+        [InlineData("7", 4400)]
         [InlineData("8", 4400)]
         [InlineData("9", 4700)]
         [InlineData("10", 5100)]
@@ -106,15 +106,7 @@ namespace CUSTPOS.Tests
         {
             AsStore("903", feeYn, () =>
             {
-                SqlParameter s = new SqlParameter("@s", FrmMain.v_SEQ);
-                Execute("delete N_STORE_DONGAMT where f_custseq = @s delete N_STORE_DONGBUNGI where f_custseq = @s delete N_STORE_DONGADD where f_custseq = @s"
-                    + " delete N_STORE_POLYGON where f_custseq = @s delete N_STORE_DISTAMT where f_custseq = @s", s);
-                Execute("insert into N_STORE_DONGAMT (f_custseq, f_dongnm, f_amt) values (@s, '노형동', 4200)", new SqlParameter("@s", FrmMain.v_SEQ));
-                Execute("insert into N_STORE_DONGBUNGI (f_custseq, f_dongnm, f_bungi, f_amt) values (@s, '노형동', '925', 3300)", new SqlParameter("@s", FrmMain.v_SEQ));
-                Execute("insert into N_STORE_DONGADD (f_custseq, f_dongnm, f_addamt) values (@s, '노형동', 200)", new SqlParameter("@s", FrmMain.v_SEQ));
-                Execute("insert into N_STORE_POLYGON (f_custseq, f_gbn, f_amt, f_points) values (@s, '2', 700, '33.480,126.455;33.480,126.465;33.490,126.465;33.490,126.455')",
-                    new SqlParameter("@s", FrmMain.v_SEQ));
-                Execute("insert into N_STORE_DISTAMT (f_custseq, f_km_from, f_km_to, f_amt) values (@s, 2, 4, 3800)", new SqlParameter("@s", FrmMain.v_SEQ));
+                FeeRules();
                 string seq;
                 FrmOrder board = WaitingOrderOnBoard(out seq);
                 Assert.Null(Answering(() => Call(board, "button19_Click")));
@@ -124,6 +116,20 @@ namespace CUSTPOS.Tests
                 Assert.Equal("2.82", order["F_DISTANCE"].ToString());
                 board.Close();
             });
+        }
+
+        /// <summary>The session store's fee rules for 노형동 925 that DispatchWritesTheFeeOfTheStoresFeeMode names.</summary>
+        private static void FeeRules()
+        {
+            SqlParameter s = new SqlParameter("@s", FrmMain.v_SEQ);
+            Execute("delete N_STORE_DONGAMT where f_custseq = @s delete N_STORE_DONGBUNGI where f_custseq = @s delete N_STORE_DONGADD where f_custseq = @s"
+                + " delete N_STORE_POLYGON where f_custseq = @s delete N_STORE_DISTAMT where f_custseq = @s", s);
+            Execute("insert into N_STORE_DONGAMT (f_custseq, f_dongnm, f_amt) values (@s, '노형동', 4200)", new SqlParameter("@s", FrmMain.v_SEQ));
+            Execute("insert into N_STORE_DONGBUNGI (f_custseq, f_dongnm, f_bungi, f_amt) values (@s, '노형동', '925', 3300)", new SqlParameter("@s", FrmMain.v_SEQ));
+            Execute("insert into N_STORE_DONGADD (f_custseq, f_dongnm, f_addamt) values (@s, '노형동', 200)", new SqlParameter("@s", FrmMain.v_SEQ));
+            Execute("insert into N_STORE_POLYGON (f_custseq, f_gbn, f_amt, f_points) values (@s, '2', 700, '33.480,126.455;33.480,126.465;33.490,126.465;33.490,126.455')",
+                new SqlParameter("@s", FrmMain.v_SEQ));
+            Execute("insert into N_STORE_DISTAMT (f_custseq, f_km_from, f_km_to, f_amt) values (@s, 2, 4, 3800)", new SqlParameter("@s", FrmMain.v_SEQ));
         }
 
         /// <summary>
@@ -203,6 +209,76 @@ namespace CUSTPOS.Tests
             Assert.Equal("0", order["F_ORDER_TOTFEE"].ToString());
             board.Close();
             Execute("delete N_ORDER where F_SEQ = @q", new SqlParameter("@q", seq));
+        }
+
+        /// <summary>Hands the board's waiting order on with button19 (cac) or, with timer, by timer2 under the 적용안함 wait (cac1); returns the first message.</summary>
+        private static string Dispatch(FrmOrder board, bool timer)
+        {
+            if (!timer)
+                return Answering(() => Call(board, "button19_Click"));
+            Get<Timer>(board, "timer2").Enabled = false;
+            Registry.CurrentUser.CreateSubKey("ResCust").SetValue("wtime", "적용안함");
+            try
+            {
+                return Answering(() => Call(board, "timer2_Tick"));
+            }
+            finally
+            {
+                Registry.CurrentUser.CreateSubKey("ResCust").DeleteValue("wtime");
+            }
+        }
+
+        /// <summary>
+        /// Rain 10%, rider 5% and ice 3% surcharges and an add-fee of 300 from 10,000 won on: both fee
+        /// computations (button19's cac, which sends the order, and timer2's cac1, which prices a fee-less
+        /// one) record the base fee and, as surcharge, all they added to it (the percent amounts, rounded
+        /// to the won, and the polygon's 700 and the dong's 200 where the mode adds them).
+        /// </summary>
+        [Theory]
+        [InlineData(false, "1", 4000, 5659)]
+        [InlineData(false, "3", 4200, 5897)]
+        [InlineData(true, "3", 4200, 5897)]
+        [InlineData(true, "5", 3300, 4126)]
+        public void DispatchRecordsPercentSurchargesAsTheyWereAdded(bool timer, string feeYn, int basic, int fee)
+        {
+            AsStore("906", feeYn, () =>
+            {
+                FeeRules();
+                Execute("update N_CUSTOMER_HAL set R_HAL_SNOW = '1', R_HAL_RAIN = 10, R_HAL_RSGBN = '2', R_HAL_H = '1', R_HAL_K = 5, R_HAL_KHGBN = '2',"
+                    + " R_HAL_ICE = '1', R_HAL_I = 3, R_HAL_IGBN = '2', F_ADDAMT1 = 10000, F_ADDFEE1 = 300 where f_seq = @s", new SqlParameter("@s", FrmMain.v_SEQ));
+                string seq;
+                FrmOrder board = WaitingOrderOnBoard(out seq);
+                Assert.Null(Dispatch(board, timer));
+                DataRow order = Query("select F_STATUS, F_ORDER_TOTFEE, F_ORDER_DELVFEES, F_ORDER_DELVFEEH from N_ORDER where F_SEQ = @q", new SqlParameter("@q", seq)).Rows[0];
+                Assert.Equal(timer ? "00" : "01", order["F_STATUS"].ToString());
+                Assert.Equal(new[] { fee, basic, fee - basic }, new[] { order["F_ORDER_TOTFEE"], order["F_ORDER_DELVFEES"], order["F_ORDER_DELVFEEH"] }.Select(Convert.ToInt32));
+                board.Close();
+            });
+        }
+
+        /// <summary>The branch ends business while the board is open: neither fee computation prices or sends the order, and the board closes.</summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void NoOrderIsPricedOrSentOnceTheBranchHasEndedBusiness(bool timer)
+        {
+            AsStore("907", "5", () =>
+            {
+                string seq;
+                FrmOrder board = WaitingOrderOnBoard(out seq);
+                Execute("update n_company set F_WORK_ENDCHK = '1' where F_BRAN_CD = 'B01'");
+                try
+                {
+                    Assert.Equal("금일 영업을 종료합니다", Dispatch(board, timer));
+                }
+                finally
+                {
+                    Execute("update n_company set F_WORK_ENDCHK = '0' where F_BRAN_CD = 'B01'");
+                }
+                DataRow order = Query("select F_STATUS, F_ORDER_TOTFEE from N_ORDER where F_SEQ = @q", new SqlParameter("@q", seq)).Rows[0];
+                Assert.Equal("00 0", order["F_STATUS"] + " " + order["F_ORDER_TOTFEE"]);
+                Assert.True(board.IsDisposed);
+            });
         }
     }
 }
