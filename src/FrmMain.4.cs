@@ -477,6 +477,7 @@ namespace CUSTPOS
             }
             else
             {
+                if (this.dataGridView6.CurrentRow == null) { return; }
                 string sql = "";
                 DBCONN dbconn = new DBCONN();
                 dbconn.Open();
@@ -801,15 +802,15 @@ namespace CUSTPOS
         }
 
         /// <summary>
-        /// Acts only when exactly 0x16 bytes are waiting. Reads of any other size are left in the
-        /// port buffer and are not processed here.
+        /// Acts once at least 0x16 bytes (one frame) are waiting, and then reads all that is
+        /// waiting. Fewer bytes are left in the port buffer until more arrive.
         /// </summary>
         private void sp1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             try
             {
                 int bytesToRead = this.sp1.BytesToRead;
-                if (bytesToRead == 0x16)
+                if (bytesToRead >= 0x16)
                 {
                     byte[] buffer = new byte[bytesToRead];
                     try

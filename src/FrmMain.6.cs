@@ -56,12 +56,14 @@ namespace CUSTPOS
                         writer.Close();
 
                         if (openAfter)
+                        {
                             System.Windows.Forms.MessageBox.Show(fileName + " 파일이 생성되었습니다");
-                        // Launch the newly created Excel document, it will find the correct document handler to use
-                        System.Diagnostics.Process p = new System.Diagnostics.Process();
-                        p.StartInfo.FileName = fileName;
-                        
-                        p.Start();
+                            // Launch the newly created Excel document, it will find the correct document handler to use
+                            System.Diagnostics.Process p = new System.Diagnostics.Process();
+                            p.StartInfo.FileName = fileName;
+
+                            p.Start();
+                        }
                         result = DialogResult.Cancel;
                     }
                 }

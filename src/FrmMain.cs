@@ -191,7 +191,8 @@ namespace CUSTPOS
             int y = 0;
             int z = 5;
 
-            e.PageSettings.PaperSize.Width = 50;
+            if (e.PageSettings.PaperSize.Kind == PaperKind.Custom)
+                e.PageSettings.PaperSize.Width = 50;
             g.DrawString("Welcome to MSST", new Font("맑은고딕", 8), new SolidBrush(Color.Black), x, y + z);
             z = z + 20;
             g.DrawString("티켓:4525554654545", new Font("맑은고딕", 14), new SolidBrush(Color.Black), x, y + z);

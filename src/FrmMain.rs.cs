@@ -515,8 +515,8 @@ namespace CUSTPOS
       
 
         /// <summary>
-        /// Splits Hangul syllables into compatibility jamo and returns the two characters after the
-        /// leading space. Other characters are copied as they are.
+        /// Splits Hangul syllables into compatibility jamo and returns up to two characters after
+        /// the leading space. Other characters are copied as they are.
         /// </summary>
         public string Seperate(string data)
         {
@@ -578,7 +578,7 @@ namespace CUSTPOS
             // string.
             if (seperateStr.Length > 1)
             {
-                return seperateStr.Substring(1, 2);
+                return seperateStr.Substring(1, Math.Min(2, seperateStr.Length - 1));
             }
             else
             {

@@ -4,7 +4,10 @@ namespace CUSTPOS.Tests
     using System.Data;
     using System.Data.SqlClient;
     using System.IO;
+    using System.IO.Ports;
     using System.Linq;
+    using System.Runtime.InteropServices;
+    using System.Runtime.Serialization;
     using System.Windows.Forms;
     using Microsoft.Win32;
     using Xunit;
@@ -345,6 +348,86 @@ namespace CUSTPOS.Tests
             Assert.Contains("01077773201", Text(f, "txtUse1"));
             Assert.Equal("01077773201", Text(f, "T_CUST_HPNO").Replace("-", ""));
             f.Close();
+        }
+
+        [DllImport("libc")] private static extern int pipe(int[] fds);
+        [DllImport("libc")] private static extern IntPtr write(int fd, byte[] buf, IntPtr count);
+        [DllImport("libc")] private static extern int close(int fd);
+
+        /// <summary>A pipe stands in for the caller-ID device behind sp1 (Mono's port stream reads a file descriptor); Mono raises no DataReceived, so the test calls the handler.</summary>
+        [Fact]
+        public void CallerIdFrameWithAByteMoreIsStillRead()
+        {
+            int[] fds = new int[2];
+            Assert.Equal(0, pipe(fds));
+            FrmMain f = Open<FrmMain>();
+            SerialPort port = Get<SerialPort>(f, "sp1");
+            object stream = FormatterServices.GetUninitializedObject(typeof(SerialPort).Assembly.GetType("System.IO.Ports.SerialPortStream"));
+            stream.GetType().GetField("fd", Any).SetValue(stream, fds[0]);
+            stream.GetType().GetField("read_timeout", Any).SetValue(stream, -1);
+            typeof(SerialPort).GetField("stream", Any).SetValue(port, stream);
+            typeof(SerialPort).GetField("is_open", Any).SetValue(port, true);
+            try
+            {
+                byte[] frame = System.Text.Encoding.ASCII.GetBytes("\u0002P1" + "01077773301".PadRight(17) + "\r\n\n");
+                write(fds[1], frame, (IntPtr)frame.Length);
+                Answering(() => Call(f, "sp1_DataReceived"));
+                Assert.Equal(0, port.BytesToRead);
+                Assert.Equal("01077773301", Text(f, "T_CUST_HPNO").Replace("-", ""));
+            }
+            finally
+            {
+                port.Close();
+                close(fds[1]);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void AddNumberWithNoCustomerFoundChangesNothing()
+        {
+            FrmMain f = Open<FrmMain>();
+            Get<TextBox>(f, "textBox12").Text = "0000-0000";
+            Call(f, "button25_Click");
+            Assert.Equal(0, Get<DataGridView>(f, "dataGridView6").Rows.Count);
+            Get<TextBox>(f, "textBox11").Text = "064-777-3302";
+            Assert.Null(Answering(() => Call(f, "button29_Click")));
+            f.Close();
+        }
+
+        [Fact]
+        public void ExcelExportWithoutOpenAfterOnlyWritesTheFile()
+        {
+            DataTable data = new DataTable();
+            data.Columns.Add("접수일자");
+            data.Rows.Add("2024-01-01");
+            string file = Path.Combine(Path.GetTempPath(), "frmmain-" + Guid.NewGuid().ToString("N") + ".xls");
+            Assert.Null(Answering(() => FrmMain.ExcelExport(data, file, false)));
+            Assert.Contains("2024-01-01", File.ReadAllText(file));
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void PlaceNamedByOneLetterLeavesTheDetailListWorking()
+        {
+            Execute("insert into N_ADDR_DTL (f_oldnewgbn, f_buildingbun1, f_dong_name1, f_addr) values ('O', '5011010100', '이도이동', 'A')");
+            try
+            {
+                FrmMain f = Open<FrmMain>();
+                Call(f, "radioButton3_Click");
+                DataGridView buildings = Get<DataGridView>(f, "dataGridView2");
+                Pick(buildings, buildings.Rows.Cast<DataGridViewRow>().First(r => r.Cells["f_dong_name"].Value.ToString() == "이도이동").Index);
+                Call(f, "button15_Click");
+                DataGridView places = Get<DataGridView>(f, "dataGridView4");
+                Assert.Equal(new[] { "대림아파트", "도남빌라" }, places.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["f_addr"].Value.ToString()).OrderBy(s => s));
+                Call(f, "button20_Click");
+                Assert.Equal("A", places.Rows.Cast<DataGridViewRow>().Single().Cells["f_addr"].Value);
+                f.Close();
+            }
+            finally
+            {
+                Execute("delete from N_ADDR_DTL where f_addr = 'A'");
+            }
         }
     }
 }
