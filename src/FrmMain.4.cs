@@ -562,6 +562,10 @@ namespace CUSTPOS
                     MessageBox.Show("전화번호가 추가되었습니다");
                     dbconn.Close();
                 }
+                else
+                {
+                    dbconn.Close();
+                }
             }
         }
 

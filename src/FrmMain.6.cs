@@ -435,25 +435,29 @@ namespace CUSTPOS
         {
             DBCONN dao = new DBCONN();
             dao.Open();
-
-            string sql = " select  top 30 a.seq as j_SEQ1,[dbo].[FN_HANDPH](a.f_cust_hpno) as j_hpno,a.f_cust_compnm as j_custnm,a.f_cust_addr as j_addr1,";
-            sql += " a.F_CUST_BLD as j_CUST_BLD2,a.F_BUNGI as j_BUNGI2, a.F_CUST_DONGHO as j_CUST_DONGHO2 ,a.F_CUST_ADDRDONG as j_CUST_ADDRDONG3, ";
-            sql += " a.F_CUST_ADDRDONGNM as j_CUST_ADDRDONGNM3,F_SIGUN as j_SIGUN,a.F_GBN as j_GBN1,max(b.f_seq)  as bf_seq ";
-            sql += " from N_CUSTOMER_CUST a with(nolock)  ";
-            sql += " join N_ORDER b with(nolock) on a.seq = b.f_customer_seq2 ";
-            sql += " where a.f_seq = '" + v_SEQ + "'";
-
-            if (textBox8.Text != "")
+            try
             {
-                sql += " and a.f_cust_hpno like '%"+textBox8.Text.Replace("-","").Replace("'", "''")+"%'";
-            }
-            sql += " group by a.seq ,a.f_cust_hpno ,a.f_cust_compnm ,a.f_cust_addr , a.F_CUST_BLD ,a.F_BUNGI ,  ";
-            sql += " a.F_CUST_DONGHO  ,a.F_CUST_ADDRDONG ,  a.F_CUST_ADDRDONGNM ,F_SIGUN ,a.F_GBN ";
-            sql += " order by max(b.f_seq) desc ";
-            DataSet ds = dao.GetDataSet(sql);
-            this.dataGridView9.DataSource = ds.Tables[0];
+                string sql = " select  top 30 a.seq as j_SEQ1,[dbo].[FN_HANDPH](a.f_cust_hpno) as j_hpno,a.f_cust_compnm as j_custnm,a.f_cust_addr as j_addr1,";
+                sql += " a.F_CUST_BLD as j_CUST_BLD2,a.F_BUNGI as j_BUNGI2, a.F_CUST_DONGHO as j_CUST_DONGHO2 ,a.F_CUST_ADDRDONG as j_CUST_ADDRDONG3, ";
+                sql += " a.F_CUST_ADDRDONGNM as j_CUST_ADDRDONGNM3,F_SIGUN as j_SIGUN,a.F_GBN as j_GBN1,max(b.f_seq)  as bf_seq ";
+                sql += " from N_CUSTOMER_CUST a with(nolock)  ";
+                sql += " join N_ORDER b with(nolock) on a.seq = b.f_customer_seq2 ";
+                sql += " where a.f_seq = '" + v_SEQ + "'";
 
-            dao.Close();
+                if (textBox8.Text != "")
+                {
+                    sql += " and a.f_cust_hpno like '%"+textBox8.Text.Replace("-","").Replace("'", "''")+"%'";
+                }
+                sql += " group by a.seq ,a.f_cust_hpno ,a.f_cust_compnm ,a.f_cust_addr , a.F_CUST_BLD ,a.F_BUNGI ,  ";
+                sql += " a.F_CUST_DONGHO  ,a.F_CUST_ADDRDONG ,  a.F_CUST_ADDRDONGNM ,F_SIGUN ,a.F_GBN ";
+                sql += " order by max(b.f_seq) desc ";
+                DataSet ds = dao.GetDataSet(sql);
+                this.dataGridView9.DataSource = ds.Tables[0];
+            }
+            finally
+            {
+                dao.Close();
+            }
         }
 
         private void dataGridView9_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -531,117 +535,122 @@ namespace CUSTPOS
             textBox13.Text = "0";
             DBCONN dao = new DBCONN();
             dao.Open();
-
-            string sql = " select a.gbn as gbn1,a.F_BRAN_CD as F_BRAN_CD1,a.F_BRAN_COMPNM as f_bran_nm1,a.f_order_dte as f_order_dte1,a.f_dte as f_dte1,a.f_cust_compnm as f_cust_compnm1   ";
-            sql += " ,a.f_cust_prs as f_cust_prs1,a.f_cust_addr1 as f_cust_addrdongnm1,a.f_cust_addr2 as f_cust_addrdongnm2,a.F_KISA_FEE as F_KISA_FEE1,a.f_order_rate as f_order_rate1    ";
-            sql += " ,a.inamt as inamt1,a.outamt as outamt1,a.F_ORDER_TFEE as F_ORDER_TFEE1,a.addamt as addamt1,a.F_ETC4 as F_ETC4_1  ,a.F_ETC2 as F_ETC2_1,a.F_ETC1 as F_ETC1_1 ";
-            sql += " ,a.f_kisanm,a.bigo as bigo1,a.F_BRAN_CDNM as F_BRAN_CDNM1,a.K_BRAN_CDNM as K_BRAN_CDNM1,a.F_ORDER_GBN as F_ORDER_GBN1,a.kisaseq    ";
-            sql += " from     ";
-            sql += " (select 5 as gbn,    b.f_seq as F_BRAN_CD   ,b.f_cust_compnm as F_BRAN_COMPNM   ,convert(datetime,dateadd(hour,29,[dbo].[FN_CONDTE](a.F_CAC_DTE)))  as f_order_dte     ";
-            sql += " ,''  as f_dte    ,'' as f_cust_compnm    ,'' as f_cust_prs    ,'' as f_cust_addr1    ,'전일적립금' as f_cust_addr2    ,'0' as F_KISA_FEE    ,'0' as f_order_rate     ";
-            sql += " ,'0' as inamt    ,'0' as  outamt    ,'0' as F_ORDER_TFEE    ,a.F_BRAN_AMT as addamt    ,'' as   F_ETC4    ,'' as  F_ETC2    ,'' as  F_ETC1    ,'' as f_kisanm     ";
-            sql += " ,'' as bigo    ,'' as  F_BRAN_CDNM    ,'' as  K_BRAN_CDNM    ,'' as  F_ORDER_GBN    ,'' as  kisaseq     ";
-            sql += " from n_customer_acc a with(nolock)     ";
-            sql += " join n_customer b with(nolock)  on a.f_seq = b.f_seq     ";
-            sql += " where  a.F_CAC_DTE between dateadd(dd,-1, '"+T_REGDTEKB.Value.ToString("yyyyMMdd")+"') and dateadd(dd,-1, '"+T_REGDTEKB1.Value.ToString("yyyyMMdd")+"')   ";
-            sql += " and a.f_seq = '" + v_SEQ + "'";
-            sql += " union all    ";
-            sql += " select 4 as gbn    ,b.f_seq as F_BRAN_CD   ,b.f_cust_compnm as F_BRAN_COMPNM   ,a.f_reg_dte  as f_order_dte    ,[dbo].[FN_CONDTE](c.F_ORDER_DTE)   as f_dte  ";
-            sql += " ,c.f_cust_compnm as f_cust_compnm    ,c.f_cust_prs as f_cust_prs    ,c.f_cust_addrdongnm1 as f_cust_addr1    ,c.f_cust_addr2 as f_cust_addr2     ";
-            sql += " ,isnull(c.F_KISA_FEE,0) as F_KISA_FEE    ,isnull(c.f_order_rate,0) as f_order_rate    ,0  as inamt    ,case when a.R_SALE_METHOD = '1'  then a.F_ORDER_TFEE else 0 end as  outamt    ,c.F_ORDER_TFEE    ,0 as addamt     ";
-            sql += " ,[dbo].[FN_CODENM]('008',c.F_ETC4) as   F_ETC4    ,[dbo].[FN_CODENM]('024',c.F_ETC2) as  F_ETC2    ,[dbo].[FN_CODENM]('023',c.F_ETC1) as  F_ETC1     ";
-            sql += " ,d.f_kisa_nm+'-'+d.f_kisa_bun as f_kisanm    ,'배달대행비'+' ('+[dbo].[FN_CONDTE](c.f_order_dte)+')' as  bigo    ,[dbo].[FN_BRANNM](c.F_BRAN_CD) as  F_BRAN_CDNM     ";
-            sql += " ,[dbo].[FN_BRANNM](d.F_BRAN_CD) as  K_BRAN_CDNM    ,[dbo].[FN_CODENM]('009',c.F_ORDER_GBN)  as  F_ORDER_GBN    ,d.f_seq as  kisaseq     ";
-            sql += " from n_order1 a with(nolock)     ";
-            sql += " join n_order c with(nolock)  on c.f_seq = a.f_seq ";
-            sql += " join n_customer b with(nolock)  on c.f_customer_seq = b.f_seq   and c.f_customer_seq = '" + v_SEQ + "'   ";
-            sql += " join n_kisa d with(nolock) on c.f_kisa_seq = d.f_seq     ";
-            sql += " where  a.f_order_dte between  '" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "' and  '" + T_REGDTEKB1.Value.ToString("yyyyMMdd") + "'  and c.f_status = '16' and a.f_gbn = 'Y'   ";
-            sql += "  and a.f_reg_dte > dateadd(hh,5,'" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "') ";
-            sql += " union all    ";
-            sql += " select 3 as gbn    ,b.f_seq as F_BRAN_CD   ,b.f_cust_compnm as F_BRAN_COMPNM   ,a.f_reg_dte  as f_order_dte    ,[dbo].[FN_CONDTE](c.F_ORDER_DTE)   as f_dte ";
-            sql += " ,c.f_cust_compnm as f_cust_compnm    ,c.f_cust_prs as f_cust_prs    ,c.f_cust_addrdongnm1 as f_cust_addr1    ,c.f_cust_addr2 as f_cust_addr2     ";
-            sql += " ,isnull(c.F_KISA_FEE,0) as F_KISA_FEE    ,isnull(c.f_order_rate,0) as f_order_rate    ,case when a.R_SALE_METHOD = '1'  then a.F_ORDER_TFEE else 0 end  as inamt    ,0 as  outamt    ,c.F_ORDER_TFEE    ,0 as addamt     ";
-            sql += " ,[dbo].[FN_CODENM]('008',c.F_ETC4) as   F_ETC4    ,[dbo].[FN_CODENM]('024',c.F_ETC2) as  F_ETC2    ,[dbo].[FN_CODENM]('023',c.F_ETC1) as  F_ETC1     ";
-            sql += " ,d.f_kisa_nm+'-'+d.f_kisa_bun as f_kisanm    ,'배달대행비 취소'+' ('+[dbo].[FN_CONDTE](c.f_order_dte)+')' as  bigo    ,[dbo].[FN_BRANNM](c.F_BRAN_CD) as  F_BRAN_CDNM     ";
-            sql += " ,[dbo].[FN_BRANNM](d.F_BRAN_CD) as  K_BRAN_CDNM    ,[dbo].[FN_CODENM]('009',c.F_ORDER_GBN)  as  F_ORDER_GBN    ,d.f_seq as  kisaseq     ";
-            sql += " from n_order1 a with(nolock)     ";
-            sql += " join n_order c with(nolock)  on c.f_seq = a.f_seq ";
-            sql += " join n_customer b with(nolock)  on c.f_customer_seq = b.f_seq   and c.f_customer_seq = '" + v_SEQ + "'   ";
-            sql += " join n_kisa d with(nolock) on c.f_kisa_seq = d.f_seq     ";
-            sql += " where  a.f_order_dte between  '" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "' and  '" + T_REGDTEKB1.Value.ToString("yyyyMMdd") + "'  and c.f_status = '16' and a.f_gbn = 'C'   ";
-            sql += "  and a.f_reg_dte > dateadd(hh,5,'" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "') ";
-
-            sql += " union all    ";
-            sql += " select 2 as gbn    ,b.f_seq as F_BRAN_CD   ,b.f_cust_compnm as F_BRAN_COMPNM   ,a.f_reg_dte  as f_order_dte    ,''  as f_dte    ,'' as f_cust_compnm     ";
-            sql += " ,'' as f_cust_prs    ,'' as f_cust_addr1    ,'' as f_cust_addr2    ,'0' as F_KISA_FEE    ,'0' as f_order_rate  ";
-            sql += " ,case when a.f_amt > 0 then a.f_amt else 0 end    as inamt  ";
-            sql += " ,case when a.f_amt > 0 then 0 else a.f_amt*-1 end as outamt     ";
-            sql += " ,'0' as F_ORDER_TFEE    ,0 as addamt    ,'' as   F_ETC4    ,'' as  F_ETC2    ,'' as  F_ETC1    ,'' as f_kisanm     ";
-            sql += " ,a.F_BIGO + ' ('+[dbo].[FN_CONDTE](a.f_regdte)+')' as  bigo    ,'' as  F_BRAN_CDNM    ,'' as  K_BRAN_CDNM    ,'' as  F_ORDER_GBN    ,'' as  kisaseq     ";
-            sql += " from N_ALLOWANCE a with(nolock)    join n_customer b with(nolock)  on a.f_seq = b.f_seq    where  a.f_regdte between  '" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "' and  '" + T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_seq = '" + v_SEQ + "' and a.F_GBN='2'    ";
-            sql += " and a.f_reg_dte > dateadd(hh,5,'" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "') ";
-            sql += " union all    ";
-            sql += " select 1 as gbn    ,b.f_seq as F_BRAN_CD   ,b.f_cust_compnm as F_BRAN_COMPNM   ,a.f_reg_dte  as f_order_dte    ,[dbo].[FN_CONDTE](a.f_order_dte)   as f_dte     ";
-            sql += " ,'' as f_cust_compnm    ,'' as f_cust_prs    ,'' as f_cust_addr1    ,''  as f_cust_addr2    ,'0' as F_KISA_FEE   ";
-            sql += " ,a.F_ORDER_RATE as f_order_rate    ";
-            sql += " ,0 as inamt     ";
-            sql += " , a.F_ORDER_RATE  as outamt    ";
-            sql += " ,'0' as F_ORDER_TFEE    ,0 as addamt    ,'' as F_ETC4    ,'' as  F_ETC2    ,'' as  F_ETC1    ,'' as f_kisanm     ";
-            sql += " ,a.f_bigo+' ('+[dbo].[FN_CONDTE](a.f_order_dte)+')' as  bigo    ,'' as  F_BRAN_CDNM    ,'' as  K_BRAN_CDNM    ,'' as  F_ORDER_GBN    ,'' as  kisaseq     ";
-            sql += " from N_BRAN_AMTHIS a with(nolock)    join n_customer b with(nolock)  on a.o_seq = b.f_seq     ";
-            sql += " where  convert(varchar,a.f_reg_dte,112)  between  '" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "' and  '" + T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_etc4 = 'x' and b.f_seq = '" + v_SEQ + "'  and a.f_reg_dte > dateadd(hh,5,'" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "') ";
-
-            sql += " ) a";
-            sql += " order by a.F_BRAN_COMPNM asc,a.f_order_dte asc ,a.gbn desc  ";
-
-            DataSet ds = dao.GetDataSet(sql);
-
-            this.dataGridView10.DataSource = ds.Tables[0];
-
-            double totKISA_FEE = 0;
-            double tot배달 = 0;
-            double tot정산 = 0;
-            double tot수수료 = 0;
-            double tot추가 = 0;
-            double tot정산2 = 0;
-            double tot정산3 = 0;
-            double tot정산4 = 0;
-            string BF_dte = "";
-            if (ds.Tables[0].Rows.Count > 0)
+            try
             {
-                for (int i = 0; i < dataGridView10.Rows.Count; i++)
-                {
+                string sql = " select a.gbn as gbn1,a.F_BRAN_CD as F_BRAN_CD1,a.F_BRAN_COMPNM as f_bran_nm1,a.f_order_dte as f_order_dte1,a.f_dte as f_dte1,a.f_cust_compnm as f_cust_compnm1   ";
+                sql += " ,a.f_cust_prs as f_cust_prs1,a.f_cust_addr1 as f_cust_addrdongnm1,a.f_cust_addr2 as f_cust_addrdongnm2,a.F_KISA_FEE as F_KISA_FEE1,a.f_order_rate as f_order_rate1    ";
+                sql += " ,a.inamt as inamt1,a.outamt as outamt1,a.F_ORDER_TFEE as F_ORDER_TFEE1,a.addamt as addamt1,a.F_ETC4 as F_ETC4_1  ,a.F_ETC2 as F_ETC2_1,a.F_ETC1 as F_ETC1_1 ";
+                sql += " ,a.f_kisanm,a.bigo as bigo1,a.F_BRAN_CDNM as F_BRAN_CDNM1,a.K_BRAN_CDNM as K_BRAN_CDNM1,a.F_ORDER_GBN as F_ORDER_GBN1,a.kisaseq    ";
+                sql += " from     ";
+                sql += " (select 5 as gbn,    b.f_seq as F_BRAN_CD   ,b.f_cust_compnm as F_BRAN_COMPNM   ,convert(datetime,dateadd(hour,29,[dbo].[FN_CONDTE](a.F_CAC_DTE)))  as f_order_dte     ";
+                sql += " ,''  as f_dte    ,'' as f_cust_compnm    ,'' as f_cust_prs    ,'' as f_cust_addr1    ,'전일적립금' as f_cust_addr2    ,'0' as F_KISA_FEE    ,'0' as f_order_rate     ";
+                sql += " ,'0' as inamt    ,'0' as  outamt    ,'0' as F_ORDER_TFEE    ,a.F_BRAN_AMT as addamt    ,'' as   F_ETC4    ,'' as  F_ETC2    ,'' as  F_ETC1    ,'' as f_kisanm     ";
+                sql += " ,'' as bigo    ,'' as  F_BRAN_CDNM    ,'' as  K_BRAN_CDNM    ,'' as  F_ORDER_GBN    ,'' as  kisaseq     ";
+                sql += " from n_customer_acc a with(nolock)     ";
+                sql += " join n_customer b with(nolock)  on a.f_seq = b.f_seq     ";
+                sql += " where  a.F_CAC_DTE between dateadd(dd,-1, '"+T_REGDTEKB.Value.ToString("yyyyMMdd")+"') and dateadd(dd,-1, '"+T_REGDTEKB1.Value.ToString("yyyyMMdd")+"')   ";
+                sql += " and a.f_seq = '" + v_SEQ + "'";
+                sql += " union all    ";
+                sql += " select 4 as gbn    ,b.f_seq as F_BRAN_CD   ,b.f_cust_compnm as F_BRAN_COMPNM   ,a.f_reg_dte  as f_order_dte    ,[dbo].[FN_CONDTE](c.F_ORDER_DTE)   as f_dte  ";
+                sql += " ,c.f_cust_compnm as f_cust_compnm    ,c.f_cust_prs as f_cust_prs    ,c.f_cust_addrdongnm1 as f_cust_addr1    ,c.f_cust_addr2 as f_cust_addr2     ";
+                sql += " ,isnull(c.F_KISA_FEE,0) as F_KISA_FEE    ,isnull(c.f_order_rate,0) as f_order_rate    ,0  as inamt    ,case when a.R_SALE_METHOD = '1'  then a.F_ORDER_TFEE else 0 end as  outamt    ,c.F_ORDER_TFEE    ,0 as addamt     ";
+                sql += " ,[dbo].[FN_CODENM]('008',c.F_ETC4) as   F_ETC4    ,[dbo].[FN_CODENM]('024',c.F_ETC2) as  F_ETC2    ,[dbo].[FN_CODENM]('023',c.F_ETC1) as  F_ETC1     ";
+                sql += " ,d.f_kisa_nm+'-'+d.f_kisa_bun as f_kisanm    ,'배달대행비'+' ('+[dbo].[FN_CONDTE](c.f_order_dte)+')' as  bigo    ,[dbo].[FN_BRANNM](c.F_BRAN_CD) as  F_BRAN_CDNM     ";
+                sql += " ,[dbo].[FN_BRANNM](d.F_BRAN_CD) as  K_BRAN_CDNM    ,[dbo].[FN_CODENM]('009',c.F_ORDER_GBN)  as  F_ORDER_GBN    ,d.f_seq as  kisaseq     ";
+                sql += " from n_order1 a with(nolock)     ";
+                sql += " join n_order c with(nolock)  on c.f_seq = a.f_seq ";
+                sql += " join n_customer b with(nolock)  on c.f_customer_seq = b.f_seq   and c.f_customer_seq = '" + v_SEQ + "'   ";
+                sql += " join n_kisa d with(nolock) on c.f_kisa_seq = d.f_seq     ";
+                sql += " where  a.f_order_dte between  '" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "' and  '" + T_REGDTEKB1.Value.ToString("yyyyMMdd") + "'  and c.f_status = '16' and a.f_gbn = 'Y'   ";
+                sql += "  and a.f_reg_dte > dateadd(hh,5,'" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "') ";
+                sql += " union all    ";
+                sql += " select 3 as gbn    ,b.f_seq as F_BRAN_CD   ,b.f_cust_compnm as F_BRAN_COMPNM   ,a.f_reg_dte  as f_order_dte    ,[dbo].[FN_CONDTE](c.F_ORDER_DTE)   as f_dte ";
+                sql += " ,c.f_cust_compnm as f_cust_compnm    ,c.f_cust_prs as f_cust_prs    ,c.f_cust_addrdongnm1 as f_cust_addr1    ,c.f_cust_addr2 as f_cust_addr2     ";
+                sql += " ,isnull(c.F_KISA_FEE,0) as F_KISA_FEE    ,isnull(c.f_order_rate,0) as f_order_rate    ,case when a.R_SALE_METHOD = '1'  then a.F_ORDER_TFEE else 0 end  as inamt    ,0 as  outamt    ,c.F_ORDER_TFEE    ,0 as addamt     ";
+                sql += " ,[dbo].[FN_CODENM]('008',c.F_ETC4) as   F_ETC4    ,[dbo].[FN_CODENM]('024',c.F_ETC2) as  F_ETC2    ,[dbo].[FN_CODENM]('023',c.F_ETC1) as  F_ETC1     ";
+                sql += " ,d.f_kisa_nm+'-'+d.f_kisa_bun as f_kisanm    ,'배달대행비 취소'+' ('+[dbo].[FN_CONDTE](c.f_order_dte)+')' as  bigo    ,[dbo].[FN_BRANNM](c.F_BRAN_CD) as  F_BRAN_CDNM     ";
+                sql += " ,[dbo].[FN_BRANNM](d.F_BRAN_CD) as  K_BRAN_CDNM    ,[dbo].[FN_CODENM]('009',c.F_ORDER_GBN)  as  F_ORDER_GBN    ,d.f_seq as  kisaseq     ";
+                sql += " from n_order1 a with(nolock)     ";
+                sql += " join n_order c with(nolock)  on c.f_seq = a.f_seq ";
+                sql += " join n_customer b with(nolock)  on c.f_customer_seq = b.f_seq   and c.f_customer_seq = '" + v_SEQ + "'   ";
+                sql += " join n_kisa d with(nolock) on c.f_kisa_seq = d.f_seq     ";
+                sql += " where  a.f_order_dte between  '" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "' and  '" + T_REGDTEKB1.Value.ToString("yyyyMMdd") + "'  and c.f_status = '16' and a.f_gbn = 'C'   ";
+                sql += "  and a.f_reg_dte > dateadd(hh,5,'" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "') ";
 
-                    totKISA_FEE += Convert.ToDouble(dataGridView10.Rows[i].Cells["F_KISA_FEE1"].Value.ToString());
-                    tot배달 += Convert.ToDouble(dataGridView10.Rows[i].Cells["inamt1"].Value.ToString());
-                    tot정산 += Convert.ToDouble(dataGridView10.Rows[i].Cells["outamt1"].Value.ToString());
-                    tot수수료 += Convert.ToDouble(dataGridView10.Rows[i].Cells["addamt1"].Value.ToString());
+                sql += " union all    ";
+                sql += " select 2 as gbn    ,b.f_seq as F_BRAN_CD   ,b.f_cust_compnm as F_BRAN_COMPNM   ,a.f_reg_dte  as f_order_dte    ,''  as f_dte    ,'' as f_cust_compnm     ";
+                sql += " ,'' as f_cust_prs    ,'' as f_cust_addr1    ,'' as f_cust_addr2    ,'0' as F_KISA_FEE    ,'0' as f_order_rate  ";
+                sql += " ,case when a.f_amt > 0 then a.f_amt else 0 end    as inamt  ";
+                sql += " ,case when a.f_amt > 0 then 0 else a.f_amt*-1 end as outamt     ";
+                sql += " ,'0' as F_ORDER_TFEE    ,0 as addamt    ,'' as   F_ETC4    ,'' as  F_ETC2    ,'' as  F_ETC1    ,'' as f_kisanm     ";
+                sql += " ,a.F_BIGO + ' ('+[dbo].[FN_CONDTE](a.f_regdte)+')' as  bigo    ,'' as  F_BRAN_CDNM    ,'' as  K_BRAN_CDNM    ,'' as  F_ORDER_GBN    ,'' as  kisaseq     ";
+                sql += " from N_ALLOWANCE a with(nolock)    join n_customer b with(nolock)  on a.f_seq = b.f_seq    where  a.f_regdte between  '" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "' and  '" + T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_seq = '" + v_SEQ + "' and a.F_GBN='2'    ";
+                sql += " and a.f_reg_dte > dateadd(hh,5,'" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "') ";
+                sql += " union all    ";
+                sql += " select 1 as gbn    ,b.f_seq as F_BRAN_CD   ,b.f_cust_compnm as F_BRAN_COMPNM   ,a.f_reg_dte  as f_order_dte    ,[dbo].[FN_CONDTE](a.f_order_dte)   as f_dte     ";
+                sql += " ,'' as f_cust_compnm    ,'' as f_cust_prs    ,'' as f_cust_addr1    ,''  as f_cust_addr2    ,'0' as F_KISA_FEE   ";
+                sql += " ,a.F_ORDER_RATE as f_order_rate    ";
+                sql += " ,0 as inamt     ";
+                sql += " , a.F_ORDER_RATE  as outamt    ";
+                sql += " ,'0' as F_ORDER_TFEE    ,0 as addamt    ,'' as F_ETC4    ,'' as  F_ETC2    ,'' as  F_ETC1    ,'' as f_kisanm     ";
+                sql += " ,a.f_bigo+' ('+[dbo].[FN_CONDTE](a.f_order_dte)+')' as  bigo    ,'' as  F_BRAN_CDNM    ,'' as  K_BRAN_CDNM    ,'' as  F_ORDER_GBN    ,'' as  kisaseq     ";
+                sql += " from N_BRAN_AMTHIS a with(nolock)    join n_customer b with(nolock)  on a.o_seq = b.f_seq     ";
+                sql += " where  convert(varchar,a.f_reg_dte,112)  between  '" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "' and  '" + T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_etc4 = 'x' and b.f_seq = '" + v_SEQ + "'  and a.f_reg_dte > dateadd(hh,5,'" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "') ";
+
+                sql += " ) a";
+                sql += " order by a.F_BRAN_COMPNM asc,a.f_order_dte asc ,a.gbn desc  ";
+
+                DataSet ds = dao.GetDataSet(sql);
+
+                this.dataGridView10.DataSource = ds.Tables[0];
+
+                double totKISA_FEE = 0;
+                double tot배달 = 0;
+                double tot정산 = 0;
+                double tot수수료 = 0;
+                double tot추가 = 0;
+                double tot정산2 = 0;
+                double tot정산3 = 0;
+                double tot정산4 = 0;
+                string BF_dte = "";
+                if (ds.Tables[0].Rows.Count > 0)
+                {
+                    for (int i = 0; i < dataGridView10.Rows.Count; i++)
+                    {
+
+                        totKISA_FEE += Convert.ToDouble(dataGridView10.Rows[i].Cells["F_KISA_FEE1"].Value.ToString());
+                        tot배달 += Convert.ToDouble(dataGridView10.Rows[i].Cells["inamt1"].Value.ToString());
+                        tot정산 += Convert.ToDouble(dataGridView10.Rows[i].Cells["outamt1"].Value.ToString());
+                        tot수수료 += Convert.ToDouble(dataGridView10.Rows[i].Cells["addamt1"].Value.ToString());
                    
 
-                    if(ds.Tables[0].Rows[i]["gbn1"].ToString()=="5")
-                    {
-                        for (int j = 0; j < dataGridView10.ColumnCount; j++)
+                        if(ds.Tables[0].Rows[i]["gbn1"].ToString()=="5")
                         {
-                            dataGridView10[j, i].Style.BackColor = Color.LemonChiffon;
-                        }
-                        tot정산3 = Convert.ToDouble(dataGridView10.Rows[i].Cells["addamt1"].Value.ToString());
-                        tot정산4 = tot정산3;
+                            for (int j = 0; j < dataGridView10.ColumnCount; j++)
+                            {
+                                dataGridView10[j, i].Style.BackColor = Color.LemonChiffon;
+                            }
+                            tot정산3 = Convert.ToDouble(dataGridView10.Rows[i].Cells["addamt1"].Value.ToString());
+                            tot정산4 = tot정산3;
                        
+                        }
+                        else
+                        {
+                            tot정산3 = tot정산3 - Convert.ToDouble(dataGridView10.Rows[i].Cells["outamt1"].Value.ToString());
+                            tot정산3 = tot정산3 + Convert.ToDouble(dataGridView10.Rows[i].Cells["inamt1"].Value.ToString());
+                            dataGridView10.Rows[i].Cells["addamt1"].Value = tot정산3.ToString();
+                        }
                     }
-                    else
-                    {
-                        tot정산3 = tot정산3 - Convert.ToDouble(dataGridView10.Rows[i].Cells["outamt1"].Value.ToString());
-                        tot정산3 = tot정산3 + Convert.ToDouble(dataGridView10.Rows[i].Cells["inamt1"].Value.ToString());
-                        dataGridView10.Rows[i].Cells["addamt1"].Value = tot정산3.ToString();
-                    }
+                    textBox14.Text = string.Format("{0:#,###}", totKISA_FEE);
+                    textBox15.Text = string.Format("{0:#,###}", tot배달);
+                    textBox10.Text = string.Format("{0:#,###}", tot정산);
+                    textBox13.Text = string.Format("{0:#,###}", tot정산3);
                 }
-                textBox14.Text = string.Format("{0:#,###}", totKISA_FEE);
-                textBox15.Text = string.Format("{0:#,###}", tot배달);
-                textBox10.Text = string.Format("{0:#,###}", tot정산);
-                textBox13.Text = string.Format("{0:#,###}", tot정산3);
             }
-            dao.Close();
+            finally
+            {
+                dao.Close();
+            }
 
         }
         private void amtinq2()
@@ -659,43 +668,48 @@ namespace CUSTPOS
             textBox13.Text = "0";
             DBCONN dao = new DBCONN();
             dao.Open();
-
-            string sql = " select [dbo].[FN_CONDTE](a.f_regdte)  as i_regdte         ";
-            sql+= " ,a.f_amt   as i_amt  ";
-            sql += " ,isnull(a.F_VAT,0)  as i_vat  ";
-            sql += " ,isnull(a.F_FEE,0) as i_fee     ";
-            sql += " ,isnull(a.F_SAMT,0) as i_ramt     ";
-            sql += " ,a.f_reg_dte as   i_reg_dte ,a.f_bigo as i_bigo  ";
-            sql += " from N_ALLOWANCE a with(nolock)    join n_customer b with(nolock)  on a.f_seq = b.f_seq   ";
-            sql += " where  a.f_regdte between  '" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "' and  '" + T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_seq = '" + v_SEQ + "' and a.f_amt > 0 and a.f_delvgbn='Y' ";
+            try
+            {
+                string sql = " select [dbo].[FN_CONDTE](a.f_regdte)  as i_regdte         ";
+                sql+= " ,a.f_amt   as i_amt  ";
+                sql += " ,isnull(a.F_VAT,0)  as i_vat  ";
+                sql += " ,isnull(a.F_FEE,0) as i_fee     ";
+                sql += " ,isnull(a.F_SAMT,0) as i_ramt     ";
+                sql += " ,a.f_reg_dte as   i_reg_dte ,a.f_bigo as i_bigo  ";
+                sql += " from N_ALLOWANCE a with(nolock)    join n_customer b with(nolock)  on a.f_seq = b.f_seq   ";
+                sql += " where  a.f_regdte between  '" + T_REGDTEKB.Value.ToString("yyyyMMdd") + "' and  '" + T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_seq = '" + v_SEQ + "' and a.f_amt > 0 and a.f_delvgbn='Y' ";
 
           
-            double sum_amt = 0;
-            double sum_vat = 0;
-            double sum_fee = 0;
-            double sum_samt = 0;
-            double fin_amt = 0;
-            double fin_amt2 = 0;
+                double sum_amt = 0;
+                double sum_vat = 0;
+                double sum_fee = 0;
+                double sum_samt = 0;
+                double fin_amt = 0;
+                double fin_amt2 = 0;
            
-            DataSet ds = dao.GetDataSet(sql);
+                DataSet ds = dao.GetDataSet(sql);
 
-            this.dataGridView11.DataSource = ds.Tables[0];
-            if (ds.Tables[0].Rows.Count > 0)
-            {
-                for (int i = 0; i < dataGridView11.Rows.Count; i++)
+                this.dataGridView11.DataSource = ds.Tables[0];
+                if (ds.Tables[0].Rows.Count > 0)
                 {
+                    for (int i = 0; i < dataGridView11.Rows.Count; i++)
+                    {
 
-                    sum_amt += Convert.ToDouble(dataGridView11.Rows[i].Cells["i_amt"].Value.ToString());
-                    sum_vat += Convert.ToDouble(dataGridView11.Rows[i].Cells["i_vat"].Value.ToString());
-                    sum_fee += Convert.ToDouble(dataGridView11.Rows[i].Cells["i_fee"].Value.ToString());
-                    sum_samt += Convert.ToDouble(dataGridView11.Rows[i].Cells["i_ramt"].Value.ToString());
+                        sum_amt += Convert.ToDouble(dataGridView11.Rows[i].Cells["i_amt"].Value.ToString());
+                        sum_vat += Convert.ToDouble(dataGridView11.Rows[i].Cells["i_vat"].Value.ToString());
+                        sum_fee += Convert.ToDouble(dataGridView11.Rows[i].Cells["i_fee"].Value.ToString());
+                        sum_samt += Convert.ToDouble(dataGridView11.Rows[i].Cells["i_ramt"].Value.ToString());
+                    }
+                    textBox14.Text = string.Format("{0:#,###}", sum_amt);
+                    textBox15.Text = string.Format("{0:#,###}", sum_vat);
+                    textBox10.Text = string.Format("{0:#,###}", sum_fee);
+                    textBox13.Text = string.Format("{0:#,###}", sum_samt);
                 }
-                textBox14.Text = string.Format("{0:#,###}", sum_amt);
-                textBox15.Text = string.Format("{0:#,###}", sum_vat);
-                textBox10.Text = string.Format("{0:#,###}", sum_fee);
-                textBox13.Text = string.Format("{0:#,###}", sum_samt);
             }
-            dao.Close();
+            finally
+            {
+                dao.Close();
+            }
         }
 
        

@@ -96,284 +96,289 @@ namespace CUSTPOS
             }
             DBCONN conn = new DBCONN();
             conn.Open();
-            int r;
-            int i;
-
-            // radioButton3 picks data_dong1, which is filtered by f_gbn and fee tier. Otherwise
-            // data_dong2 is used, with neither filter.
-            if (this.radioButton3.Checked == true)
+            try
             {
+                int r;
+                int i;
 
-                // radioButton10 keeps rows with f_gbn "1"; the other branch keeps f_gbn "2". The
-                // two branches differ only in that value.
-                if (this.radioButton10.Checked == true)
+                // radioButton3 picks data_dong1, which is filtered by f_gbn and fee tier. Otherwise
+                // data_dong2 is used, with neither filter.
+                if (this.radioButton3.Checked == true)
                 {
-                    // v_R_FEE_YN chooses the table: "4" uses Tables[0], "3" uses Tables[1],
-                    // anything else uses Tables[2]. data_dong1 must hold at least three tables in
-                    // that order.
-                    if (v_R_FEE_YN == "4") //4호
-                    {
-                        r = 0;
-                        for (i = 0; i < data_dong1.Tables[0].Rows.Count; i++)
-                        {
-                            String t_string;
-                            // Seperate splits the leading Hangul syllable into jamo. After the
-                            // spaces are removed, only the first character is kept, so an address
-                            // is compared by its first initial consonant, or by its first
-                            // character if that is not Hangul.
-                            t_string = Seperate(data_dong1.Tables[0].Rows[i]["f_addr"].ToString().Trim());
-                            // An empty or all-space f_addr leaves an empty string here, and
-                            // Substring(0, 1) then throws. The catch turns that into "", which
-                            // matches no button.
-                            try
-                            {
-                                t_string = t_string.Replace(" ", "");
-                                t_string = t_string.Substring(0, 1);
 
-                            }
-                            catch
+                    // radioButton10 keeps rows with f_gbn "1"; the other branch keeps f_gbn "2". The
+                    // two branches differ only in that value.
+                    if (this.radioButton10.Checked == true)
+                    {
+                        // v_R_FEE_YN chooses the table: "4" uses Tables[0], "3" uses Tables[1],
+                        // anything else uses Tables[2]. data_dong1 must hold at least three tables in
+                        // that order.
+                        if (v_R_FEE_YN == "4") //4호
+                        {
+                            r = 0;
+                            for (i = 0; i < data_dong1.Tables[0].Rows.Count; i++)
                             {
-                                t_string = "";
-                            }
-                            // All three tests are exact string comparisons. f_buildingbun1 must
-                            // equal the building's f_buildingbun character for character.
-                            if (data_dong1.Tables[0].Rows[i]["f_gbn"].ToString() == "1" && data_dong1.Tables[0].Rows[i]["f_buildingbun1"].ToString() == v_buildingbun && t_string == v_search)
+                                String t_string;
+                                // Seperate splits the leading Hangul syllable into jamo. After the
+                                // spaces are removed, only the first character is kept, so an address
+                                // is compared by its first initial consonant, or by its first
+                                // character if that is not Hangul.
+                                t_string = Seperate(data_dong1.Tables[0].Rows[i]["f_addr"].ToString().Trim());
+                                // An empty or all-space f_addr leaves an empty string here, and
+                                // Substring(0, 1) then throws. The catch turns that into "", which
+                                // matches no button.
+                                try
                                 {
-                                // These cell names are the ones dataGridView4_CellClick reads
-                                // back. Renaming a column here means renaming it there too.
-                                r = this.dataGridView4.Rows.Add();
-                                this.dataGridView4.Rows[r].Cells["f_bunho"].Value = data_dong1.Tables[0].Rows[i]["f_bunho"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_dong_name1"].Value = data_dong1.Tables[0].Rows[i]["f_dong_name1"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_addr"].Value = data_dong1.Tables[0].Rows[i]["f_addr"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_bungi"].Value = data_dong1.Tables[0].Rows[i]["f_bungi"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_extra"].Value = data_dong1.Tables[0].Rows[i]["f_extra"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_lat"].Value = data_dong1.Tables[0].Rows[i]["f_lat"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_lng"].Value = data_dong1.Tables[0].Rows[i]["f_lng"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_buildingbun1"].Value = data_dong1.Tables[0].Rows[i]["f_buildingbun1"].ToString();
-                                this.dataGridView4.Rows[r].Cells["c_addr_name"].Value = data_dong1.Tables[0].Rows[i]["c_addr_name"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_amt1"].Value = data_dong1.Tables[0].Rows[i]["f_amt1"].ToString();
-                            }
+                                    t_string = t_string.Replace(" ", "");
+                                    t_string = t_string.Substring(0, 1);
 
-                        }
-                    }
-                    else if (v_R_FEE_YN == "3") //3호
-                    {
-                        r = 0;
-                        for (i = 0; i < data_dong1.Tables[1].Rows.Count; i++)
-                        {
-                            String t_string;
-                            t_string = Seperate(data_dong1.Tables[1].Rows[i]["f_addr"].ToString().Trim());
-                            try
-                            {
-                                t_string = t_string.Replace(" ", "");
-                                t_string = t_string.Substring(0, 1);
+                                }
+                                catch
+                                {
+                                    t_string = "";
+                                }
+                                // All three tests are exact string comparisons. f_buildingbun1 must
+                                // equal the building's f_buildingbun character for character.
+                                if (data_dong1.Tables[0].Rows[i]["f_gbn"].ToString() == "1" && data_dong1.Tables[0].Rows[i]["f_buildingbun1"].ToString() == v_buildingbun && t_string == v_search)
+                                    {
+                                    // These cell names are the ones dataGridView4_CellClick reads
+                                    // back. Renaming a column here means renaming it there too.
+                                    r = this.dataGridView4.Rows.Add();
+                                    this.dataGridView4.Rows[r].Cells["f_bunho"].Value = data_dong1.Tables[0].Rows[i]["f_bunho"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_dong_name1"].Value = data_dong1.Tables[0].Rows[i]["f_dong_name1"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_addr"].Value = data_dong1.Tables[0].Rows[i]["f_addr"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_bungi"].Value = data_dong1.Tables[0].Rows[i]["f_bungi"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_extra"].Value = data_dong1.Tables[0].Rows[i]["f_extra"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_lat"].Value = data_dong1.Tables[0].Rows[i]["f_lat"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_lng"].Value = data_dong1.Tables[0].Rows[i]["f_lng"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_buildingbun1"].Value = data_dong1.Tables[0].Rows[i]["f_buildingbun1"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["c_addr_name"].Value = data_dong1.Tables[0].Rows[i]["c_addr_name"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_amt1"].Value = data_dong1.Tables[0].Rows[i]["f_amt1"].ToString();
+                                }
 
-                            }
-                            catch
-                            {
-                                t_string = "";
-                            }
-                            if (data_dong1.Tables[1].Rows[i]["f_gbn"].ToString() == "1" && data_dong1.Tables[1].Rows[i]["f_buildingbun1"].ToString() == v_buildingbun && t_string == v_search)
-                            {
-                                r = this.dataGridView4.Rows.Add();
-                                this.dataGridView4.Rows[r].Cells["f_bunho"].Value = data_dong1.Tables[1].Rows[i]["f_bunho"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_dong_name1"].Value = data_dong1.Tables[1].Rows[i]["f_dong_name1"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_addr"].Value = data_dong1.Tables[1].Rows[i]["f_addr"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_bungi"].Value = data_dong1.Tables[1].Rows[i]["f_bungi"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_extra"].Value = data_dong1.Tables[1].Rows[i]["f_extra"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_lat"].Value = data_dong1.Tables[1].Rows[i]["f_lat"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_lng"].Value = data_dong1.Tables[1].Rows[i]["f_lng"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_buildingbun1"].Value = data_dong1.Tables[1].Rows[i]["f_buildingbun1"].ToString();
-                                this.dataGridView4.Rows[r].Cells["c_addr_name"].Value = data_dong1.Tables[1].Rows[i]["c_addr_name"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_amt1"].Value = data_dong1.Tables[1].Rows[i]["f_amt1"].ToString();
                             }
                         }
-                    }
-                    else   //2호이하 일때
-                    {
-                        // An empty or unexpected v_R_FEE_YN also falls through to Tables[2].
-                        r = 0;
-                        for (i = 0; i < data_dong1.Tables[2].Rows.Count; i++)
+                        else if (v_R_FEE_YN == "3") //3호
                         {
-                            String t_string;
-                            t_string = Seperate(data_dong1.Tables[2].Rows[i]["f_addr"].ToString().Trim());
-                            try
+                            r = 0;
+                            for (i = 0; i < data_dong1.Tables[1].Rows.Count; i++)
                             {
-                                t_string = t_string.Replace(" ", "");
-                                t_string = t_string.Substring(0, 1);
+                                String t_string;
+                                t_string = Seperate(data_dong1.Tables[1].Rows[i]["f_addr"].ToString().Trim());
+                                try
+                                {
+                                    t_string = t_string.Replace(" ", "");
+                                    t_string = t_string.Substring(0, 1);
+
+                                }
+                                catch
+                                {
+                                    t_string = "";
+                                }
+                                if (data_dong1.Tables[1].Rows[i]["f_gbn"].ToString() == "1" && data_dong1.Tables[1].Rows[i]["f_buildingbun1"].ToString() == v_buildingbun && t_string == v_search)
+                                {
+                                    r = this.dataGridView4.Rows.Add();
+                                    this.dataGridView4.Rows[r].Cells["f_bunho"].Value = data_dong1.Tables[1].Rows[i]["f_bunho"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_dong_name1"].Value = data_dong1.Tables[1].Rows[i]["f_dong_name1"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_addr"].Value = data_dong1.Tables[1].Rows[i]["f_addr"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_bungi"].Value = data_dong1.Tables[1].Rows[i]["f_bungi"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_extra"].Value = data_dong1.Tables[1].Rows[i]["f_extra"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_lat"].Value = data_dong1.Tables[1].Rows[i]["f_lat"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_lng"].Value = data_dong1.Tables[1].Rows[i]["f_lng"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_buildingbun1"].Value = data_dong1.Tables[1].Rows[i]["f_buildingbun1"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["c_addr_name"].Value = data_dong1.Tables[1].Rows[i]["c_addr_name"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_amt1"].Value = data_dong1.Tables[1].Rows[i]["f_amt1"].ToString();
+                                }
+                            }
+                        }
+                        else   //2호이하 일때
+                        {
+                            // An empty or unexpected v_R_FEE_YN also falls through to Tables[2].
+                            r = 0;
+                            for (i = 0; i < data_dong1.Tables[2].Rows.Count; i++)
+                            {
+                                String t_string;
+                                t_string = Seperate(data_dong1.Tables[2].Rows[i]["f_addr"].ToString().Trim());
+                                try
+                                {
+                                    t_string = t_string.Replace(" ", "");
+                                    t_string = t_string.Substring(0, 1);
+
+                                }
+                                catch
+                                {
+                                    t_string = "";
+                                }
+                                if (data_dong1.Tables[2].Rows[i]["f_gbn"].ToString() == "1" && data_dong1.Tables[2].Rows[i]["f_buildingbun1"].ToString() == v_buildingbun && t_string == v_search)
+                                {
+                                    r = this.dataGridView4.Rows.Add();
+                                    this.dataGridView4.Rows[r].Cells["f_bunho"].Value = data_dong1.Tables[2].Rows[i]["f_bunho"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_dong_name1"].Value = data_dong1.Tables[2].Rows[i]["f_dong_name1"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_addr"].Value = data_dong1.Tables[2].Rows[i]["f_addr"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_bungi"].Value = data_dong1.Tables[2].Rows[i]["f_bungi"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_extra"].Value = data_dong1.Tables[2].Rows[i]["f_extra"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_lat"].Value = data_dong1.Tables[2].Rows[i]["f_lat"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_lng"].Value = data_dong1.Tables[2].Rows[i]["f_lng"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_buildingbun1"].Value = data_dong1.Tables[2].Rows[i]["f_buildingbun1"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["c_addr_name"].Value = data_dong1.Tables[2].Rows[i]["c_addr_name"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_amt1"].Value = data_dong1.Tables[2].Rows[i]["f_amt1"].ToString();
+                                }
 
                             }
-                            catch
+                        }
+                    }
+                    else
+                    {
+                        // Same three tables as above, but keeps only rows whose f_gbn is "2".
+                        if (v_R_FEE_YN == "4") //4호
+                        {
+                            r = 0;
+                            for (i = 0; i < data_dong1.Tables[0].Rows.Count; i++)
                             {
-                                t_string = "";
-                            }
-                            if (data_dong1.Tables[2].Rows[i]["f_gbn"].ToString() == "1" && data_dong1.Tables[2].Rows[i]["f_buildingbun1"].ToString() == v_buildingbun && t_string == v_search)
-                            {
-                                r = this.dataGridView4.Rows.Add();
-                                this.dataGridView4.Rows[r].Cells["f_bunho"].Value = data_dong1.Tables[2].Rows[i]["f_bunho"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_dong_name1"].Value = data_dong1.Tables[2].Rows[i]["f_dong_name1"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_addr"].Value = data_dong1.Tables[2].Rows[i]["f_addr"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_bungi"].Value = data_dong1.Tables[2].Rows[i]["f_bungi"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_extra"].Value = data_dong1.Tables[2].Rows[i]["f_extra"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_lat"].Value = data_dong1.Tables[2].Rows[i]["f_lat"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_lng"].Value = data_dong1.Tables[2].Rows[i]["f_lng"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_buildingbun1"].Value = data_dong1.Tables[2].Rows[i]["f_buildingbun1"].ToString();
-                                this.dataGridView4.Rows[r].Cells["c_addr_name"].Value = data_dong1.Tables[2].Rows[i]["c_addr_name"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_amt1"].Value = data_dong1.Tables[2].Rows[i]["f_amt1"].ToString();
-                            }
+                                String t_string;
+                                t_string = Seperate(data_dong1.Tables[0].Rows[i]["f_addr"].ToString().Trim());
+                                try
+                                {
+                                    t_string = t_string.Replace(" ", "");
+                                    t_string = t_string.Substring(0, 1);
 
+                                }
+                                catch
+                                {
+                                    t_string = "";
+                                }
+                                if (data_dong1.Tables[0].Rows[i]["f_gbn"].ToString() == "2" && data_dong1.Tables[0].Rows[i]["f_buildingbun1"].ToString() == v_buildingbun && t_string == v_search)
+                                {
+
+                                    r = this.dataGridView4.Rows.Add();
+                                    this.dataGridView4.Rows[r].Cells["f_bunho"].Value = data_dong1.Tables[0].Rows[i]["f_bunho"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_dong_name1"].Value = data_dong1.Tables[0].Rows[i]["f_dong_name1"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_addr"].Value = data_dong1.Tables[0].Rows[i]["f_addr"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_bungi"].Value = data_dong1.Tables[0].Rows[i]["f_bungi"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_extra"].Value = data_dong1.Tables[0].Rows[i]["f_extra"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_lat"].Value = data_dong1.Tables[0].Rows[i]["f_lat"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_lng"].Value = data_dong1.Tables[0].Rows[i]["f_lng"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_buildingbun1"].Value = data_dong1.Tables[0].Rows[i]["f_buildingbun1"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["c_addr_name"].Value = data_dong1.Tables[0].Rows[i]["c_addr_name"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_amt1"].Value = data_dong1.Tables[0].Rows[i]["f_amt1"].ToString();
+                                }
+                            }
+                        }
+                        else if (v_R_FEE_YN == "3") //3호
+                        {
+                            r = 0;
+                            for (i = 0; i < data_dong1.Tables[1].Rows.Count; i++)
+                            {
+                                String t_string;
+                                t_string = Seperate(data_dong1.Tables[1].Rows[i]["f_addr"].ToString().Trim());
+                                try
+                                {
+                                    t_string = t_string.Replace(" ", "");
+                                    t_string = t_string.Substring(0, 1);
+
+                                }
+                                catch
+                                {
+                                    t_string = "";
+                                }
+                                if (data_dong1.Tables[1].Rows[i]["f_gbn"].ToString() == "2" && data_dong1.Tables[1].Rows[i]["f_buildingbun1"].ToString() == v_buildingbun && t_string == v_search)
+                                {
+                                    r = this.dataGridView4.Rows.Add();
+                                    this.dataGridView4.Rows[r].Cells["f_bunho"].Value = data_dong1.Tables[1].Rows[i]["f_bunho"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_dong_name1"].Value = data_dong1.Tables[1].Rows[i]["f_dong_name1"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_addr"].Value = data_dong1.Tables[1].Rows[i]["f_addr"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_bungi"].Value = data_dong1.Tables[1].Rows[i]["f_bungi"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_extra"].Value = data_dong1.Tables[1].Rows[i]["f_extra"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_lat"].Value = data_dong1.Tables[1].Rows[i]["f_lat"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_lng"].Value = data_dong1.Tables[1].Rows[i]["f_lng"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_buildingbun1"].Value = data_dong1.Tables[1].Rows[i]["f_buildingbun1"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["c_addr_name"].Value = data_dong1.Tables[1].Rows[i]["c_addr_name"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_amt1"].Value = data_dong1.Tables[1].Rows[i]["f_amt1"].ToString();
+                                }
+                            }
+                        }
+                        else   //2호이하 일때
+                        {
+                            r = 0;
+                            for (i = 0; i < data_dong1.Tables[2].Rows.Count; i++)
+                            {
+                                String t_string;
+                                t_string = Seperate(data_dong1.Tables[2].Rows[i]["f_addr"].ToString().Trim());
+                                try
+                                {
+                                    t_string = t_string.Replace(" ", "");
+                                    t_string = t_string.Substring(0, 1);
+
+                                }
+                                catch
+                                {
+                                    t_string = "";
+                                }
+                                if (data_dong1.Tables[2].Rows[i]["f_gbn"].ToString() == "2" && data_dong1.Tables[2].Rows[i]["f_buildingbun1"].ToString() == v_buildingbun && t_string == v_search)
+                                {
+                                    r = this.dataGridView4.Rows.Add();
+                                    this.dataGridView4.Rows[r].Cells["f_bunho"].Value = data_dong1.Tables[2].Rows[i]["f_bunho"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_dong_name1"].Value = data_dong1.Tables[2].Rows[i]["f_dong_name1"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_addr"].Value = data_dong1.Tables[2].Rows[i]["f_addr"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_bungi"].Value = data_dong1.Tables[2].Rows[i]["f_bungi"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_extra"].Value = data_dong1.Tables[2].Rows[i]["f_extra"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_lat"].Value = data_dong1.Tables[2].Rows[i]["f_lat"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_lng"].Value = data_dong1.Tables[2].Rows[i]["f_lng"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_buildingbun1"].Value = data_dong1.Tables[2].Rows[i]["f_buildingbun1"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["c_addr_name"].Value = data_dong1.Tables[2].Rows[i]["c_addr_name"].ToString();
+                                    this.dataGridView4.Rows[r].Cells["f_amt1"].Value = data_dong1.Tables[2].Rows[i]["f_amt1"].ToString();
+                                }
+                            }
                         }
                     }
                 }
                 else
                 {
-                    // Same three tables as above, but keeps only rows whose f_gbn is "2".
-                    if (v_R_FEE_YN == "4") //4호
+                    // data_dong2 rows are matched on f_addr_code_1 against the building number.
+                    // Neither f_gbn nor v_R_FEE_YN is consulted on this path.
+                    r = 0;
+                    for (i = 0; i < data_dong2.Tables[0].Rows.Count; i++)
                     {
-                        r = 0;
-                        for (i = 0; i < data_dong1.Tables[0].Rows.Count; i++)
+                        String t_string;
+                        t_string = Seperate(data_dong2.Tables[0].Rows[i]["f_addr"].ToString().Trim());
+                        try
                         {
-                            String t_string;
-                            t_string = Seperate(data_dong1.Tables[0].Rows[i]["f_addr"].ToString().Trim());
-                            try
-                            {
-                                t_string = t_string.Replace(" ", "");
-                                t_string = t_string.Substring(0, 1);
+                            t_string = t_string.Replace(" ", "");
+                            t_string = t_string.Substring(0, 1);
 
-                            }
-                            catch
-                            {
-                                t_string = "";
-                            }
-                            if (data_dong1.Tables[0].Rows[i]["f_gbn"].ToString() == "2" && data_dong1.Tables[0].Rows[i]["f_buildingbun1"].ToString() == v_buildingbun && t_string == v_search)
-                            {
-
-                                r = this.dataGridView4.Rows.Add();
-                                this.dataGridView4.Rows[r].Cells["f_bunho"].Value = data_dong1.Tables[0].Rows[i]["f_bunho"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_dong_name1"].Value = data_dong1.Tables[0].Rows[i]["f_dong_name1"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_addr"].Value = data_dong1.Tables[0].Rows[i]["f_addr"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_bungi"].Value = data_dong1.Tables[0].Rows[i]["f_bungi"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_extra"].Value = data_dong1.Tables[0].Rows[i]["f_extra"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_lat"].Value = data_dong1.Tables[0].Rows[i]["f_lat"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_lng"].Value = data_dong1.Tables[0].Rows[i]["f_lng"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_buildingbun1"].Value = data_dong1.Tables[0].Rows[i]["f_buildingbun1"].ToString();
-                                this.dataGridView4.Rows[r].Cells["c_addr_name"].Value = data_dong1.Tables[0].Rows[i]["c_addr_name"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_amt1"].Value = data_dong1.Tables[0].Rows[i]["f_amt1"].ToString();
-                            }
                         }
-                    }
-                    else if (v_R_FEE_YN == "3") //3호
-                    {
-                        r = 0;
-                        for (i = 0; i < data_dong1.Tables[1].Rows.Count; i++)
+                        catch
                         {
-                            String t_string;
-                            t_string = Seperate(data_dong1.Tables[1].Rows[i]["f_addr"].ToString().Trim());
-                            try
-                            {
-                                t_string = t_string.Replace(" ", "");
-                                t_string = t_string.Substring(0, 1);
-
-                            }
-                            catch
-                            {
-                                t_string = "";
-                            }
-                            if (data_dong1.Tables[1].Rows[i]["f_gbn"].ToString() == "2" && data_dong1.Tables[1].Rows[i]["f_buildingbun1"].ToString() == v_buildingbun && t_string == v_search)
-                            {
-                                r = this.dataGridView4.Rows.Add();
-                                this.dataGridView4.Rows[r].Cells["f_bunho"].Value = data_dong1.Tables[1].Rows[i]["f_bunho"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_dong_name1"].Value = data_dong1.Tables[1].Rows[i]["f_dong_name1"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_addr"].Value = data_dong1.Tables[1].Rows[i]["f_addr"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_bungi"].Value = data_dong1.Tables[1].Rows[i]["f_bungi"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_extra"].Value = data_dong1.Tables[1].Rows[i]["f_extra"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_lat"].Value = data_dong1.Tables[1].Rows[i]["f_lat"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_lng"].Value = data_dong1.Tables[1].Rows[i]["f_lng"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_buildingbun1"].Value = data_dong1.Tables[1].Rows[i]["f_buildingbun1"].ToString();
-                                this.dataGridView4.Rows[r].Cells["c_addr_name"].Value = data_dong1.Tables[1].Rows[i]["c_addr_name"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_amt1"].Value = data_dong1.Tables[1].Rows[i]["f_amt1"].ToString();
-                            }
+                            t_string = "";
                         }
-                    }
-                    else   //2호이하 일때
-                    {
-                        r = 0;
-                        for (i = 0; i < data_dong1.Tables[2].Rows.Count; i++)
+                        if (data_dong2.Tables[0].Rows[i]["f_addr_code_1"].ToString() == v_buildingbun && t_string == v_search)
                         {
-                            String t_string;
-                            t_string = Seperate(data_dong1.Tables[2].Rows[i]["f_addr"].ToString().Trim());
-                            try
-                            {
-                                t_string = t_string.Replace(" ", "");
-                                t_string = t_string.Substring(0, 1);
+                            r = this.dataGridView4.Rows.Add();
+                            this.dataGridView4.Rows[r].Cells["f_bunho"].Value = data_dong2.Tables[0].Rows[i]["f_bunho"].ToString();
+                            this.dataGridView4.Rows[r].Cells["f_dong_name1"].Value = data_dong2.Tables[0].Rows[i]["f_dong_name1"].ToString();
 
-                            }
-                            catch
-                            {
-                                t_string = "";
-                            }
-                            if (data_dong1.Tables[2].Rows[i]["f_gbn"].ToString() == "2" && data_dong1.Tables[2].Rows[i]["f_buildingbun1"].ToString() == v_buildingbun && t_string == v_search)
-                            {
-                                r = this.dataGridView4.Rows.Add();
-                                this.dataGridView4.Rows[r].Cells["f_bunho"].Value = data_dong1.Tables[2].Rows[i]["f_bunho"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_dong_name1"].Value = data_dong1.Tables[2].Rows[i]["f_dong_name1"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_addr"].Value = data_dong1.Tables[2].Rows[i]["f_addr"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_bungi"].Value = data_dong1.Tables[2].Rows[i]["f_bungi"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_extra"].Value = data_dong1.Tables[2].Rows[i]["f_extra"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_lat"].Value = data_dong1.Tables[2].Rows[i]["f_lat"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_lng"].Value = data_dong1.Tables[2].Rows[i]["f_lng"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_buildingbun1"].Value = data_dong1.Tables[2].Rows[i]["f_buildingbun1"].ToString();
-                                this.dataGridView4.Rows[r].Cells["c_addr_name"].Value = data_dong1.Tables[2].Rows[i]["c_addr_name"].ToString();
-                                this.dataGridView4.Rows[r].Cells["f_amt1"].Value = data_dong1.Tables[2].Rows[i]["f_amt1"].ToString();
-                            }
+                            this.dataGridView4.Rows[r].Cells["f_addr"].Value = data_dong2.Tables[0].Rows[i]["f_addr"].ToString();
+
+                            this.dataGridView4.Rows[r].Cells["f_bungi"].Value = data_dong2.Tables[0].Rows[i]["f_bungi"].ToString();
+
+                            this.dataGridView4.Rows[r].Cells["f_extra"].Value = data_dong2.Tables[0].Rows[i]["f_extra"].ToString();
+
+                            this.dataGridView4.Rows[r].Cells["f_lat"].Value = data_dong2.Tables[0].Rows[i]["f_lat"].ToString();
+
+                            this.dataGridView4.Rows[r].Cells["f_lng"].Value = data_dong2.Tables[0].Rows[i]["f_lng"].ToString();
+
+                            this.dataGridView4.Rows[r].Cells["f_buildingbun1"].Value = data_dong2.Tables[0].Rows[i]["f_buildingbun1"].ToString();
+
+                            this.dataGridView4.Rows[r].Cells["c_addr_name"].Value = data_dong2.Tables[0].Rows[i]["c_addr_name"].ToString();
+                            this.dataGridView4.Rows[r].Cells["f_amt1"].Value = data_dong2.Tables[0].Rows[i]["f_amt1"].ToString();
                         }
                     }
                 }
             }
-            else
+            finally
             {
-                // data_dong2 rows are matched on f_addr_code_1 against the building number.
-                // Neither f_gbn nor v_R_FEE_YN is consulted on this path.
-                r = 0;
-                for (i = 0; i < data_dong2.Tables[0].Rows.Count; i++)
-                {
-                    String t_string;
-                    t_string = Seperate(data_dong2.Tables[0].Rows[i]["f_addr"].ToString().Trim());
-                    try
-                    {
-                        t_string = t_string.Replace(" ", "");
-                        t_string = t_string.Substring(0, 1);
-
-                    }
-                    catch
-                    {
-                        t_string = "";
-                    }
-                    if (data_dong2.Tables[0].Rows[i]["f_addr_code_1"].ToString() == v_buildingbun && t_string == v_search)
-                    {
-                        r = this.dataGridView4.Rows.Add();
-                        this.dataGridView4.Rows[r].Cells["f_bunho"].Value = data_dong2.Tables[0].Rows[i]["f_bunho"].ToString();
-                        this.dataGridView4.Rows[r].Cells["f_dong_name1"].Value = data_dong2.Tables[0].Rows[i]["f_dong_name1"].ToString();
-
-                        this.dataGridView4.Rows[r].Cells["f_addr"].Value = data_dong2.Tables[0].Rows[i]["f_addr"].ToString();
-
-                        this.dataGridView4.Rows[r].Cells["f_bungi"].Value = data_dong2.Tables[0].Rows[i]["f_bungi"].ToString();
-
-                        this.dataGridView4.Rows[r].Cells["f_extra"].Value = data_dong2.Tables[0].Rows[i]["f_extra"].ToString();
-
-                        this.dataGridView4.Rows[r].Cells["f_lat"].Value = data_dong2.Tables[0].Rows[i]["f_lat"].ToString();
-
-                        this.dataGridView4.Rows[r].Cells["f_lng"].Value = data_dong2.Tables[0].Rows[i]["f_lng"].ToString();
-
-                        this.dataGridView4.Rows[r].Cells["f_buildingbun1"].Value = data_dong2.Tables[0].Rows[i]["f_buildingbun1"].ToString();
-
-                        this.dataGridView4.Rows[r].Cells["c_addr_name"].Value = data_dong2.Tables[0].Rows[i]["c_addr_name"].ToString();
-                        this.dataGridView4.Rows[r].Cells["f_amt1"].Value = data_dong2.Tables[0].Rows[i]["f_amt1"].ToString();
-                    }
-                }
+                conn.Close();
             }
-
-            conn.Close();
         }
         /// <summary>
         /// Great-circle distance in km by the spherical law of cosines. Inputs are in degrees, and
