@@ -102,7 +102,7 @@ namespace CUSTPOS
 
             try
             {
-                aFile = new FileStream(strFile, FileMode.OpenOrCreate, FileAccess.Write);
+                aFile = new FileStream(strFile, FileMode.Create, FileAccess.Write);
                 sr = new StreamWriter(aFile, System.Text.Encoding.Default);
                 string strLine = string.Empty;
 

@@ -388,7 +388,7 @@ namespace CUSTPOS
         {
             double theta = lon1 - lon2;
             double dist = Math.Sin(deg2rad(lat1)) * Math.Sin(deg2rad(lat2)) + Math.Cos(deg2rad(lat1)) * Math.Cos(deg2rad(lat2)) * Math.Cos(deg2rad(theta));
-            dist = Math.Acos(dist);
+            dist = Math.Acos(Math.Min(1, dist));
             dist = rad2deg(dist);
             // Degrees of arc times 60 gives nautical miles, and times 1.1515 gives statute miles.
             // For 1 degree: 60 × 1.1515 = 69.09 miles, and 69.09 × 1.609344 ≈ 111.19 km.
