@@ -313,6 +313,7 @@ namespace CUSTPOS
         {
             if (this.button24.Text == "기사관제")
             {
+                if (this.dataGridView1.CurrentRow == null) { return; }
                 string kisaSeq = this.dataGridView1.CurrentRow.Cells["F_KISA_SEQ"].Value.ToString();
                 DBCONN dbconn = new DBCONN();
                 dbconn.Open();

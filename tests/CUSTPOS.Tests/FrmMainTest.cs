@@ -168,6 +168,17 @@ namespace CUSTPOS.Tests
         }
 
         [Fact]
+        public void RiderMapWithNoOrderListedDoesNothing()
+        {
+            FrmMain f = Open<FrmMain>();
+            f.Setlat2("|");
+            Assert.Equal(0, Get<DataGridView>(f, "dataGridView1").Rows.Count);
+            Assert.Null(Answering(() => Call(f, "button24_Click")));
+            Assert.Equal("기사관제", Text(f, "button24"));
+            f.Close();
+        }
+
+        [Fact]
         public void NoticesPageListsOnlyTheStoresNotices()
         {
             string sql = "insert into n_kongi (f_title, f_bigo, f_regdte, f_gbn, f_bran_cd, f_kisahpno) values ('공지', @b, '20240101', 'C', @bran, @seq)";
