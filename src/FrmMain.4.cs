@@ -313,6 +313,7 @@ namespace CUSTPOS
         {
             if (this.button24.Text == "기사관제")
             {
+                if (this.dataGridView1.CurrentRow == null) { return; }
                 string kisaSeq = this.dataGridView1.CurrentRow.Cells["F_KISA_SEQ"].Value.ToString();
                 DBCONN dbconn = new DBCONN();
                 dbconn.Open();
@@ -477,6 +478,7 @@ namespace CUSTPOS
             }
             else
             {
+                if (this.dataGridView6.CurrentRow == null) { return; }
                 string sql = "";
                 DBCONN dbconn = new DBCONN();
                 dbconn.Open();
@@ -559,6 +561,10 @@ namespace CUSTPOS
                     sql = " update N_CUSTOMER_CUST set F_CUST_HPNO9 = '" + EscapeSqlLiteral(this.textBox11.Text.Replace("-", "")) + "' where seq =  '" + custSeq + "' ";
                     dbconn.ExecuteSQL(sql);
                     MessageBox.Show("전화번호가 추가되었습니다");
+                    dbconn.Close();
+                }
+                else
+                {
                     dbconn.Close();
                 }
             }
@@ -801,15 +807,15 @@ namespace CUSTPOS
         }
 
         /// <summary>
-        /// Acts only when exactly 0x16 bytes are waiting. Reads of any other size are left in the
-        /// port buffer and are not processed here.
+        /// Acts once at least 0x16 bytes (one frame) are waiting, and then reads all that is
+        /// waiting. Fewer bytes are left in the port buffer until more arrive.
         /// </summary>
         private void sp1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             try
             {
                 int bytesToRead = this.sp1.BytesToRead;
-                if (bytesToRead == 0x16)
+                if (bytesToRead >= 0x16)
                 {
                     byte[] buffer = new byte[bytesToRead];
                     try
