@@ -62,10 +62,9 @@ namespace CUSTPOS
                         for (int i = 0; i < dataGridView1.Rows.Count; i++)
                         {
 
-                            // F_SEQ and F_STATUS must be non-null in every existing row, or
-                            // ToString throws here. Rows filled by this method never set F_SEQ, so
-                            // its value comes from the grid's own defaults.
-                            s1 = dataGridView1.Rows[i].Cells["F_SEQ"].Value.ToString();
+                            // ff_seq and F_STATUS must be non-null in every existing row, or
+                            // ToString throws here. Every fill of this grid sets both.
+                            s1 = dataGridView1.Rows[i].Cells["ff_seq"].Value.ToString();
                             s2 = dataGridView1.Rows[i].Cells["F_STATUS"].Value.ToString();
 
                             // Every existing row is matched against every incoming record, so the

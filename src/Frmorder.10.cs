@@ -228,7 +228,7 @@ namespace CUSTPOS
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
                                 int differenceMin = ts.Minutes;
-                                int differenceSec = ts.Seconds;
+                                int differenceSec = (int)ts.TotalSeconds;
 
                                 // Past the wait the order goes to cac whatever its fee. Before it,
                                 // only a fee of "0" sends it straight to cac1. The blocks below
@@ -269,7 +269,7 @@ namespace CUSTPOS
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
                                 int differenceMin = ts.Minutes;
-                                int differenceSec = ts.Seconds;
+                                int differenceSec = (int)ts.TotalSeconds;
 
                                 if (differenceSec > 30)
                                 {
@@ -305,12 +305,12 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
-                                // From here on the tests use >= on ts.Minutes, while the seconds
-                                // settings above use > on ts.Seconds. So 1분 passes at exactly one
-                                // minute, but 15초 needs more than 15.
+                                // From here on the tests use >= on the whole minutes waited, while
+                                // the seconds settings above use > on the whole seconds. So 1분
+                                // passes at exactly one minute, but 15초 needs more than 15.
                                 if (differenceMin >= 1)
                                 {
                                     ftek_gbn = "1";
@@ -346,7 +346,7 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 2)
@@ -385,7 +385,7 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 3)
@@ -422,7 +422,7 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 4)
@@ -459,7 +459,7 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 5)
@@ -495,7 +495,7 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 10)
@@ -531,7 +531,7 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 20)
@@ -567,7 +567,7 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 30)
@@ -981,10 +981,12 @@ namespace CUSTPOS
         /// This restores R_TIME the way button23 presets it, with the same override order, but it
         /// neither clears textBox2 nor shows panel20. Only codes "01" to "10" are mapped here. For
         /// "11" to "13" the index stays as it was until the v_R_DELV_YN and v_F_STOREKONGI
-        /// overrides apply.
+        /// overrides apply. The minimum check is off while it runs, so an override below the
+        /// minimum is kept rather than refused again.
         /// </summary>
         private void rtimeset()
         {
+            R_TIME.SelectedIndexChanged -= R_TIME_SelectedIndexChanged;
             if (FrmMain.v_R_TIME_STD == "01")
             {
                 R_TIME.SelectedIndex = 0;
@@ -1096,6 +1098,7 @@ namespace CUSTPOS
                 }
                 R_TIME.Enabled = false;
             }
+            R_TIME.SelectedIndexChanged += R_TIME_SelectedIndexChanged;
         }
         private void button29_Click(object sender, EventArgs e)
         {

@@ -312,5 +312,39 @@ namespace CUSTPOS.Tests
             Assert.Equal(321, grid.Columns["F_CUST_ADDR2"].Width);
             board.Close();
         }
+
+        [Fact]
+        public void BatchWithAlertsOnRefillsTheListedBoard()
+        {
+            FrmOrder board = Board();
+            Get<CheckBox>(board, "checkBox5").Checked = true;
+            string[] a = Enumerable.Repeat("", 119).ToArray();
+            a[1] = "03"; a[6] = "3500"; a[9] = "12000"; a[48] = "2";
+            board.Setlat2(string.Join("^", a) + "|");
+            DataGridViewRow row = Rows(board).Single();
+            Assert.Equal("2", row.Cells["ff_seq"].Value);
+            Assert.Equal("배차", row.Cells["F_STATUSNM"].Value);
+            board.Close();
+        }
+
+        /// <summary>A delivery default (35분) below a 40분 minimum: the refused preset is put back once, not refused again and again.</summary>
+        [Fact]
+        public void PickupTimeBelowTheMinimumIsRefusedOnce()
+        {
+            FrmOrder board = Board();
+            FrmMain.v_R_TIME_STD = "09";
+            FrmMain.v_R_DELV_YN = "1";
+            FrmMain.V_R_TIME_STDCHK = "0";
+            bool looped = false;
+            Timer guard = new Timer { Interval = 3000 };
+            guard.Tick += (s, e) => { looped = true; FrmMain.V_R_TIME_STDCHK = "1"; guard.Stop(); };
+            guard.Start();
+            Assert.Equal("선택할수 없습니다", Answering(() => Call(board, "button23_Click")));
+            guard.Stop();
+            Assert.False(looped);
+            Assert.Equal("35분", Get<ComboBox>(board, "R_TIME").Text);
+            board.Close();
+            FrmMain.LoadSession();
+        }
     }
 }

@@ -161,16 +161,21 @@ namespace CUSTPOS.Tests
             });
         }
 
-        /// <summary>With a one-minute wait, timer2 dispatches a five-minute-old waiting order only inside the store's HHmm hours.</summary>
-        [Fact]
-        public void TimerHandsAWaitingOrderOnOnlyWithinTheOpeningHours()
+        /// <summary>
+        /// timer2 dispatches a waiting order that has waited longer than the wait setting as a whole
+        /// (70 s against 15초, 61 min against 2분) only inside the store's HHmm hours.
+        /// </summary>
+        [Theory]
+        [InlineData("15초", 70)]
+        [InlineData("2분", 3660)]
+        public void TimerHandsAWaitingOrderOnOnlyWithinTheOpeningHours(string wtime, int waited)
         {
             AsStore("905", "5", () =>
             {
                 string seq = Order("00", Ymd(0), DateTime.Now.ToString("HHmm"), "1", "2", 15000, 0);
-                Execute("update N_ORDER set F_INPUTDTE = @d where F_SEQ = @q", new SqlParameter("@d", DateTime.Now.AddMinutes(-5).ToString("yyyy-MM-dd HH:mm:ss")),
+                Execute("update N_ORDER set F_INPUTDTE = @d where F_SEQ = @q", new SqlParameter("@d", DateTime.Now.AddSeconds(-waited).ToString("yyyy-MM-dd HH:mm:ss")),
                     new SqlParameter("@q", seq));
-                Registry.CurrentUser.CreateSubKey("ResCust").SetValue("wtime", "1분");
+                Registry.CurrentUser.CreateSubKey("ResCust").SetValue("wtime", wtime);
                 FrmOrder board = Open<FrmOrder>(false);
                 Get<Timer>(board, "timer2").Enabled = false;
                 try
