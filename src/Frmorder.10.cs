@@ -179,10 +179,10 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                // The 오후 and 오전 markers are stripped before Convert.ToDateTime
-                                // parses the text with the current culture.
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                // The 오후 and 오전 markers become PM and AM, which Convert.ToDateTime
+                                // reads in any culture, so an afternoon time keeps its 12 hours.
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 // If the order date is later than now, the span is negative. It
@@ -218,8 +218,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -259,8 +259,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -296,8 +296,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -337,8 +337,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -376,8 +376,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -413,8 +413,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -450,8 +450,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -486,8 +486,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -522,8 +522,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -558,8 +558,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
