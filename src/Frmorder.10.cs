@@ -17,7 +17,7 @@ namespace CUSTPOS
             // kilometres rounded to two decimals.
             double theta = lon1 - lon2;
             double dist = Math.Sin(deg2rad(lat1)) * Math.Sin(deg2rad(lat2)) + Math.Cos(deg2rad(lat1)) * Math.Cos(deg2rad(lat2)) * Math.Cos(deg2rad(theta));
-            dist = Math.Acos(dist);
+            dist = Math.Acos(Math.Min(1, dist));
             dist = rad2deg(dist);
             // The central angle in degrees times 60 gives nautical miles, one per arc minute.
             // Times 1.1515 gives statute miles, and times 1.609344 gives kilometres. Example: two
@@ -50,53 +50,59 @@ namespace CUSTPOS
             button1.Text = v_now.ToShortDateString() + " " + WeekDay(v_now).ToString() + " " + v_now.ToLongTimeString();
             DBCONN v_DBCONN = new DBCONN();
             v_DBCONN.Open();
-            // The server's clock decides opening hours, not the terminal's. Style 114 gives
-            // hh:mi:ss:mmm. Removing the colons and taking substring from position 0 with length 5
-            // yields only the first four characters, because SQL Server treats position 0 as one
-            // place before the first character. Example: 14:05:09:123 becomes 140509123 and then
-            // 1405.
-            string v_sql = " select substring(replace(convert(varchar,getdate(),114),':',''),0,5) as curtime   ";
-            DataSet ds = v_DBCONN.GetDataSet(v_sql);
-            // If the query returns no row, the opening-hours check is skipped and orders are
-            // processed.
-            if (ds.Tables[0].Rows.Count > 0)
+            try
             {
-                string v_curtime = ds.Tables[0].Rows[0]["curtime"].ToString();
-                // This is a same-day window. Outside TIMEF..TIMEE, both ends inclusive, the tick
-                // returns without handing any order on. The configured values are compared as
-                // integers against the four-digit HHmm number, as FrmMain reads them: 09:30 is
-                // 930.
-                if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF) < Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE))
+                // The server's clock decides opening hours, not the terminal's. Style 114 gives
+                // hh:mi:ss:mmm. Removing the colons and taking substring from position 0 with length 5
+                // yields only the first four characters, because SQL Server treats position 0 as one
+                // place before the first character. Example: 14:05:09:123 becomes 140509123 and then
+                // 1405.
+                string v_sql = " select substring(replace(convert(varchar,getdate(),114),':',''),0,5) as curtime   ";
+                DataSet ds = v_DBCONN.GetDataSet(v_sql);
+                // If the query returns no row, the opening-hours check is skipped and orders are
+                // processed.
+                if (ds.Tables[0].Rows.Count > 0)
                 {
-                    if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF) > Convert.ToInt32(v_curtime))
+                    string v_curtime = ds.Tables[0].Rows[0]["curtime"].ToString();
+                    // This is a same-day window. Outside TIMEF..TIMEE, both ends inclusive, the tick
+                    // returns without handing any order on. The configured values are compared as
+                    // integers against the four-digit HHmm number, as FrmMain reads them: 09:30 is
+                    // 930.
+                    if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF) < Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE))
                     {
-                        v_DBCONN.Close();
-                        return;
+                        if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF) > Convert.ToInt32(v_curtime))
+                        {
+                            v_DBCONN.Close();
+                            return;
+                        }
+                        else
+                        {
+                            if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE) < Convert.ToInt32(v_curtime))
+                            {
+                                v_DBCONN.Close();
+                                return;
+                            }
+                        }
                     }
                     else
                     {
-                        if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE) < Convert.ToInt32(v_curtime))
+                        // This branch handles a window that crosses midnight, where TIMEF is not below
+                        // TIMEE. The screen is closed only strictly between TIMEE and TIMEF. Example:
+                        // with TIMEF 1000 and TIMEE 0200 it is closed at 0300 and open at 2300
+                        // and 0100. If TIMEF equals TIMEE this test is never true, so the screen
+                        // counts as always open.
+                        if ((Convert.ToInt32(v_curtime) < Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF)) && (Convert.ToInt32(v_curtime) > Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE)))
                         {
                             v_DBCONN.Close();
                             return;
                         }
                     }
                 }
-                else
-                {
-                    // This branch handles a window that crosses midnight, where TIMEF is not below
-                    // TIMEE. The screen is closed only strictly between TIMEE and TIMEF. Example:
-                    // with TIMEF 1000 and TIMEE 0200 it is closed at 0300 and open at 2300
-                    // and 0100. If TIMEF equals TIMEE this test is never true, so the screen
-                    // counts as always open.
-                    if ((Convert.ToInt32(v_curtime) < Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF)) && (Convert.ToInt32(v_curtime) > Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE)))
-                    {
-                        v_DBCONN.Close();
-                        return;
-                    }
-                }
             }
-            v_DBCONN.Close();
+            finally
+            {
+                v_DBCONN.Close();
+            }
             
             // An exception anywhere in this block ends the pass for all later rows. Examples are a
             // null cell value or a date Convert.ToDateTime cannot parse. The empty catch swallows
