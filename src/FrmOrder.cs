@@ -149,24 +149,24 @@ namespace CUSTPOS
                 // current_row and current_col.
                 dataGridView1.Rows.Clear();
 
-                // The registry value "fontsize" is used both as the font family name and as the
-                // point size, and the same value sets the row height below. A non-numeric value
-                // makes Convert.ToInt16 throw.
+                // The registry value "fontsize" is the point size in the grid's own font family,
+                // and the same value sets the row height below. A non-numeric value makes
+                // Convert.ToInt16 throw.
                 if (getReg2("fontsize") != "")
                 {
                     if (getReg2("bold") == "Y")
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(getReg2("fontsize"), (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
+                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(this.dataGridView1.Font.FontFamily, (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
                     }
                     else
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(getReg2("fontsize"), (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
+                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(this.dataGridView1.Font.FontFamily, (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
                     }
 
                 }
 
                 // icnt is the row limit taken from the S_ORDER_CNT selection. "무제한" maps to 2000.
-                // Any other text leaves it at 0, so only one row is kept.
+                // Any other text leaves it at 0, so no row is kept.
                 int icnt = 0;
                 int rowi = 0;
 
@@ -203,9 +203,9 @@ namespace CUSTPOS
 
                     if (str != "")
                     {
-                        // The test is rowi <= icnt before the increment, so up to icnt + 1 rows
-                        // are added. For example, "30" shows 31 orders.
-                        if (rowi <= icnt)
+                        // The test is rowi < icnt before the increment, so up to icnt rows are
+                        // added. For example, "30" shows 30 orders.
+                        if (rowi < icnt)
                         {
                             rowi++;
 
