@@ -196,6 +196,7 @@ namespace CUSTPOS
 				});
 				RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("Pos");
 				registryKey.SetValue("strheader", this.strheader.ToString());
+				registryKey.Close();
 				// Widths are read for every listed column even though only the first
 				// savedWidthCount are written, so a missing column anywhere in the list still
 				// stops the save.
@@ -210,6 +211,7 @@ namespace CUSTPOS
 					// The width goes under the setting name plus "w"; for "ff_seq" that is
 					// "f_seqw".
 					registryKey.SetValue(GetLayoutSettingName(layoutColumnNames[i]) + "w", columnWidths[i]);
+					registryKey.Close();
 				}
 			}
 			catch (Exception)
