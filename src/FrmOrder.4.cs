@@ -362,316 +362,322 @@ namespace CUSTPOS
 
             DBCONN sSql = new DBCONN();
             sSql.Open();
-
-
-            // The hour is read from the database server clock, not the local clock. It is fetched
-            // only while v_curhh is "0" or empty, and is reused on later calls after that.
-            if (v_curhh == "0" || v_curhh == "")
-            {
-                // Style 108 gives "hh:mm:ss". With the colons removed, the first two characters
-                // are the hour, for example "14:05:09" becomes "140509" and then "14".
-                String aSql = " select  substring(Replace(Convert(varchar(8),Getdate(),108),':',''),1,2) as curhh";
-
-                DataSet aSet = sSql.GetDataSet(aSql);
-                if (aSet.Tables[0].Rows.Count > 0)
-                {
-                    v_curhh = aSet.Tables[0].Rows[0]["curhh"].ToString();
-                }
-
-
-            }
-
-
-            String strSql = "";
-
-            String Sdate = "";
-            String Edate = "";
-
-            strSql = "";
-
-            // With checkBox8 ticked, the query uses mode '3' with the two picked dates and
-            // hour-precise bounds. Otherwise it uses mode '1' or '2' from the server hour.
-            if (checkBox8.Checked)
+            try
             {
 
-                //시작일자
 
+                // The hour is read from the database server clock, not the local clock. It is fetched
+                // only while v_curhh is "0" or empty, and is reused on later calls after that.
+                if (v_curhh == "0" || v_curhh == "")
+                {
+                    // Style 108 gives "hh:mm:ss". With the colons removed, the first two characters
+                    // are the hour, for example "14:05:09" becomes "140509" and then "14".
+                    String aSql = " select  substring(Replace(Convert(varchar(8),Getdate(),108),':',''),1,2) as curhh";
 
-                if (comboBox3.Text == "1")
-                {
-                    // Sdate is the start date as yyyyMMdd plus the picked hour as hhmm, for
-                    // example hour "9" on 2 March gives "yyyy0302" + "0900". If the combo text
-                    // matches no hour, Sdate stays empty.
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0100";
-
-                }
-                if (comboBox3.Text == "2")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0200";
-                }
-                if (comboBox3.Text == "3")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0300";
-                }
-                if (comboBox3.Text == "4")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0400";
-                }
-                if (comboBox3.Text == "5")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0500";
-                }
-                if (comboBox3.Text == "6")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0600";
-                }
-                if (comboBox3.Text == "7")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0700";
-                }
-                if (comboBox3.Text == "8")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0800";
-                }
-                if (comboBox3.Text == "9")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0900";
-                }
-                if (comboBox3.Text == "10")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1000";
-                }
-                if (comboBox3.Text == "11")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1100";
-                }
-                if (comboBox3.Text == "12")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1200";
-                }
-                if (comboBox3.Text == "13")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1300";
-                }
-                if (comboBox3.Text == "14")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1400";
-                }
-                if (comboBox3.Text == "15")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1500";
-                }
-                if (comboBox3.Text == "16")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1600";
-                }
-                if (comboBox3.Text == "17")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1700";
-                }
-                if (comboBox3.Text == "18")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1800";
-
-                }
-                if (comboBox3.Text == "19")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1900";
-                }
-                if (comboBox3.Text == "20")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "2000";
-                }
-                if (comboBox3.Text == "21")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "2100";
-                }
-                if (comboBox3.Text == "22")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "2200";
-                }
-                if (comboBox3.Text == "23")
-                {
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "2300";
-                }
-                if (comboBox3.Text == "24")
-                {
-                    // A start hour of "24" becomes 0000 of the same picked date. An end hour of
-                    // "24" becomes 2400 instead.
-                    Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0000";
-                }
-
-
-
-                //종료일자
-
-                if (comboBox4.Text == "1")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0100";
-
-                }
-                if (comboBox4.Text == "2")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0200";
-                }
-                if (comboBox4.Text == "3")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0300";
-                }
-                if (comboBox4.Text == "4")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0400";
-                }
-                if (comboBox4.Text == "5")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0500";
-                }
-                if (comboBox4.Text == "6")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0600";
-                }
-                if (comboBox4.Text == "7")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0700";
-                }
-                if (comboBox4.Text == "8")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0800";
-                }
-                if (comboBox4.Text == "9")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0900";
-                }
-                if (comboBox4.Text == "10")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1000";
-                }
-                if (comboBox4.Text == "11")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1100";
-                }
-                if (comboBox4.Text == "12")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1200";
-                }
-                if (comboBox4.Text == "13")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1300";
-                }
-                if (comboBox4.Text == "14")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1400";
-                }
-                if (comboBox4.Text == "15")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1500";
-                }
-                if (comboBox4.Text == "16")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1600";
-                }
-                if (comboBox4.Text == "17")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1700";
-                }
-                if (comboBox4.Text == "18")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1800";
-
-                }
-                if (comboBox4.Text == "19")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1900";
-                }
-                if (comboBox4.Text == "20")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "2000";
-                }
-                if (comboBox4.Text == "21")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "2100";
-                }
-                if (comboBox4.Text == "22")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "2200";
-                }
-                if (comboBox4.Text == "23")
-                {
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "2300";
-                }
-                if (comboBox4.Text == "24")
-                {
-                    // "2400" is passed as written, so the procedure receives an end bound past
-                    // 2300 of the chosen end date.
-                    Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "2400";
-                }
-
-
-
-                // The values are joined straight into the exec text, so each argument has to stay
-                // free of quote characters for the statement to parse.
-                strSql += " exec [dbo].[pr_pos_Inq_totaln] '" + FrmMain.v_SEQ + "','3','" + T_REGDTE.Value.ToString("yyyyMMdd") + "','" + T_REGDTE1.Value.ToString("yyyyMMdd") + "','" + Sdate + "','" + Edate + "'  ";
-
-            }
-            else
-            {
-                    // Server hours 7 through 23 select mode '1', and hours 0 through 6 select mode
-                    // '2'. Sdate and Edate are always empty strings on this path. A v_curhh that
-                    // is not numeric throws here.
-                    if (Convert.ToInt32(v_curhh) < 24 && Convert.ToInt32(v_curhh) > 6)
+                    DataSet aSet = sSql.GetDataSet(aSql);
+                    if (aSet.Tables[0].Rows.Count > 0)
                     {
-                        strSql += " exec [dbo].[pr_pos_Inq_totaln] '" + FrmMain.v_SEQ + "','1','" + Sdate + "','" + Edate + "'  ";
-                    }
-                    else
-                    {
-                        strSql += " exec [dbo].[pr_pos_Inq_totaln] '" + FrmMain.v_SEQ + "','2','" + Sdate + "','" + Edate + "'  ";
-
+                        v_curhh = aSet.Tables[0].Rows[0]["curhh"].ToString();
                     }
 
 
-            }
+                }
+
+
+                String strSql = "";
+
+                String Sdate = "";
+                String Edate = "";
+
+                strSql = "";
+
+                // With checkBox8 ticked, the query uses mode '3' with the two picked dates and
+                // hour-precise bounds. Otherwise it uses mode '1' or '2' from the server hour.
+                if (checkBox8.Checked)
+                {
+
+                    //시작일자
+
+
+                    if (comboBox3.Text == "1")
+                    {
+                        // Sdate is the start date as yyyyMMdd plus the picked hour as hhmm, for
+                        // example hour "9" on 2 March gives "yyyy0302" + "0900". If the combo text
+                        // matches no hour, Sdate stays empty.
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0100";
+
+                    }
+                    if (comboBox3.Text == "2")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0200";
+                    }
+                    if (comboBox3.Text == "3")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0300";
+                    }
+                    if (comboBox3.Text == "4")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0400";
+                    }
+                    if (comboBox3.Text == "5")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0500";
+                    }
+                    if (comboBox3.Text == "6")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0600";
+                    }
+                    if (comboBox3.Text == "7")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0700";
+                    }
+                    if (comboBox3.Text == "8")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0800";
+                    }
+                    if (comboBox3.Text == "9")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0900";
+                    }
+                    if (comboBox3.Text == "10")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1000";
+                    }
+                    if (comboBox3.Text == "11")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1100";
+                    }
+                    if (comboBox3.Text == "12")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1200";
+                    }
+                    if (comboBox3.Text == "13")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1300";
+                    }
+                    if (comboBox3.Text == "14")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1400";
+                    }
+                    if (comboBox3.Text == "15")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1500";
+                    }
+                    if (comboBox3.Text == "16")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1600";
+                    }
+                    if (comboBox3.Text == "17")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1700";
+                    }
+                    if (comboBox3.Text == "18")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1800";
+
+                    }
+                    if (comboBox3.Text == "19")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "1900";
+                    }
+                    if (comboBox3.Text == "20")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "2000";
+                    }
+                    if (comboBox3.Text == "21")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "2100";
+                    }
+                    if (comboBox3.Text == "22")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "2200";
+                    }
+                    if (comboBox3.Text == "23")
+                    {
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "2300";
+                    }
+                    if (comboBox3.Text == "24")
+                    {
+                        // A start hour of "24" becomes 0000 of the same picked date. An end hour of
+                        // "24" becomes 2400 instead.
+                        Sdate = T_REGDTE.Value.ToString("yyyyMMdd") + "0000";
+                    }
+
+
+
+                    //종료일자
+
+                    if (comboBox4.Text == "1")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0100";
+
+                    }
+                    if (comboBox4.Text == "2")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0200";
+                    }
+                    if (comboBox4.Text == "3")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0300";
+                    }
+                    if (comboBox4.Text == "4")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0400";
+                    }
+                    if (comboBox4.Text == "5")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0500";
+                    }
+                    if (comboBox4.Text == "6")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0600";
+                    }
+                    if (comboBox4.Text == "7")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0700";
+                    }
+                    if (comboBox4.Text == "8")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0800";
+                    }
+                    if (comboBox4.Text == "9")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "0900";
+                    }
+                    if (comboBox4.Text == "10")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1000";
+                    }
+                    if (comboBox4.Text == "11")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1100";
+                    }
+                    if (comboBox4.Text == "12")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1200";
+                    }
+                    if (comboBox4.Text == "13")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1300";
+                    }
+                    if (comboBox4.Text == "14")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1400";
+                    }
+                    if (comboBox4.Text == "15")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1500";
+                    }
+                    if (comboBox4.Text == "16")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1600";
+                    }
+                    if (comboBox4.Text == "17")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1700";
+                    }
+                    if (comboBox4.Text == "18")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1800";
+
+                    }
+                    if (comboBox4.Text == "19")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "1900";
+                    }
+                    if (comboBox4.Text == "20")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "2000";
+                    }
+                    if (comboBox4.Text == "21")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "2100";
+                    }
+                    if (comboBox4.Text == "22")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "2200";
+                    }
+                    if (comboBox4.Text == "23")
+                    {
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "2300";
+                    }
+                    if (comboBox4.Text == "24")
+                    {
+                        // "2400" is passed as written, so the procedure receives an end bound past
+                        // 2300 of the chosen end date.
+                        Edate = T_REGDTE1.Value.ToString("yyyyMMdd") + "2400";
+                    }
+
+
+
+                    // The values are joined straight into the exec text, so each argument has to stay
+                    // free of quote characters for the statement to parse.
+                    strSql += " exec [dbo].[pr_pos_Inq_totaln] '" + FrmMain.v_SEQ + "','3','" + T_REGDTE.Value.ToString("yyyyMMdd") + "','" + T_REGDTE1.Value.ToString("yyyyMMdd") + "','" + Sdate + "','" + Edate + "'  ";
+
+                }
+                else
+                {
+                        // Server hours 7 through 23 select mode '1', and hours 0 through 6 select mode
+                        // '2'. Sdate and Edate are always empty strings on this path. A v_curhh that
+                        // is not numeric throws here.
+                        if (Convert.ToInt32(v_curhh) < 24 && Convert.ToInt32(v_curhh) > 6)
+                        {
+                            strSql += " exec [dbo].[pr_pos_Inq_totaln] '" + FrmMain.v_SEQ + "','1','" + Sdate + "','" + Edate + "'  ";
+                        }
+                        else
+                        {
+                            strSql += " exec [dbo].[pr_pos_Inq_totaln] '" + FrmMain.v_SEQ + "','2','" + Sdate + "','" + Edate + "'  ";
+
+                        }
+
+
+                }
             
 
-            // The procedure must return the columns cnt1 to cnt10, cnt4amt, cnt5amt and cardamt.
-            // Any missing column throws when it is read below.
-            DataSet cDsq1 = sSql.GetDataSet(strSql);
-            if (cDsq1.Tables[0].Rows.Count > 0)
-            {
-                // Every pass overwrites button3.Text from scratch, so only the last returned row
-                // stays visible.
-                for (int i = 0; i < cDsq1.Tables[0].Rows.Count; i++)
+                // The procedure must return the columns cnt1 to cnt10, cnt4amt, cnt5amt and cardamt.
+                // Any missing column throws when it is read below.
+                DataSet cDsq1 = sSql.GetDataSet(strSql);
+                if (cDsq1.Tables[0].Rows.Count > 0)
                 {
-                    button3.Text = "전체:" + cDsq1.Tables[0].Rows[i]["cnt1"].ToString() + "건";
-                    button3.Text += " 현금:" + cDsq1.Tables[0].Rows[i]["cnt2"].ToString() + "건";
-                    button3.Text += " 카드:" + cDsq1.Tables[0].Rows[i]["cnt3"].ToString() + "건";
-                    button3.Text += " 선결제:" + cDsq1.Tables[0].Rows[i]["cnt4"].ToString() + "건";
-                    button3.Text += " 취소:" + cDsq1.Tables[0].Rows[i]["cnt5"].ToString() + "건";
-                    button3.Text += " 예약:" + cDsq1.Tables[0].Rows[i]["cnt6"].ToString() + "건" + Environment.NewLine;
-                    // The amounts must fit in Int32. The "#,###" format turns 1234567 into
-                    // "1,234,567" and shows 0 as an empty string, so a zero amount appears as just
-                    // "원".
-                    button3.Text += " 음식금액:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt8"].ToString())) + "원";
-                    button3.Text += " 배달비:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt9"].ToString())) + "원";
-                    button3.Text += ":" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt10"].ToString())) + "건";
-                    button3.Text += " 현금결제액:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt5amt"].ToString())) + "원";
-                    button3.Text += " 선결제액:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt4amt"].ToString())) + "원";
-                    button3.Text += " 카드결제액:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cardamt"].ToString())) + "원";
-                    button3.Text += " /자체:" + cDsq1.Tables[0].Rows[i]["cnt7"].ToString() + "건";
-                    // The clock label is refreshed only when the procedure returns at least one
-                    // row.
-                    DateTime nowdate = DateTime.Now;
+                    // Every pass overwrites button3.Text from scratch, so only the last returned row
+                    // stays visible.
+                    for (int i = 0; i < cDsq1.Tables[0].Rows.Count; i++)
+                    {
+                        button3.Text = "전체:" + cDsq1.Tables[0].Rows[i]["cnt1"].ToString() + "건";
+                        button3.Text += " 현금:" + cDsq1.Tables[0].Rows[i]["cnt2"].ToString() + "건";
+                        button3.Text += " 카드:" + cDsq1.Tables[0].Rows[i]["cnt3"].ToString() + "건";
+                        button3.Text += " 선결제:" + cDsq1.Tables[0].Rows[i]["cnt4"].ToString() + "건";
+                        button3.Text += " 취소:" + cDsq1.Tables[0].Rows[i]["cnt5"].ToString() + "건";
+                        button3.Text += " 예약:" + cDsq1.Tables[0].Rows[i]["cnt6"].ToString() + "건" + Environment.NewLine;
+                        // The amounts must fit in Int32. The "#,###" format turns 1234567 into
+                        // "1,234,567" and shows 0 as an empty string, so a zero amount appears as just
+                        // "원".
+                        button3.Text += " 음식금액:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt8"].ToString())) + "원";
+                        button3.Text += " 배달비:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt9"].ToString())) + "원";
+                        button3.Text += ":" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt10"].ToString())) + "건";
+                        button3.Text += " 현금결제액:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt5amt"].ToString())) + "원";
+                        button3.Text += " 선결제액:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt4amt"].ToString())) + "원";
+                        button3.Text += " 카드결제액:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cardamt"].ToString())) + "원";
+                        button3.Text += " /자체:" + cDsq1.Tables[0].Rows[i]["cnt7"].ToString() + "건";
+                        // The clock label is refreshed only when the procedure returns at least one
+                        // row.
+                        DateTime nowdate = DateTime.Now;
 
 
-                    button1.Text = nowdate.ToShortDateString() + " " + WeekDay(nowdate) + " " + nowdate.ToLongTimeString();
+                        button1.Text = nowdate.ToShortDateString() + " " + WeekDay(nowdate) + " " + nowdate.ToLongTimeString();
 
 
 
 
+                    }
                 }
+
+
             }
-
-
-            sSql.Close();
+            finally
+            {
+                sSql.Close();
+            }
 
 
         }
@@ -738,6 +744,7 @@ namespace CUSTPOS
 
                     System.IO.StreamReader read = new System.IO.StreamReader(path);
                     string s = read.ReadToEnd();
+                    read.Close();
 
                     // Lines are split on '\r' only. With CRLF files, every line after the first
                     // starts with '\n' in its first field. A trailing line break adds a final row
