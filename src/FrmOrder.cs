@@ -62,10 +62,9 @@ namespace CUSTPOS
                         for (int i = 0; i < dataGridView1.Rows.Count; i++)
                         {
 
-                            // F_SEQ and F_STATUS must be non-null in every existing row, or
-                            // ToString throws here. Rows filled by this method never set F_SEQ, so
-                            // its value comes from the grid's own defaults.
-                            s1 = dataGridView1.Rows[i].Cells["F_SEQ"].Value.ToString();
+                            // ff_seq and F_STATUS must be non-null in every existing row, or
+                            // ToString throws here. Every fill of this grid sets both.
+                            s1 = dataGridView1.Rows[i].Cells["ff_seq"].Value.ToString();
                             s2 = dataGridView1.Rows[i].Cells["F_STATUS"].Value.ToString();
 
                             // Every existing row is matched against every incoming record, so the
@@ -150,24 +149,24 @@ namespace CUSTPOS
                 // current_row and current_col.
                 dataGridView1.Rows.Clear();
 
-                // The registry value "fontsize" is used both as the font family name and as the
-                // point size, and the same value sets the row height below. A non-numeric value
-                // makes Convert.ToInt16 throw.
+                // The registry value "fontsize" is the point size in the grid's own font family,
+                // and the same value sets the row height below. A non-numeric value makes
+                // Convert.ToInt16 throw.
                 if (getReg2("fontsize") != "")
                 {
                     if (getReg2("bold") == "Y")
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(getReg2("fontsize"), (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
+                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(this.dataGridView1.Font.FontFamily, (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
                     }
                     else
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(getReg2("fontsize"), (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
+                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(this.dataGridView1.Font.FontFamily, (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
                     }
 
                 }
 
                 // icnt is the row limit taken from the S_ORDER_CNT selection. "무제한" maps to 2000.
-                // Any other text leaves it at 0, so only one row is kept.
+                // Any other text leaves it at 0, so no row is kept.
                 int icnt = 0;
                 int rowi = 0;
 
@@ -204,9 +203,9 @@ namespace CUSTPOS
 
                     if (str != "")
                     {
-                        // The test is rowi <= icnt before the increment, so up to icnt + 1 rows
-                        // are added. For example, "30" shows 31 orders.
-                        if (rowi <= icnt)
+                        // The test is rowi < icnt before the increment, so up to icnt rows are
+                        // added. For example, "30" shows 30 orders.
+                        if (rowi < icnt)
                         {
                             rowi++;
 

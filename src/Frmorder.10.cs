@@ -17,7 +17,7 @@ namespace CUSTPOS
             // kilometres rounded to two decimals.
             double theta = lon1 - lon2;
             double dist = Math.Sin(deg2rad(lat1)) * Math.Sin(deg2rad(lat2)) + Math.Cos(deg2rad(lat1)) * Math.Cos(deg2rad(lat2)) * Math.Cos(deg2rad(theta));
-            dist = Math.Acos(dist);
+            dist = Math.Acos(Math.Min(1, dist));
             dist = rad2deg(dist);
             // The central angle in degrees times 60 gives nautical miles, one per arc minute.
             // Times 1.1515 gives statute miles, and times 1.609344 gives kilometres. Example: two
@@ -50,53 +50,59 @@ namespace CUSTPOS
             button1.Text = v_now.ToShortDateString() + " " + WeekDay(v_now).ToString() + " " + v_now.ToLongTimeString();
             DBCONN v_DBCONN = new DBCONN();
             v_DBCONN.Open();
-            // The server's clock decides opening hours, not the terminal's. Style 114 gives
-            // hh:mi:ss:mmm. Removing the colons and taking substring from position 0 with length 5
-            // yields only the first four characters, because SQL Server treats position 0 as one
-            // place before the first character. Example: 14:05:09:123 becomes 140509123 and then
-            // 1405.
-            string v_sql = " select substring(replace(convert(varchar,getdate(),114),':',''),0,5) as curtime   ";
-            DataSet ds = v_DBCONN.GetDataSet(v_sql);
-            // If the query returns no row, the opening-hours check is skipped and orders are
-            // processed.
-            if (ds.Tables[0].Rows.Count > 0)
+            try
             {
-                string v_curtime = ds.Tables[0].Rows[0]["curtime"].ToString();
-                // This is a same-day window. Outside TIMEF..TIMEE, both ends inclusive, the tick
-                // returns without handing any order on. The configured values are compared as
-                // integers against the four-digit HHmm number, as FrmMain reads them: 09:30 is
-                // 930.
-                if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF) < Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE))
+                // The server's clock decides opening hours, not the terminal's. Style 114 gives
+                // hh:mi:ss:mmm. Removing the colons and taking substring from position 0 with length 5
+                // yields only the first four characters, because SQL Server treats position 0 as one
+                // place before the first character. Example: 14:05:09:123 becomes 140509123 and then
+                // 1405.
+                string v_sql = " select substring(replace(convert(varchar,getdate(),114),':',''),0,5) as curtime   ";
+                DataSet ds = v_DBCONN.GetDataSet(v_sql);
+                // If the query returns no row, the opening-hours check is skipped and orders are
+                // processed.
+                if (ds.Tables[0].Rows.Count > 0)
                 {
-                    if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF) > Convert.ToInt32(v_curtime))
+                    string v_curtime = ds.Tables[0].Rows[0]["curtime"].ToString();
+                    // This is a same-day window. Outside TIMEF..TIMEE, both ends inclusive, the tick
+                    // returns without handing any order on. The configured values are compared as
+                    // integers against the four-digit HHmm number, as FrmMain reads them: 09:30 is
+                    // 930.
+                    if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF) < Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE))
                     {
-                        v_DBCONN.Close();
-                        return;
+                        if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF) > Convert.ToInt32(v_curtime))
+                        {
+                            v_DBCONN.Close();
+                            return;
+                        }
+                        else
+                        {
+                            if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE) < Convert.ToInt32(v_curtime))
+                            {
+                                v_DBCONN.Close();
+                                return;
+                            }
+                        }
                     }
                     else
                     {
-                        if (Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE) < Convert.ToInt32(v_curtime))
+                        // This branch handles a window that crosses midnight, where TIMEF is not below
+                        // TIMEE. The screen is closed only strictly between TIMEE and TIMEF. Example:
+                        // with TIMEF 1000 and TIMEE 0200 it is closed at 0300 and open at 2300
+                        // and 0100. If TIMEF equals TIMEE this test is never true, so the screen
+                        // counts as always open.
+                        if ((Convert.ToInt32(v_curtime) < Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF)) && (Convert.ToInt32(v_curtime) > Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE)))
                         {
                             v_DBCONN.Close();
                             return;
                         }
                     }
                 }
-                else
-                {
-                    // This branch handles a window that crosses midnight, where TIMEF is not below
-                    // TIMEE. The screen is closed only strictly between TIMEE and TIMEF. Example:
-                    // with TIMEF 1000 and TIMEE 0200 it is closed at 0300 and open at 2300
-                    // and 0100. If TIMEF equals TIMEE this test is never true, so the screen
-                    // counts as always open.
-                    if ((Convert.ToInt32(v_curtime) < Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF)) && (Convert.ToInt32(v_curtime) > Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE)))
-                    {
-                        v_DBCONN.Close();
-                        return;
-                    }
-                }
             }
-            v_DBCONN.Close();
+            finally
+            {
+                v_DBCONN.Close();
+            }
             
             // An exception anywhere in this block ends the pass for all later rows. Examples are a
             // null cell value or a date Convert.ToDateTime cannot parse. The empty catch swallows
@@ -179,10 +185,10 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                // The 오후 and 오전 markers are stripped before Convert.ToDateTime
-                                // parses the text with the current culture.
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                // The 오후 and 오전 markers become PM and AM, which Convert.ToDateTime
+                                // reads in any culture, so an afternoon time keeps its 12 hours.
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 // If the order date is later than now, the span is negative. It
@@ -218,8 +224,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -228,7 +234,7 @@ namespace CUSTPOS
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
                                 int differenceMin = ts.Minutes;
-                                int differenceSec = ts.Seconds;
+                                int differenceSec = (int)ts.TotalSeconds;
 
                                 // Past the wait the order goes to cac whatever its fee. Before it,
                                 // only a fee of "0" sends it straight to cac1. The blocks below
@@ -259,8 +265,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -269,7 +275,7 @@ namespace CUSTPOS
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
                                 int differenceMin = ts.Minutes;
-                                int differenceSec = ts.Seconds;
+                                int differenceSec = (int)ts.TotalSeconds;
 
                                 if (differenceSec > 30)
                                 {
@@ -296,8 +302,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -305,12 +311,12 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
-                                // From here on the tests use >= on ts.Minutes, while the seconds
-                                // settings above use > on ts.Seconds. So 1분 passes at exactly one
-                                // minute, but 15초 needs more than 15.
+                                // From here on the tests use >= on the whole minutes waited, while
+                                // the seconds settings above use > on the whole seconds. So 1분
+                                // passes at exactly one minute, but 15초 needs more than 15.
                                 if (differenceMin >= 1)
                                 {
                                     ftek_gbn = "1";
@@ -337,8 +343,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -346,7 +352,7 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 2)
@@ -376,8 +382,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -385,7 +391,7 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 3)
@@ -413,8 +419,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -422,7 +428,7 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 4)
@@ -450,8 +456,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -459,7 +465,7 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 5)
@@ -486,8 +492,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -495,7 +501,7 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 10)
@@ -522,8 +528,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -531,7 +537,7 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 20)
@@ -558,8 +564,8 @@ namespace CUSTPOS
                             {
                                 string v_year = System.DateTime.Now.ToString("yyyy");
                                 string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                                v_date = v_date.Replace("오후", "");
-                                v_date = v_date.Replace("오전", "");
+                                v_date = v_date.Replace("오후", "PM");
+                                v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
                                 DateTime newDate = System.DateTime.Now;
                                 TimeSpan ts = newDate - oldDate;
@@ -567,7 +573,7 @@ namespace CUSTPOS
 
                                 int differenceDate = ts.Days;
                                 int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
+                                int differenceMin = (int)ts.TotalMinutes;
                                 int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 30)
@@ -981,10 +987,12 @@ namespace CUSTPOS
         /// This restores R_TIME the way button23 presets it, with the same override order, but it
         /// neither clears textBox2 nor shows panel20. Only codes "01" to "10" are mapped here. For
         /// "11" to "13" the index stays as it was until the v_R_DELV_YN and v_F_STOREKONGI
-        /// overrides apply.
+        /// overrides apply. The minimum check is off while it runs, so an override below the
+        /// minimum is kept rather than refused again.
         /// </summary>
         private void rtimeset()
         {
+            R_TIME.SelectedIndexChanged -= R_TIME_SelectedIndexChanged;
             if (FrmMain.v_R_TIME_STD == "01")
             {
                 R_TIME.SelectedIndex = 0;
@@ -1096,6 +1104,7 @@ namespace CUSTPOS
                 }
                 R_TIME.Enabled = false;
             }
+            R_TIME.SelectedIndexChanged += R_TIME_SelectedIndexChanged;
         }
         private void button29_Click(object sender, EventArgs e)
         {
