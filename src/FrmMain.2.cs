@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace CUSTPOS
@@ -142,9 +143,12 @@ namespace CUSTPOS
                 frm.p_BUNGI = this.T_BUNGI.Text;
                 frm.p_DONGHO = this.T_CUST_DONGHO.Text;
 
-                // Rebuilt from the values just handed to the dialog, so FrmSave receives this
-                // address whatever the tab branches above produced.
-                p_CUST_ADDR2 = frm.p_ADDR.Trim() + " " + frm.p_CUSTOMER_ADDRDONGNM.Trim() + " " + frm.p_BUNGI.Trim() + " " + frm.p_CUSTOMER_ADDR.Trim();
+                // Rebuilt from the values just handed to the dialog, except on the third and fourth
+                // tabs, whose address comes from their own box above.
+                if (tabControl2.SelectedIndex != 2 && tabControl2.SelectedIndex != 3)
+                {
+                    p_CUST_ADDR2 = frm.p_ADDR.Trim() + " " + frm.p_CUSTOMER_ADDRDONGNM.Trim() + " " + frm.p_BUNGI.Trim() + " " + frm.p_CUSTOMER_ADDR.Trim();
+                }
                 frm.p_CUST_ADDR2 = p_CUST_ADDR2;
                 string p_fname = "";
                 string p_amt = "";
@@ -257,7 +261,8 @@ namespace CUSTPOS
 
         /// <summary>
         /// Registers the typed customer under the current contract when no customer number exists
-        /// yet.
+        /// yet, and takes the new row's seq as the customer number, so a second click inserts no
+        /// second row.
         /// </summary>
         private void customersave()
         {
@@ -320,6 +325,8 @@ namespace CUSTPOS
             if (insql != "")
             {
                 db.ExecuteSQL(insql);
+                T_CUSTOMER_SEQ.Text = db.GetDataSet(" select isnull(max(seq),0) as seq from N_CUSTOMER_CUST where F_SEQ = @F_SEQ and F_CUST_HPNO = @F_CUST_HPNO ",
+                    new SqlParameter("@F_SEQ", v_SEQ), new SqlParameter("@F_CUST_HPNO", hpno)).Tables[0].Rows[0]["seq"].ToString();
             }
             db.Close();
 

@@ -18,12 +18,12 @@ namespace CUSTPOS {
 		/// </summary>
 		private void button7_Click(object sender, EventArgs e) {
             // The timer is stopped while the query and grid rebuild run, so a tick cannot start a
-            // second refresh over a half-built grid. The empty catch below swallows every failure,
-            // so execution always reaches the line that re-enables it.
+            // second refresh over a half-built grid. The catch below shows any failure and the
+            // finally closes the connection, so execution always reaches the line that re-enables it.
             timer1.Enabled = false;
+            DBCONN n = new DBCONN();
             try
             {
-                DBCONN n = new DBCONN();
                 n.Open();
 
                 // Times stored as "HHMM" are shown as "HH:MM", e.g. '1430' becomes '14:30'.
@@ -236,8 +236,8 @@ namespace CUSTPOS {
 
                 int j = 0;
                 String v_seqchk = "", v_statuschk = "";
-                // On zero rows the grid is not cleared. Rows from the previous refresh stay on
-                // screen, and the colouring loop below still runs over them.
+                // On zero rows the grid is cleared in the else below, so no order of the previous
+                // refresh stays on screen.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     // The alert check must run before Rows.Clear, because it reads the previous
@@ -311,8 +311,8 @@ namespace CUSTPOS {
                         dataGridView1.Rows[j].Cells["F_CUST_ADDRDONGNM2"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM2"].ToString();
                         // "{0:#,###}" gives 12500 -> "12,500", but 0 -> "" because '#' drops a
                         // lone zero. Convert.ToInt32 needs a whole-number string, so an empty or
-                        // decimal value throws, and the catch ends the refresh with the grid only
-                        // partly filled.
+                        // decimal value throws, and the catch shows the error, ending the refresh
+                        // with the grid only partly filled.
                         dataGridView1.Rows[j].Cells["F_ORDER_TOTFEE"].Value = string.Format("{0:#,###}", System.Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_TOTFEE"].ToString()));
                         dataGridView1.Rows[j].Cells["F_KISA_PNM"].Value = ds.Tables[0].Rows[i]["F_KISA_PNM"].ToString();
                         dataGridView1.Rows[j].Cells["F_KISA_NM"].Value = ds.Tables[0].Rows[i]["F_KISA_NM"].ToString();
@@ -448,6 +448,10 @@ namespace CUSTPOS {
 
                     
                 }
+                else
+                {
+                    this.dataGridView1.Rows.Clear();
+                }
                 // Every cell was filled with a string above, so Value.ToString() does not meet
                 // null on rows built here.
                 String v_status = "",v_delvgbnnm = "";
@@ -501,7 +505,12 @@ namespace CUSTPOS {
 			}
 
 
-            catch (Exception) {
+            catch (Exception ex) {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                n.Close();
             }
             timer1.Enabled = true;
         }

@@ -605,10 +605,91 @@ namespace CUSTPOS
                 rk1.SetValue("F_KISA_PSEQw", width65);
 
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
-                // This is the last width written. The order of writes matches width1 to width66,
-                // from "bunho" through "F_KISA_CARGB". Only these first 66 columns get a stored
-                // width, and each one lives under its own value name.
+                // The order of writes matches width1 to width148, from "bunho" through "p1_ADDR",
+                // so every column gets a stored width, each under its own value name.
                 rk1.SetValue("F_KISA_CARGBw", width66);
+                rk1.SetValue("F_PAY_GBNw", width67);
+                rk1.SetValue("F_STATUSw", width68);
+                rk1.SetValue("F_BRAN_CDw", width69);
+                rk1.SetValue("F_CUSTOMER_SEQw", width70);
+                rk1.SetValue("F_KISA_PNMw", width71);
+                rk1.SetValue("F_CUST_ADDRDONGw", width72);
+                rk1.SetValue("F_CUST_POSTNOw", width73);
+                rk1.SetValue("F_CUST_ADDRDONGNMw", width74);
+                rk1.SetValue("F_CUSTOMER_SEQ1w", width75);
+                rk1.SetValue("F_CUSTOMER_SEQ2w", width76);
+                rk1.SetValue("F_CUST_COMPNM2w", width77);
+                rk1.SetValue("F_CUST_PRS2w", width78);
+                rk1.SetValue("F_CUST_DEPT2w", width79);
+                rk1.SetValue("F_CUST_TELNO2w", width80);
+                rk1.SetValue("F_CUST_ADDRDONG2w", width81);
+                rk1.SetValue("F_CUST_POSTNO2w", width82);
+                rk1.SetValue("F_CUST_YAKDO2w", width83);
+                rk1.SetValue("F_ORDER_RSVCHKw", width84);
+                rk1.SetValue("F_ORDER_RSVDTEw", width85);
+                rk1.SetValue("F_ORDER_RSVTIMEw", width86);
+                rk1.SetValue("F_ORDER_RSVMINUTEw", width87);
+                rk1.SetValue("F_ORDER_DELVNMw", width88);
+                rk1.SetValue("F_ORDER_TONGBNMw", width89);
+                rk1.SetValue("F_ORDER_FEETYPENMw", width90);
+                rk1.SetValue("F_ETC1w", width91);
+                rk1.SetValue("F_ETC2w", width92);
+                rk1.SetValue("F_ETC3w", width93);
+                rk1.SetValue("F_ETC4w", width94);
+                rk1.SetValue("F_RECV_SEQw", width95);
+                rk1.SetValue("F_KISA_GROUPCDNMw", width96);
+                rk1.SetValue("F_KISA_JOBGBNMw", width97);
+                rk1.SetValue("F_ORDER_BUNGIw", width98);
+                rk1.SetValue("F_ORDER_BUNGI1w", width99);
+                rk1.SetValue("F_ORDER_BUNGI2w", width100);
+                rk1.SetValue("F_CUST_ADDRDONGNM_Ow", width101);
+                rk1.SetValue("F_CUST_ADDRDONGNM_O1w", width102);
+                rk1.SetValue("F_CUST_ADDRDONGNM_O2w", width103);
+                rk1.SetValue("CUSTOMER_AMTw", width104);
+                rk1.SetValue("F_CUST_ADDR_DETAILw", width105);
+                rk1.SetValue("F_CUST_ADDR1_DETAILw", width106);
+                rk1.SetValue("F_CUST_ADDR2_DETAILw", width107);
+                rk1.SetValue("F_CUST_MILEAGEw", width108);
+                rk1.SetValue("gbnw", width109);
+                rk1.SetValue("F_SIGNw", width110);
+                rk1.SetValue("O_BRAN_CDw", width111);
+                rk1.SetValue("F_CUST_FAREw", width112);
+                rk1.SetValue("F_BRAN_KNMw", width113);
+                rk1.SetValue("F_KISA_CARGBNMw", width114);
+                rk1.SetValue("f_bran_telnow", width115);
+                rk1.SetValue("f_bran_ktelnow", width116);
+                rk1.SetValue("f_SUBWAY_FEEw", width117);
+                rk1.SetValue("f_AUTO_FEEw", width118);
+                rk1.SetValue("f_DAMAS_FEEw", width119);
+                rk1.SetValue("f_VAN_FEEw", width120);
+                rk1.SetValue("f_STON_FEEw", width121);
+                rk1.SetValue("f_LTON_FEEw", width122);
+                rk1.SetValue("f_QUICK_FEEw", width123);
+                rk1.SetValue("F_FOOD_FEEw", width124);
+                rk1.SetValue("F_DEPART_FEEw", width125);
+                rk1.SetValue("F_DAERI_FEEw", width126);
+                rk1.SetValue("F_CYCLE_FEEw", width127);
+                rk1.SetValue("F_PROV_FEEw", width128);
+                rk1.SetValue("F_DOCU_FEEw", width129);
+                rk1.SetValue("F_DAYDELV_FEEw", width130);
+                rk1.SetValue("F_HANG_FEEw", width131);
+                rk1.SetValue("F_FOREGIN_FEEw", width132);
+                rk1.SetValue("F_MOVE_FEEw", width133);
+                rk1.SetValue("F_FLOWER_FEEw", width134);
+                rk1.SetValue("F_CREDITw", width135);
+                rk1.SetValue("F_CUST_B_GBNw", width136);
+                rk1.SetValue("F_CUST_E_GBNw", width137);
+                rk1.SetValue("O_BRAN_NMw", width138);
+                rk1.SetValue("F_DISTANCEw", width139);
+                rk1.SetValue("F_DISTANCEKw", width140);
+                rk1.SetValue("F_REQ_TIMEw", width141);
+                rk1.SetValue("F_LAT2w", width142);
+                rk1.SetValue("F_LNG2w", width143);
+                rk1.SetValue("F_BLD1w", width144);
+                rk1.SetValue("F_BUNGI1w", width145);
+                rk1.SetValue("F_DONGHO1w", width146);
+                rk1.SetValue("F_FOOD_PRICEw", width147);
+                rk1.SetValue("p1_ADDRw", width148);
 
 
 

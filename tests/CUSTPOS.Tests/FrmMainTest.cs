@@ -280,6 +280,7 @@ namespace CUSTPOS.Tests
             DataGridView list = Get<DataGridView>(f, "dataGridView1");
             list.Columns["F_KISA_NM"].DisplayIndex = 0;
             list.Columns["F_CUST_ADDR2"].Width = 321;
+            list.Columns["F_FOOD_PRICE"].Width = 234;
             string[] order = list.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Take(10).Select(c => c.Name).ToArray();
             Assert.Contains("F_KISA_NM", order.Take(2));
             f.Close();
@@ -288,6 +289,7 @@ namespace CUSTPOS.Tests
                 list = Get<DataGridView>(main.ShowChild<FrmMain>(), "dataGridView1");
                 Assert.Equal(order, list.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Take(10).Select(c => c.Name));
                 Assert.Equal(321, list.Columns["F_CUST_ADDR2"].Width);
+                Assert.Equal(234, list.Columns["F_FOOD_PRICE"].Width);
             }
             finally
             {
@@ -345,6 +347,48 @@ namespace CUSTPOS.Tests
             Assert.Contains("01077773201", Text(f, "txtUse1"));
             Assert.Equal("01077773201", Text(f, "T_CUST_HPNO").Replace("-", ""));
             f.Close();
+        }
+
+        [Fact]
+        public void OrderListRefreshOutsideTheOpeningHoursShowsNoOrders()
+        {
+            FrmMain f = Open<FrmMain>();
+            Assert.NotEqual(0, Get<DataGridView>(f, "dataGridView1").Rows.Count);
+            bool morning = DateTime.Now.Hour < 12;
+            FrmMain.v_R_OPEN_TIMEF = morning ? "13" : "01";
+            FrmMain.v_R_OPEN_TIMEE = morning ? "14" : "02";
+            try
+            {
+                Call(f, "button7_Click");
+                Assert.Equal(0, Get<DataGridView>(f, "dataGridView1").Rows.Count);
+            }
+            finally
+            {
+                FrmMain.LoadSession();
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void OrderListRefreshOverAFractionalFeeShowsTheErrorAndReleasesItsConnection()
+        {
+            FrmMain f = Open<FrmMain>();
+            Execute("insert into N_ORDER (F_SEQ, F_CUSTOMER_SEQ, F_BRAN_CD, F_STATUS, F_ORDER_DTE, F_ORDER_TOTFEE, F_ETC4, F_INPUTDTE, F_REGDTE) values (9901, @s, @b, '01', convert(varchar,getdate(),112), 3500.5, '1', getdate(), getdate())",
+                new SqlParameter("@s", FrmMain.v_SEQ), new SqlParameter("@b", FrmMain.v_BRAN_CD));
+            object server = CUSTPOS.Properties.Settings.Default["SqlServer"];
+            // A pool of one connection: the next query finds it only if the refresh gave it back.
+            CUSTPOS.Properties.Settings.Default["SqlServer"] = server + ";Max Pool Size=1;Connect Timeout=2";
+            try
+            {
+                Assert.NotNull(Answering(() => Call(f, "button7_Click")));
+                Assert.Equal(1, Query("select 1 as one").Rows.Count);
+            }
+            finally
+            {
+                CUSTPOS.Properties.Settings.Default["SqlServer"] = server;
+                Execute("delete from N_ORDER where F_SEQ = 9901");
+                f.Close();
+            }
         }
     }
 }

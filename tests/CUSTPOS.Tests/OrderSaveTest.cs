@@ -17,10 +17,10 @@ namespace CUSTPOS.Tests
         }
 
         /// <summary>
-        /// FrmMain's entry for a new customer, then its order button; answer gets each modal form
-        /// it opens (FrmSave or a message box) on the modal loop.
+        /// FrmMain's entry for a new customer (then entry's own changes), then its order button;
+        /// answer gets each modal form it opens (FrmSave or a message box) on the modal loop.
         /// </summary>
-        private static FrmMain OrderButton(string hpno, Action<Form> answer)
+        private static FrmMain OrderButton(string hpno, Action<Form> answer, Action<FrmMain> entry = null)
         {
             FrmMain f = new FrmMain();
             f.Show();
@@ -38,6 +38,7 @@ namespace CUSTPOS.Tests
             int row = items.Rows.Add();
             items.Rows[row].Cells["v_goodsnm"].Value = "짜장면";
             items.Rows[row].Cells["v_amt"].Value = "25000";
+            entry?.Invoke(f);
 
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -115,6 +116,35 @@ namespace CUSTPOS.Tests
                 });
                 Assert.Equal(refusal, message);
                 Assert.Equal(before, Query("select F_SEQ from N_ORDER").Rows.Count);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void RefusedOrderClickedAgainKeepsOneNewCustomer()
+        {
+            WithContract("3", null, () =>
+            {
+                FrmMain f = OrderButton("010-9999-1005", box => box.Close());
+                Answering(() => Call(f, "button6_Click"));
+                DataTable cust = Query("select seq from N_CUSTOMER_CUST where F_CUST_HPNO = '01099991005'");
+                Assert.Equal(1, cust.Rows.Count);
+                Assert.Equal(cust.Rows[0]["seq"].ToString(), Get<TextBox>(f, "T_CUSTOMER_SEQ").Text);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void OrderFromTheCustomerTabSavesTheAddressOfItsOwnBox()
+        {
+            WithContract("3", DateTime.Now.AddDays(30).ToString("yyyyMMdd"), () =>
+            {
+                FrmMain f = OrderButton("010-9999-1006", box => Call(box, "button1_Click"), m =>
+                {
+                    Get<TabControl>(m, "tabControl2").SelectedIndex = 3;
+                    Get<TextBox>(m, "textBox2").Text = "제주시 연동 99 다른빌라";
+                });
+                Assert.Equal("제주시 연동 99 다른빌라", Query("select F_CUST_ADDR2 from N_ORDER where F_CUST_HPNO2 = '01099991006'").Rows[0]["F_CUST_ADDR2"]);
                 f.Close();
             });
         }
