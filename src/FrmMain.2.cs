@@ -322,13 +322,19 @@ namespace CUSTPOS
                 insql = insql + " from n_customer with(nolock) where f_seq  = '" + SqlText(v_SEQ) + "' ";
             }
 
-            if (insql != "")
+            try
             {
-                db.ExecuteSQL(insql);
-                T_CUSTOMER_SEQ.Text = db.GetDataSet(" select isnull(max(seq),0) as seq from N_CUSTOMER_CUST where F_SEQ = @F_SEQ and F_CUST_HPNO = @F_CUST_HPNO ",
-                    new SqlParameter("@F_SEQ", v_SEQ), new SqlParameter("@F_CUST_HPNO", hpno)).Tables[0].Rows[0]["seq"].ToString();
+                if (insql != "")
+                {
+                    db.ExecuteSQL(insql);
+                    T_CUSTOMER_SEQ.Text = db.GetDataSet(" select isnull(max(seq),0) as seq from N_CUSTOMER_CUST where F_SEQ = @F_SEQ and F_CUST_HPNO = @F_CUST_HPNO ",
+                        new SqlParameter("@F_SEQ", v_SEQ), new SqlParameter("@F_CUST_HPNO", hpno)).Tables[0].Rows[0]["seq"].ToString();
+                }
             }
-            db.Close();
+            finally
+            {
+                db.Close();
+            }
 
         }
 

@@ -206,7 +206,7 @@ namespace CUSTPOS {
                     sql += "    or ((f_order_dte = convert(varchar,getdate(),112) and substring(replace(convert(varchar,getdate(),114),':',''),0,5) < '" + v_R_OPEN_TIMEE + "') and (f_order_dte = convert(varchar,getdate(),112) and substring(replace(convert(varchar,getdate(),114),':',''),0,5) < '" + v_R_OPEN_TIMEF + "')))  ";
                 }
 
-                if (checkBox2.Checked == true || checkBox3.Checked == true || checkBox4.Checked == true)
+                if (checkBox1.Checked == true || checkBox2.Checked == true || checkBox3.Checked == true || checkBox4.Checked == true)
                 {
                     sql += "    and F_ETC4 in ( ";
                     if (checkBox2.Checked == true) { sql += "    '1', "; }
@@ -214,15 +214,14 @@ namespace CUSTPOS {
                     if (checkBox4.Checked == true) { sql += "    '7', "; }
                     if(checkBox1.Checked == true) { sql += "    '2', "; }
                     // The trailing 'x' absorbs the comma left after the last chosen code, keeping
-                    // the IN list valid for any mix of boxes. checkBox1 adds '2' only inside this
-                    // block, so it has no effect unless checkBox2, 3 or 4 is also checked.
+                    // the IN list valid for any mix of boxes.
                     sql += "   'x' ) ";
 
                 }
 
                 // The status '18' filter applies only when no source box is ticked. With any
                 // source box ticked, checkBox10 is ignored.
-                if (checkBox2.Checked == false && checkBox3.Checked == false && checkBox4.Checked == false && checkBox10.Checked == true)
+                if (checkBox1.Checked == false && checkBox2.Checked == false && checkBox3.Checked == false && checkBox4.Checked == false && checkBox10.Checked == true)
                 {
                     sql += "    and f_status = '18' ";
                 }

@@ -28,27 +28,35 @@ namespace CUSTPOS
             RegistryKey HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
 
             HKLM.SetValue("CIDGBN", this.comboBox1.Text);
+            HKLM.Close();
             HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
 
             HKLM.SetValue("CIDID", this.c_port.Text);
+            HKLM.Close();
             HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
 
             HKLM.SetValue("CIDPWD", this.c_bit.Text);
+            HKLM.Close();
             HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
 
             HKLM.SetValue("p_port", this.p_port.Text);
+            HKLM.Close();
             HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
 
             HKLM.SetValue("p_rate", this.p_rate.Text);
+            HKLM.Close();
             HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
 
             HKLM.SetValue("p_billength", this.p_billength.Text);
+            HKLM.Close();
             HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
 
             HKLM.SetValue("p_parity", this.p_parity.Text);
+            HKLM.Close();
             HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
 
             HKLM.SetValue("p_stopbit", this.p_stopbit.Text);
+            HKLM.Close();
             HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
 
             HKLM.SetValue("p_handshake", this.p_handshake.Text);
@@ -67,7 +75,7 @@ namespace CUSTPOS
             string file = @"printset.ini";
             try
             {
-                fs = new FileStream(file, FileMode.OpenOrCreate, FileAccess.Write);
+                fs = new FileStream(file, FileMode.Create, FileAccess.Write);
                 sw = new StreamWriter(fs, Encoding.Default);
                 sw.WriteLine(p_port.Text);
                 sw.WriteLine(p_rate.Text);
@@ -419,6 +427,8 @@ namespace CUSTPOS
 
             txtcnt.Text = "0";
             txttotamt.Text = "0";
+            textBox7.Text = "0";
+            textBox9.Text = "0";
 
             string sql;
             sql = " Select ROW_NUMBER() OVER( ORDER BY a.F_ORDER_DTE asc,a.F_STATUS desc, a.F_REGDTE asc) AS bunho1, ";
@@ -487,6 +497,7 @@ namespace CUSTPOS
             }
             sql = sql + " order by a.F_ORDER_DTE desc,a.F_STATUS asc, a.F_REGDTE desc";
             DataSet ds = conn.GetDataSet(sql);
+            conn.Close();
             if (ds.Tables[0].Rows.Count > 0)
             {
                 int hap = 0;
@@ -589,7 +600,6 @@ namespace CUSTPOS
                 }
 
             }
-            conn.Close();
             Inq_total1();
         }
 
@@ -685,6 +695,7 @@ namespace CUSTPOS
 
             sql = sql + " order by a.f_seq desc ";
             DataSet ds = conn.GetDataSet(sql);
+            conn.Close();
 
             string FilePath = "";
 
