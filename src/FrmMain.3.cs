@@ -18,12 +18,12 @@ namespace CUSTPOS {
 		/// </summary>
 		private void button7_Click(object sender, EventArgs e) {
             // The timer is stopped while the query and grid rebuild run, so a tick cannot start a
-            // second refresh over a half-built grid. The empty catch below swallows every failure,
-            // so execution always reaches the line that re-enables it.
+            // second refresh over a half-built grid. The catch below shows any failure and the
+            // finally closes the connection, so execution always reaches the line that re-enables it.
             timer1.Enabled = false;
+            DBCONN n = new DBCONN();
             try
             {
-                DBCONN n = new DBCONN();
                 n.Open();
 
                 // Times stored as "HHMM" are shown as "HH:MM", e.g. '1430' becomes '14:30'.
@@ -206,7 +206,7 @@ namespace CUSTPOS {
                     sql += "    or ((f_order_dte = convert(varchar,getdate(),112) and substring(replace(convert(varchar,getdate(),114),':',''),0,5) < '" + v_R_OPEN_TIMEE + "') and (f_order_dte = convert(varchar,getdate(),112) and substring(replace(convert(varchar,getdate(),114),':',''),0,5) < '" + v_R_OPEN_TIMEF + "')))  ";
                 }
 
-                if (checkBox2.Checked == true || checkBox3.Checked == true || checkBox4.Checked == true)
+                if (checkBox1.Checked == true || checkBox2.Checked == true || checkBox3.Checked == true || checkBox4.Checked == true)
                 {
                     sql += "    and F_ETC4 in ( ";
                     if (checkBox2.Checked == true) { sql += "    '1', "; }
@@ -214,15 +214,14 @@ namespace CUSTPOS {
                     if (checkBox4.Checked == true) { sql += "    '7', "; }
                     if(checkBox1.Checked == true) { sql += "    '2', "; }
                     // The trailing 'x' absorbs the comma left after the last chosen code, keeping
-                    // the IN list valid for any mix of boxes. checkBox1 adds '2' only inside this
-                    // block, so it has no effect unless checkBox2, 3 or 4 is also checked.
+                    // the IN list valid for any mix of boxes.
                     sql += "   'x' ) ";
 
                 }
 
                 // The status '18' filter applies only when no source box is ticked. With any
                 // source box ticked, checkBox10 is ignored.
-                if (checkBox2.Checked == false && checkBox3.Checked == false && checkBox4.Checked == false && checkBox10.Checked == true)
+                if (checkBox1.Checked == false && checkBox2.Checked == false && checkBox3.Checked == false && checkBox4.Checked == false && checkBox10.Checked == true)
                 {
                     sql += "    and f_status = '18' ";
                 }
@@ -236,8 +235,8 @@ namespace CUSTPOS {
 
                 int j = 0;
                 String v_seqchk = "", v_statuschk = "";
-                // On zero rows the grid is not cleared. Rows from the previous refresh stay on
-                // screen, and the colouring loop below still runs over them.
+                // On zero rows the grid is cleared in the else below, so no order of the previous
+                // refresh stays on screen.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     // The alert check must run before Rows.Clear, because it reads the previous
@@ -311,8 +310,8 @@ namespace CUSTPOS {
                         dataGridView1.Rows[j].Cells["F_CUST_ADDRDONGNM2"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM2"].ToString();
                         // "{0:#,###}" gives 12500 -> "12,500", but 0 -> "" because '#' drops a
                         // lone zero. Convert.ToInt32 needs a whole-number string, so an empty or
-                        // decimal value throws, and the catch ends the refresh with the grid only
-                        // partly filled.
+                        // decimal value throws, and the catch shows the error, ending the refresh
+                        // with the grid only partly filled.
                         dataGridView1.Rows[j].Cells["F_ORDER_TOTFEE"].Value = string.Format("{0:#,###}", System.Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_TOTFEE"].ToString()));
                         dataGridView1.Rows[j].Cells["F_KISA_PNM"].Value = ds.Tables[0].Rows[i]["F_KISA_PNM"].ToString();
                         dataGridView1.Rows[j].Cells["F_KISA_NM"].Value = ds.Tables[0].Rows[i]["F_KISA_NM"].ToString();
@@ -448,6 +447,10 @@ namespace CUSTPOS {
 
                     
                 }
+                else
+                {
+                    this.dataGridView1.Rows.Clear();
+                }
                 // Every cell was filled with a string above, so Value.ToString() does not meet
                 // null on rows built here.
                 String v_status = "",v_delvgbnnm = "";
@@ -501,7 +504,12 @@ namespace CUSTPOS {
 			}
 
 
-            catch (Exception) {
+            catch (Exception ex) {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                n.Close();
             }
             timer1.Enabled = true;
         }

@@ -396,37 +396,47 @@ namespace CUSTPOS
                 // "bunho", and follow the same order as the reads.
                 int width148 = dataGridView1.Columns["p1_ADDR"].Width;
 
-                // The "Pos" subkey is opened again before every write. Each CreateSubKey call
-                // returns the same subkey, so every value below lands next to "strheader". Each
-                // value name is the column name followed by "w". For example, the width of "bunho"
-                // is stored as "bunhow". Code that restores the widths has to build the same
-                // names.
+                // The "Pos" subkey is closed and opened again before each of the first 66 writes;
+                // the others use the key last opened, closed after the last write. Each
+                // CreateSubKey call returns the same subkey, so every value below lands next to
+                // "strheader". Each value name is the column name followed by "w". For example,
+                // the width of "bunho" is stored as "bunhow". Code that restores the widths has to
+                // build the same names.
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 // An int passed to SetValue is stored as a 32-bit DWORD value. A width of 120 is
                 // stored as DWORD 120, and an existing value of the same name is replaced.
                 rk1.SetValue("bunhow", width1);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_STATUSNMw", width2);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_REQ_TIMENMw", width3);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("f_durtimew", width4);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ETC4NMw", width5);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_ADDR2w", width6);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_TOTFEEw", width7);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_KISA_NMw", width8);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 // This value name keeps the lower case of the column name, so it is
                 // "f_kisa_hpnow". Registry value names are not case-sensitive, so a reader can
@@ -434,181 +444,320 @@ namespace CUSTPOS
                 // written.
                 rk1.SetValue("f_kisa_hpnow", width9);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_FOOD_AMTw", width10);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_DELV_GBNNMw", width11);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_APPR_NOw", width12);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CARD_AMTw", width13);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_BIGOw", width14);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_DTEw", width15);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_TIMEw", width16);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_SELECT_TIMEw", width17);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_PICK_TIMEw", width18);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_END_TIMEw", width19);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_HPNO2w", width20);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_DELV_GOODSw", width21);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_DELV_GBNw", width22);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_DAY_SEQw", width23);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ETC2NMw", width24);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ETC1NMw", width25);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ETC3NMw", width26);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_COMPNMw", width27);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_DEPTw", width28);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_PRSw", width29);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_HPNOw", width30);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_ADDRDONGNM1w", width31);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_ADDRDONGNM2w", width32);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_KISA_FEEw", width33);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_RATEw", width34);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_RECV_SEQNMw", width35);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_GBNw", width36);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_BRAN_CDNMw", width37);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("K_BRAN_CDNMw", width38);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_TELNOw", width39);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_ADDRw", width40);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_YAKDOw", width41);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_ADDFEEw", width42);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_TFEEw", width43);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_DISFEEw", width44);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_CARDFEEw", width45);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_HALFEEw", width46);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_BARCODEw", width47);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_REGDTEw", width48);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 // The value name is "f_seqw". It is built the same way as the others, from the
                 // lower-case column name plus "w".
                 rk1.SetValue("f_seqw", width49);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_COMPNM1w", width50);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_PRS1w", width51);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_HPNO1w", width52);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_ADDR1w", width53);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_DEPT1w", width54);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_TELNO1w", width55);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_ADDRDONG1w", width56);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_POSTNO1w", width57);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_YAKDO1w", width58);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_TONGBw", width59);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_DELVw", width60);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_FEETYPEw", width61);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_FEEw", width62);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_KISA_SEQw", width63);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_KISA_GROUPCDw", width64);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_KISA_PSEQw", width65);
 
+                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
-                // This is the last width written. The order of writes matches width1 to width66,
-                // from "bunho" through "F_KISA_CARGB". Only these first 66 columns get a stored
-                // width, and each one lives under its own value name.
+                // The order of writes matches width1 to width148, from "bunho" through "p1_ADDR",
+                // so every column gets a stored width, each under its own value name.
                 rk1.SetValue("F_KISA_CARGBw", width66);
+                rk1.SetValue("F_PAY_GBNw", width67);
+                rk1.SetValue("F_STATUSw", width68);
+                rk1.SetValue("F_BRAN_CDw", width69);
+                rk1.SetValue("F_CUSTOMER_SEQw", width70);
+                rk1.SetValue("F_KISA_PNMw", width71);
+                rk1.SetValue("F_CUST_ADDRDONGw", width72);
+                rk1.SetValue("F_CUST_POSTNOw", width73);
+                rk1.SetValue("F_CUST_ADDRDONGNMw", width74);
+                rk1.SetValue("F_CUSTOMER_SEQ1w", width75);
+                rk1.SetValue("F_CUSTOMER_SEQ2w", width76);
+                rk1.SetValue("F_CUST_COMPNM2w", width77);
+                rk1.SetValue("F_CUST_PRS2w", width78);
+                rk1.SetValue("F_CUST_DEPT2w", width79);
+                rk1.SetValue("F_CUST_TELNO2w", width80);
+                rk1.SetValue("F_CUST_ADDRDONG2w", width81);
+                rk1.SetValue("F_CUST_POSTNO2w", width82);
+                rk1.SetValue("F_CUST_YAKDO2w", width83);
+                rk1.SetValue("F_ORDER_RSVCHKw", width84);
+                rk1.SetValue("F_ORDER_RSVDTEw", width85);
+                rk1.SetValue("F_ORDER_RSVTIMEw", width86);
+                rk1.SetValue("F_ORDER_RSVMINUTEw", width87);
+                rk1.SetValue("F_ORDER_DELVNMw", width88);
+                rk1.SetValue("F_ORDER_TONGBNMw", width89);
+                rk1.SetValue("F_ORDER_FEETYPENMw", width90);
+                rk1.SetValue("F_ETC1w", width91);
+                rk1.SetValue("F_ETC2w", width92);
+                rk1.SetValue("F_ETC3w", width93);
+                rk1.SetValue("F_ETC4w", width94);
+                rk1.SetValue("F_RECV_SEQw", width95);
+                rk1.SetValue("F_KISA_GROUPCDNMw", width96);
+                rk1.SetValue("F_KISA_JOBGBNMw", width97);
+                rk1.SetValue("F_ORDER_BUNGIw", width98);
+                rk1.SetValue("F_ORDER_BUNGI1w", width99);
+                rk1.SetValue("F_ORDER_BUNGI2w", width100);
+                rk1.SetValue("F_CUST_ADDRDONGNM_Ow", width101);
+                rk1.SetValue("F_CUST_ADDRDONGNM_O1w", width102);
+                rk1.SetValue("F_CUST_ADDRDONGNM_O2w", width103);
+                rk1.SetValue("CUSTOMER_AMTw", width104);
+                rk1.SetValue("F_CUST_ADDR_DETAILw", width105);
+                rk1.SetValue("F_CUST_ADDR1_DETAILw", width106);
+                rk1.SetValue("F_CUST_ADDR2_DETAILw", width107);
+                rk1.SetValue("F_CUST_MILEAGEw", width108);
+                rk1.SetValue("gbnw", width109);
+                rk1.SetValue("F_SIGNw", width110);
+                rk1.SetValue("O_BRAN_CDw", width111);
+                rk1.SetValue("F_CUST_FAREw", width112);
+                rk1.SetValue("F_BRAN_KNMw", width113);
+                rk1.SetValue("F_KISA_CARGBNMw", width114);
+                rk1.SetValue("f_bran_telnow", width115);
+                rk1.SetValue("f_bran_ktelnow", width116);
+                rk1.SetValue("f_SUBWAY_FEEw", width117);
+                rk1.SetValue("f_AUTO_FEEw", width118);
+                rk1.SetValue("f_DAMAS_FEEw", width119);
+                rk1.SetValue("f_VAN_FEEw", width120);
+                rk1.SetValue("f_STON_FEEw", width121);
+                rk1.SetValue("f_LTON_FEEw", width122);
+                rk1.SetValue("f_QUICK_FEEw", width123);
+                rk1.SetValue("F_FOOD_FEEw", width124);
+                rk1.SetValue("F_DEPART_FEEw", width125);
+                rk1.SetValue("F_DAERI_FEEw", width126);
+                rk1.SetValue("F_CYCLE_FEEw", width127);
+                rk1.SetValue("F_PROV_FEEw", width128);
+                rk1.SetValue("F_DOCU_FEEw", width129);
+                rk1.SetValue("F_DAYDELV_FEEw", width130);
+                rk1.SetValue("F_HANG_FEEw", width131);
+                rk1.SetValue("F_FOREGIN_FEEw", width132);
+                rk1.SetValue("F_MOVE_FEEw", width133);
+                rk1.SetValue("F_FLOWER_FEEw", width134);
+                rk1.SetValue("F_CREDITw", width135);
+                rk1.SetValue("F_CUST_B_GBNw", width136);
+                rk1.SetValue("F_CUST_E_GBNw", width137);
+                rk1.SetValue("O_BRAN_NMw", width138);
+                rk1.SetValue("F_DISTANCEw", width139);
+                rk1.SetValue("F_DISTANCEKw", width140);
+                rk1.SetValue("F_REQ_TIMEw", width141);
+                rk1.SetValue("F_LAT2w", width142);
+                rk1.SetValue("F_LNG2w", width143);
+                rk1.SetValue("F_BLD1w", width144);
+                rk1.SetValue("F_BUNGI1w", width145);
+                rk1.SetValue("F_DONGHO1w", width146);
+                rk1.SetValue("F_FOOD_PRICEw", width147);
+                rk1.SetValue("p1_ADDRw", width148);
+                rk1.Close();
 
 
 
