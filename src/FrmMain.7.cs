@@ -396,47 +396,37 @@ namespace CUSTPOS
                 // "bunho", and follow the same order as the reads.
                 int width148 = dataGridView1.Columns["p1_ADDR"].Width;
 
-                // The "Pos" subkey is closed and opened again before each of the first 66 writes;
-                // the others use the key last opened, closed after the last write. Each
-                // CreateSubKey call returns the same subkey, so every value below lands next to
-                // "strheader". Each value name is the column name followed by "w". For example,
-                // the width of "bunho" is stored as "bunhow". Code that restores the widths has to
-                // build the same names.
-                rk1.Close();
+                // The "Pos" subkey is opened again before every write. Each CreateSubKey call
+                // returns the same subkey, so every value below lands next to "strheader". Each
+                // value name is the column name followed by "w". For example, the width of "bunho"
+                // is stored as "bunhow". Code that restores the widths has to build the same
+                // names.
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 // An int passed to SetValue is stored as a 32-bit DWORD value. A width of 120 is
                 // stored as DWORD 120, and an existing value of the same name is replaced.
                 rk1.SetValue("bunhow", width1);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_STATUSNMw", width2);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_REQ_TIMENMw", width3);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("f_durtimew", width4);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ETC4NMw", width5);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_ADDR2w", width6);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_TOTFEEw", width7);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_KISA_NMw", width8);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 // This value name keeps the lower case of the column name, so it is
                 // "f_kisa_hpnow". Registry value names are not case-sensitive, so a reader can
@@ -444,233 +434,176 @@ namespace CUSTPOS
                 // written.
                 rk1.SetValue("f_kisa_hpnow", width9);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_FOOD_AMTw", width10);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_DELV_GBNNMw", width11);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_APPR_NOw", width12);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CARD_AMTw", width13);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_BIGOw", width14);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_DTEw", width15);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_TIMEw", width16);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_SELECT_TIMEw", width17);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_PICK_TIMEw", width18);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_END_TIMEw", width19);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_HPNO2w", width20);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_DELV_GOODSw", width21);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_DELV_GBNw", width22);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_DAY_SEQw", width23);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ETC2NMw", width24);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ETC1NMw", width25);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ETC3NMw", width26);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_COMPNMw", width27);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_DEPTw", width28);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_PRSw", width29);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_HPNOw", width30);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_ADDRDONGNM1w", width31);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_ADDRDONGNM2w", width32);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_KISA_FEEw", width33);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_RATEw", width34);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_RECV_SEQNMw", width35);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_GBNw", width36);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_BRAN_CDNMw", width37);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("K_BRAN_CDNMw", width38);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_TELNOw", width39);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_ADDRw", width40);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_YAKDOw", width41);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_ADDFEEw", width42);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_TFEEw", width43);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_DISFEEw", width44);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_CARDFEEw", width45);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_HALFEEw", width46);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_BARCODEw", width47);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_REGDTEw", width48);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 // The value name is "f_seqw". It is built the same way as the others, from the
                 // lower-case column name plus "w".
                 rk1.SetValue("f_seqw", width49);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_COMPNM1w", width50);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_PRS1w", width51);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_HPNO1w", width52);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_ADDR1w", width53);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_DEPT1w", width54);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_TELNO1w", width55);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_ADDRDONG1w", width56);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_POSTNO1w", width57);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_CUST_YAKDO1w", width58);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_TONGBw", width59);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_DELVw", width60);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_FEETYPEw", width61);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_ORDER_FEEw", width62);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_KISA_SEQw", width63);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_KISA_GROUPCDw", width64);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 rk1.SetValue("F_KISA_PSEQw", width65);
 
-                rk1.Close();
                 rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 // The order of writes matches width1 to width148, from "bunho" through "p1_ADDR",
                 // so every column gets a stored width, each under its own value name.
@@ -757,7 +690,6 @@ namespace CUSTPOS
                 rk1.SetValue("F_DONGHO1w", width146);
                 rk1.SetValue("F_FOOD_PRICEw", width147);
                 rk1.SetValue("p1_ADDRw", width148);
-                rk1.Close();
 
 
 
