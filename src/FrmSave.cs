@@ -146,8 +146,8 @@ namespace CUSTPOS
             DBCONN db = new DBCONN();
             db.Open();
 
-            // customersave has just inserted a new customer without reading its seq back; it is
-            // the store's newest customer with this phone.
+            // A customer handed on without its seq is the store's newest customer with this
+            // phone.
             string c_seq = p_CUSTOMER_SEQ;
             if (c_seq == "" || c_seq == "0")
             {
