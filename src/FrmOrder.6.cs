@@ -237,7 +237,7 @@ namespace CUSTPOS
                 T_KISA_AMT.Focus();
                 return;
             }
-            if (Convert.ToDouble(F_CUST_AMT1) < 1)
+            if (!double.TryParse(F_CUST_AMT1, out double amt) || amt < 1)
             {
                 MessageBox.Show("송금액을 입력하세요");
                 T_KISA_AMT.Focus();
@@ -382,7 +382,7 @@ namespace CUSTPOS
                 T_KISA_AMT.Focus();
                 return;
             }
-            if(Convert.ToDouble(F_CUST_AMT1) < 1)
+            if(!double.TryParse(F_CUST_AMT1, out double amt) || amt < 1)
             {
                 MessageBox.Show("송금액을 입력하세요");
                 T_KISA_AMT.Focus();
@@ -445,7 +445,7 @@ namespace CUSTPOS
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if ((keyData & ~(Keys.Shift | Keys.Control)).ToString() == "Space")
+            if ((keyData & ~(Keys.Shift | Keys.Control)).ToString() == "Space" && !(ActiveControl is TextBoxBase))
             {
                 button5_Click(null, null);
             }
@@ -620,7 +620,7 @@ namespace CUSTPOS
             {
                 int inByte = sp1.BytesToRead;
 
-                if (inByte == 22)
+                if (inByte >= 22)
                 {
                     byte[] mm = new byte[inByte];
                     try
@@ -648,7 +648,7 @@ namespace CUSTPOS
             {
                 int inByte = sp2.BytesToRead;
 
-                if (inByte == 13 || inByte == 12)
+                if (inByte >= 12)
                 {
                     byte[] mm = new byte[inByte];
                     try
@@ -734,7 +734,7 @@ namespace CUSTPOS
             else
             {
                 //부르미
-                cid = value.Trim().Substring(1, value.Length - 1);
+                cid = value.Trim().Substring(1);
                 
                 if (cid.Length.ToString() == "0")
                 {

@@ -479,10 +479,10 @@ namespace CUSTPOS
 			try
 			{
 				int n = this.sp4.BytesToRead;
-				// Reads only when exactly 22 bytes are waiting. Any other count leaves the bytes
-				// in the port buffer for a later event. Read errors are swallowed, so a failed
+				// Reads everything waiting once at least one 22-byte frame is there; fewer bytes
+				// stay in the port buffer for a later event. Read errors are swallowed, so a failed
 				// frame is lost without any notice.
-				if (n == 22)
+				if (n >= 22)
 				{
 					byte[] buf = new byte[n];
 					try
@@ -897,11 +897,11 @@ namespace CUSTPOS
 				S_PAY1 = "2";
 			}
 			// No stored latitude means the address is first sent to the geocoding page. A known
-			// latitude goes straight to cac. DONG must have at least two characters for the
-			// area-name check to run.
+			// latitude goes straight to cac. The area name goes in front of a DONG that is shorter
+			// than two characters or whose first two characters are not the area name.
 			if (lat1 == "")
 			{
-				if (FrmMain.v_areanm != DONG.Substring(0, 2))
+				if (DONG.Length < 2 || FrmMain.v_areanm != DONG.Substring(0, 2))
 				{
 					DONG = FrmMain.v_areanm + " " + DONG;
 				}

@@ -312,5 +312,60 @@ namespace CUSTPOS.Tests
             Assert.Equal(321, grid.Columns["F_CUST_ADDR2"].Width);
             board.Close();
         }
+
+        [Fact]
+        public void CallerIdFrameEndingInAReturnLandsInTheCallerList()
+        {
+            FrmOrder board = Board();
+            board.SetText1("N01088880003\r");
+            Assert.Contains("01088880003", Get<DataGridView>(board, "dataGridView7").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["C_HPNO"].Value));
+            board.Close();
+        }
+
+        [Fact]
+        public void SpaceTypedIntoTheRiderMessageOpensNoNewOrder()
+        {
+            FrmOrder board = Board();
+            Select(board, "3");
+            Call(board, "button8_Click");
+            TextBox message = Get<TextBox>(board, "textBox17");
+            try
+            {
+                typeof(TextBox).GetMethod("ProcessCmdKey", Any).Invoke(message, new object[] { Message.Create(message.Handle, 0x100, (IntPtr)0x20, IntPtr.Zero), Keys.Space });
+                Assert.Empty(Application.OpenForms.OfType<FrmOrderD>());
+            }
+            finally
+            {
+                foreach (FrmOrderD popup in Application.OpenForms.OfType<FrmOrderD>().ToList())
+                    popup.Close();
+            }
+            board.Close();
+        }
+
+        [Fact]
+        public void TransferOfANonNumericAmountAsksForTheAmount()
+        {
+            FrmOrder board = Board();
+            Select(board, "4");
+            foreach (string[] open in new[] { new[] { "button8_Click", "button117_Click" }, new[] { "button11_Click", "button15_Click" } })
+            {
+                Call(board, open[0]);
+                Get<TextBox>(board, "T_KISA_AMT").Text = "오천";
+                Assert.Equal("송금액을 입력하세요", Answering(() => Call(board, open[1])));
+            }
+            board.Close();
+        }
+
+        [Fact]
+        public void DispatchOfAnOrderWithNoCoordinatesAndNoAddressGoesOn()
+        {
+            FrmOrder board = Board();
+            Select(board, "1");
+            DataGridViewRow row = Get<DataGridView>(board, "dataGridView1").CurrentRow;
+            row.Cells["g_LAT"].Value = "";
+            row.Cells["F_CUST_ADDR2"].Value = "";
+            Assert.Null(Answering(() => Call(board, "button19_Click")));
+            board.Close();
+        }
     }
 }
