@@ -511,6 +511,7 @@ namespace CUSTPOS
                 }
                 catch (Exception eex)
                 {
+                    MessageBox.Show(eex.Message);
                 }
             }
             
@@ -528,7 +529,7 @@ namespace CUSTPOS
                     }
                 }
                 catch (Exception ex)
-                { }
+                { MessageBox.Show(ex.Message); }
             }
 
            
@@ -547,6 +548,7 @@ namespace CUSTPOS
                 }
                 catch (Exception ex2)
                 {
+                    MessageBox.Show(ex2.Message);
                 }
             }
             
@@ -584,7 +586,7 @@ namespace CUSTPOS
             string v_dir2 = AppDomain.CurrentDomain.BaseDirectory;
             v_dir2 = v_dir2 + "printset.ini";
             System.IO.File.Delete(v_dir2);
-            string path_set2 = "printset.ini";
+            string path_set2 = v_dir2;
 
             try
             {
@@ -630,12 +632,13 @@ namespace CUSTPOS
                         SetText(strldkpri);
                         inByte = 0;
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    { MessageBox.Show(ex.Message); }
                 }
             }
             catch (Exception ex1)
             {
+                MessageBox.Show(ex1.Message);
             }
             #endregion 
         }
@@ -658,12 +661,13 @@ namespace CUSTPOS
                         SetText1(strldkpri);
                         inByte = 0;
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    { MessageBox.Show(ex.Message); }
                 }
             }
             catch (Exception ex1)
             {
+                MessageBox.Show(ex1.Message);
             }
             #endregion 
         }
@@ -794,6 +798,7 @@ namespace CUSTPOS
                         
                     }
                     catch (FormatException e) { }
+                    finally { db.Close(); }
                     
                 }
                 strldkpri = "";

@@ -404,9 +404,9 @@ namespace CUSTPOS
 						writer.Close();
 						if (openAfter) MessageBox.Show(fileName + " 파일이 생성되었습니다");
 						// Opens the file with its shell association, normally Excel for .xls
-						// files. This happens whether or not openAfter is set.
+						// files, when openAfter is set.
 						var p = new System.Diagnostics.Process { StartInfo = { FileName = fileName } };
-						p.Start();
+						if (openAfter) p.Start();
 
 						result = DialogResult.Cancel;
 					}
@@ -480,8 +480,7 @@ namespace CUSTPOS
 			{
 				int n = this.sp4.BytesToRead;
 				// Reads everything waiting once at least one 22-byte frame is there; fewer bytes
-				// stay in the port buffer for a later event. Read errors are swallowed, so a failed
-				// frame is lost without any notice.
+				// stay in the port buffer for a later event. A read error is shown to the user.
 				if (n >= 22)
 				{
 					byte[] buf = new byte[n];
@@ -495,12 +494,13 @@ namespace CUSTPOS
 						SetText(strldkpri);
 						n = 0;
 					}
-					catch { }
+					catch (Exception ex) { MessageBox.Show(ex.Message); }
 
 				}
 			}
 			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 
@@ -905,7 +905,7 @@ namespace CUSTPOS
 				{
 					DONG = FrmMain.v_areanm + " " + DONG;
 				}
-				webBrowser2.Navigate("http://geo.example/gmap/gmapdelv_latxp.php", "", Encoding.UTF8.GetBytes("address=" + DONG + "&F_CUST_ADDR2NM=" + DONG + "&F_SEQ=" + F_SEQ), "Content-Type: application/x-www-form-urlencoded");
+				webBrowser2.Navigate("http://geo.example/gmap/gmapdelv_latxp.php", "", Encoding.UTF8.GetBytes("address=" + Uri.EscapeDataString(DONG) + "&F_CUST_ADDR2NM=" + Uri.EscapeDataString(DONG) + "&F_SEQ=" + Uri.EscapeDataString(F_SEQ)), "Content-Type: application/x-www-form-urlencoded");
 			}
 			else
 			{
