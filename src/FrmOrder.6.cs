@@ -237,7 +237,7 @@ namespace CUSTPOS
                 T_KISA_AMT.Focus();
                 return;
             }
-            if (Convert.ToDouble(F_CUST_AMT1) < 1)
+            if (!double.TryParse(F_CUST_AMT1, out double amt) || amt < 1)
             {
                 MessageBox.Show("송금액을 입력하세요");
                 T_KISA_AMT.Focus();
@@ -382,7 +382,7 @@ namespace CUSTPOS
                 T_KISA_AMT.Focus();
                 return;
             }
-            if(Convert.ToDouble(F_CUST_AMT1) < 1)
+            if(!double.TryParse(F_CUST_AMT1, out double amt) || amt < 1)
             {
                 MessageBox.Show("송금액을 입력하세요");
                 T_KISA_AMT.Focus();
@@ -445,7 +445,7 @@ namespace CUSTPOS
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if ((keyData & ~(Keys.Shift | Keys.Control)).ToString() == "Space")
+            if ((keyData & ~(Keys.Shift | Keys.Control)).ToString() == "Space" && !(ActiveControl is TextBoxBase))
             {
                 button5_Click(null, null);
             }
@@ -511,6 +511,7 @@ namespace CUSTPOS
                 }
                 catch (Exception eex)
                 {
+                    MessageBox.Show(eex.Message);
                 }
             }
             
@@ -528,7 +529,7 @@ namespace CUSTPOS
                     }
                 }
                 catch (Exception ex)
-                { }
+                { MessageBox.Show(ex.Message); }
             }
 
            
@@ -547,6 +548,7 @@ namespace CUSTPOS
                 }
                 catch (Exception ex2)
                 {
+                    MessageBox.Show(ex2.Message);
                 }
             }
             
@@ -584,7 +586,7 @@ namespace CUSTPOS
             string v_dir2 = AppDomain.CurrentDomain.BaseDirectory;
             v_dir2 = v_dir2 + "printset.ini";
             System.IO.File.Delete(v_dir2);
-            string path_set2 = "printset.ini";
+            string path_set2 = v_dir2;
 
             try
             {
@@ -620,7 +622,7 @@ namespace CUSTPOS
             {
                 int inByte = sp1.BytesToRead;
 
-                if (inByte == 22)
+                if (inByte >= 22)
                 {
                     byte[] mm = new byte[inByte];
                     try
@@ -630,12 +632,13 @@ namespace CUSTPOS
                         SetText(strldkpri);
                         inByte = 0;
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    { MessageBox.Show(ex.Message); }
                 }
             }
             catch (Exception ex1)
             {
+                MessageBox.Show(ex1.Message);
             }
             #endregion 
         }
@@ -648,7 +651,7 @@ namespace CUSTPOS
             {
                 int inByte = sp2.BytesToRead;
 
-                if (inByte == 13 || inByte == 12)
+                if (inByte >= 12)
                 {
                     byte[] mm = new byte[inByte];
                     try
@@ -658,12 +661,13 @@ namespace CUSTPOS
                         SetText1(strldkpri);
                         inByte = 0;
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    { MessageBox.Show(ex.Message); }
                 }
             }
             catch (Exception ex1)
             {
+                MessageBox.Show(ex1.Message);
             }
             #endregion 
         }
@@ -734,7 +738,7 @@ namespace CUSTPOS
             else
             {
                 //부르미
-                cid = value.Trim().Substring(1, value.Length - 1);
+                cid = value.Trim().Substring(1);
                 
                 if (cid.Length.ToString() == "0")
                 {
@@ -794,6 +798,7 @@ namespace CUSTPOS
                         
                     }
                     catch (FormatException e) { }
+                    finally { db.Close(); }
                     
                 }
                 strldkpri = "";
