@@ -37,10 +37,9 @@ namespace CUSTPOS
         {
             // inq_bottom runs before the query, outside the try.
             inq_bottom();
+            DBCONN DBCONN1 = new DBCONN();
             try
             {
-                DBCONN DBCONN1 = new DBCONN();
-
                 DBCONN1.Open();
                 //접수 대기 목록
                 v_curhh = "0";
@@ -1086,9 +1085,17 @@ namespace CUSTPOS
                 cid_select1();
                 orderchg();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                // A board already closed (a popup's save refreshes it) has nothing to show.
+                if (!IsDisposed)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+            }
+            finally
+            {
+                DBCONN1.Close();
             }
         }
     }

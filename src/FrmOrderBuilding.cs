@@ -32,9 +32,9 @@ namespace CUSTPOS
         /// </summary>
         private void button4_19()
         {
+            DBCONN dbconn = new DBCONN();
             try
             {
-                DBCONN dbconn = new DBCONN();
                 dbconn.Open();
 
                 v_curhh = "0";
@@ -849,8 +849,6 @@ namespace CUSTPOS
                     }
                 }
 
-                dbconn.Close();
-
                 // This is reached only when the whole refresh finished without an exception.
                 Inq_total();
                 cid_select1();
@@ -858,6 +856,10 @@ namespace CUSTPOS
             catch (Exception)
             {
 
+            }
+            finally
+            {
+                dbconn.Close();
             }
         }
     }

@@ -312,5 +312,47 @@ namespace CUSTPOS.Tests
             Assert.Equal(321, grid.Columns["F_CUST_ADDR2"].Width);
             board.Close();
         }
+
+        /// <summary>Established connections of this machine to the stand-in's port.</summary>
+        private static int OpenConnections()
+        {
+            string port = ":" + int.Parse(Properties.Settings.Default.SqlServer.Split(',')[1]).ToString("X4");
+            return File.ReadAllLines("/proc/net/tcp").Skip(1).Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                .Count(f => f[2].EndsWith(port) && f[3] == "01");
+        }
+
+        /// <summary>
+        /// An order whose surcharge is a fraction of a won stops the board's refresh (button4_Click, and
+        /// button4_19 on the list copy): the user is told, and no refresh leaves its connection open.
+        /// </summary>
+        [Fact]
+        public void RefreshFailingOnAFractionalSurchargeTellsTheUserAndLeavesNoConnectionOpen()
+        {
+            FrmMain.LoadSession();
+            MDIParent1 main = new MDIParent1();
+            main.Show();
+            Application.DoEvents();
+            main.MdiChildren.OfType<FrmMain>().Single().Close();
+            FrmOrder board = main.MdiChildren.OfType<FrmOrder>().Single();
+            Get<Timer>(board, "timer2").Enabled = false;
+            Execute("update N_ORDER set F_ORDER_HALFEE = 350.5 where F_SEQ = '1' update N_ORDER19 set F_ORDER_HALFEE = 350.5 where F_SEQ = '1'");
+            try
+            {
+                foreach (string refresh in new[] { "button4_Click", "button4_19" })
+                {
+                    SqlConnection.ClearAllPools();
+                    int open = OpenConnections();
+                    for (int i = 0; i < 5; i++)
+                        Answering(() => Call(board, refresh));
+                    Assert.InRange(OpenConnections(), 0, open + 1);
+                }
+                Assert.NotNull(Answering(() => Call(board, "button4_Click")));
+            }
+            finally
+            {
+                Execute("update N_ORDER set F_ORDER_HALFEE = 0 where F_SEQ = '1' update N_ORDER19 set F_ORDER_HALFEE = 0 where F_SEQ = '1'");
+            }
+            main.Close();
+        }
     }
 }
