@@ -590,11 +590,11 @@ namespace CUSTPOS
                 {
                     if (getReg2("bold") == "Y")
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new Font(getReg2("fontsize"), (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
+                        this.dataGridView1.DefaultCellStyle.Font = new Font(this.dataGridView1.Font.FontFamily, (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
                     }
                     else
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new Font(getReg2("fontsize"), (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
+                        this.dataGridView1.DefaultCellStyle.Font = new Font(this.dataGridView1.Font.FontFamily, (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
                     }
                 }
                 if (ds.Tables[0].Rows.Count > 0)

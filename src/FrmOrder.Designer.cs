@@ -18,6 +18,7 @@ namespace CUSTPOS
         private void inq_bottom()
         {
 
+            DBCONN dao = new DBCONN();
             try
             {
                 label3.Text = "";
@@ -43,7 +44,6 @@ namespace CUSTPOS
                 string nhtyn = "";
                 string hal_ice = "";
 
-                DBCONN dao = new DBCONN();
                 dao.Open();
 
 
@@ -257,12 +257,14 @@ namespace CUSTPOS
                     }
 
                 }
-                
-                dao.Close();
 
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                dao.Close();
             }
 
             if (v_F_CLOSEGBN == "1")
@@ -385,7 +387,7 @@ namespace CUSTPOS
                     break;
 
                 case "최근3일":
-                    DateTime dFirstDate = dToDay.AddDays(-4);
+                    DateTime dFirstDate = dToDay.AddDays(-3);
                     T_REGDTE.Text = dFirstDate.ToShortDateString();
                     T_REGDTE1.Text = dTomorrow.ToShortDateString();
                     break;

@@ -28,7 +28,7 @@ namespace CUSTPOS
         /// Refreshes the order grid for this store. It reads the server hour, builds the filtered
         /// query, plays status-change sounds by comparing old grid rows with the new result,
         /// refills the grid, colours rows by status and restores the selection. Any exception ends
-        /// the refresh at that point, and the catch discards it.
+        /// the refresh at that point, and the catch shows its message.
         /// </summary>
         private void button4_19()
         {
@@ -364,11 +364,11 @@ namespace CUSTPOS
                 {
                     if (getReg2("bold") == "Y")
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new Font(getReg2("fontsize"), Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
+                        this.dataGridView1.DefaultCellStyle.Font = new Font(this.dataGridView1.Font.FontFamily, Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
                     }
                     else
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new Font(getReg2("fontsize"), Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
+                        this.dataGridView1.DefaultCellStyle.Font = new Font(this.dataGridView1.Font.FontFamily, Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
                     }
                 }
 
@@ -853,9 +853,9 @@ namespace CUSTPOS
                 Inq_total();
                 cid_select1();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
