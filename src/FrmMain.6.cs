@@ -734,34 +734,39 @@ namespace CUSTPOS
             textBox13.Text = "0";
             DBCONN dao = new DBCONN();
             dao.Open();
-
-            string sql = " select [dbo].[FN_CONDTE](a.F_ORDER_DTE) as s_order_dte, count(*) as s_cnt, sum(isnull(a.F_FOOD_AMT,0)) as s_food_amt ";
-            sql += " ,sum(isnull(a.F_ORDER_TOTFEE,0)) as s_totfee, sum(isnull(a.pay8023,0)) as s_card_amt ";
-            sql += " from N_ORDER a with(nolock) ";
-            sql += " where a.F_CUSTOMER_SEQ = @seq and a.F_ORDER_DTE between @dtes and @dtee and a.F_STATUS <> '18' ";
-            sql += " group by a.F_ORDER_DTE order by a.F_ORDER_DTE ";
-            DataSet ds = dao.GetDataSet(sql, new SqlParameter("@seq", v_SEQ), new SqlParameter("@dtes", T_REGDTEKB.Value.ToString("yyyyMMdd")), new SqlParameter("@dtee", T_REGDTEKB1.Value.ToString("yyyyMMdd")));
-
-            this.dataGridView14.DataSource = ds.Tables[0];
-            double sum_cnt = 0;
-            double sum_food = 0;
-            double sum_fee = 0;
-            double sum_card = 0;
-            for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+            try
             {
-                sum_cnt += Convert.ToDouble(ds.Tables[0].Rows[i]["s_cnt"].ToString());
-                sum_food += Convert.ToDouble(ds.Tables[0].Rows[i]["s_food_amt"].ToString());
-                sum_fee += Convert.ToDouble(ds.Tables[0].Rows[i]["s_totfee"].ToString());
-                sum_card += Convert.ToDouble(ds.Tables[0].Rows[i]["s_card_amt"].ToString());
+                string sql = " select [dbo].[FN_CONDTE](a.F_ORDER_DTE) as s_order_dte, count(*) as s_cnt, sum(isnull(a.F_FOOD_AMT,0)) as s_food_amt ";
+                sql += " ,sum(isnull(a.F_ORDER_TOTFEE,0)) as s_totfee, sum(isnull(a.pay8023,0)) as s_card_amt ";
+                sql += " from N_ORDER a with(nolock) ";
+                sql += " where a.F_CUSTOMER_SEQ = @seq and a.F_ORDER_DTE between @dtes and @dtee and a.F_STATUS <> '18' ";
+                sql += " group by a.F_ORDER_DTE order by a.F_ORDER_DTE ";
+                DataSet ds = dao.GetDataSet(sql, new SqlParameter("@seq", v_SEQ), new SqlParameter("@dtes", T_REGDTEKB.Value.ToString("yyyyMMdd")), new SqlParameter("@dtee", T_REGDTEKB1.Value.ToString("yyyyMMdd")));
+
+                this.dataGridView14.DataSource = ds.Tables[0];
+                double sum_cnt = 0;
+                double sum_food = 0;
+                double sum_fee = 0;
+                double sum_card = 0;
+                for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+                {
+                    sum_cnt += Convert.ToDouble(ds.Tables[0].Rows[i]["s_cnt"].ToString());
+                    sum_food += Convert.ToDouble(ds.Tables[0].Rows[i]["s_food_amt"].ToString());
+                    sum_fee += Convert.ToDouble(ds.Tables[0].Rows[i]["s_totfee"].ToString());
+                    sum_card += Convert.ToDouble(ds.Tables[0].Rows[i]["s_card_amt"].ToString());
+                }
+                if (ds.Tables[0].Rows.Count > 0)
+                {
+                    textBox14.Text = string.Format("{0:#,###}", sum_cnt);
+                    textBox15.Text = string.Format("{0:#,###}", sum_food);
+                    textBox10.Text = string.Format("{0:#,###}", sum_fee);
+                    textBox13.Text = string.Format("{0:#,###}", sum_card);
+                }
             }
-            if (ds.Tables[0].Rows.Count > 0)
+            finally
             {
-                textBox14.Text = string.Format("{0:#,###}", sum_cnt);
-                textBox15.Text = string.Format("{0:#,###}", sum_food);
-                textBox10.Text = string.Format("{0:#,###}", sum_fee);
-                textBox13.Text = string.Format("{0:#,###}", sum_card);
+                dao.Close();
             }
-            dao.Close();
         }
 
         /// <summary>
@@ -783,22 +788,27 @@ namespace CUSTPOS
             textBox13.Text = "";
             DBCONN dao = new DBCONN();
             dao.Open();
-
-            string sql = " select [dbo].[FN_CONDTE](a.f_regdte) as o_regdte, a.f_amt*-1 as o_amt, a.f_bigo as o_bigo, a.f_reg_dte as o_reg_dte ";
-            sql += " from N_ALLOWANCE a with(nolock) ";
-            sql += " where a.f_regdte between @dtes and @dtee and a.f_seq = @seq and a.F_GBN = '2' and a.f_amt < 0 ";
-            sql += " order by a.f_reg_dte ";
-            DataSet ds = dao.GetDataSet(sql, new SqlParameter("@seq", v_SEQ), new SqlParameter("@dtes", T_REGDTEKB.Value.ToString("yyyyMMdd")), new SqlParameter("@dtee", T_REGDTEKB1.Value.ToString("yyyyMMdd")));
-
-            this.dataGridView15.DataSource = ds.Tables[0];
-            double sum_amt = 0;
-            for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+            try
             {
-                sum_amt += Convert.ToDouble(ds.Tables[0].Rows[i]["o_amt"].ToString());
+                string sql = " select [dbo].[FN_CONDTE](a.f_regdte) as o_regdte, a.f_amt*-1 as o_amt, a.f_bigo as o_bigo, a.f_reg_dte as o_reg_dte ";
+                sql += " from N_ALLOWANCE a with(nolock) ";
+                sql += " where a.f_regdte between @dtes and @dtee and a.f_seq = @seq and a.F_GBN = '2' and a.f_amt < 0 ";
+                sql += " order by a.f_reg_dte ";
+                DataSet ds = dao.GetDataSet(sql, new SqlParameter("@seq", v_SEQ), new SqlParameter("@dtes", T_REGDTEKB.Value.ToString("yyyyMMdd")), new SqlParameter("@dtee", T_REGDTEKB1.Value.ToString("yyyyMMdd")));
+
+                this.dataGridView15.DataSource = ds.Tables[0];
+                double sum_amt = 0;
+                for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+                {
+                    sum_amt += Convert.ToDouble(ds.Tables[0].Rows[i]["o_amt"].ToString());
+                }
+                textBox14.Text = ds.Tables[0].Rows.Count.ToString();
+                textBox15.Text = string.Format("{0:#,##0}", sum_amt);
             }
-            textBox14.Text = ds.Tables[0].Rows.Count.ToString();
-            textBox15.Text = string.Format("{0:#,##0}", sum_amt);
-            dao.Close();
+            finally
+            {
+                dao.Close();
+            }
         }
 
         public static int GetLastDayOfMonth(int nYear, int nMonth)
