@@ -469,17 +469,12 @@ namespace CUSTPOS.Tests
             FrmMain f = Open<FrmMain>();
             Execute("insert into N_ORDER (F_SEQ, F_CUSTOMER_SEQ, F_BRAN_CD, F_STATUS, F_ORDER_DTE, F_ORDER_TOTFEE, F_ETC4, F_INPUTDTE, F_REGDTE) values (9901, @s, @b, '01', convert(varchar,getdate(),112), 3500.5, '1', getdate(), getdate())",
                 new SqlParameter("@s", FrmMain.v_SEQ), new SqlParameter("@b", FrmMain.v_BRAN_CD));
-            object server = CUSTPOS.Properties.Settings.Default["SqlServer"];
-            // A pool of one connection: the next query finds it only if the refresh gave it back.
-            CUSTPOS.Properties.Settings.Default["SqlServer"] = server + ";Max Pool Size=1;Connect Timeout=2";
             try
             {
-                Assert.NotNull(Answering(() => Call(f, "button7_Click")));
-                Assert.Equal(1, Query("select 1 as one").Rows.Count);
+                OnePooledConnection(() => Assert.NotNull(Answering(() => Call(f, "button7_Click"))));
             }
             finally
             {
-                CUSTPOS.Properties.Settings.Default["SqlServer"] = server;
                 Execute("delete from N_ORDER where F_SEQ = 9901");
                 f.Close();
             }

@@ -417,20 +417,13 @@ namespace CUSTPOS.Tests
             FrmOrder board = main.MdiChildren.OfType<FrmOrder>().Single();
             Get<Timer>(board, "timer2").Enabled = false;
             Execute("update N_ORDER set F_ORDER_HALFEE = 350.5 where F_SEQ = '1' update N_ORDER19 set F_ORDER_HALFEE = 350.5 where F_SEQ = '1'");
-            object server = CUSTPOS.Properties.Settings.Default["SqlServer"];
-            // A pool of one connection: the next query finds it only if the refresh gave it back.
-            CUSTPOS.Properties.Settings.Default["SqlServer"] = server + ";Max Pool Size=1;Connect Timeout=2";
             try
             {
                 foreach (string refresh in new[] { "button4_Click", "button4_19" })
-                {
-                    Assert.NotNull(Answering(() => Call(board, refresh)));
-                    Assert.Equal(1, Query("select 1 as one").Rows.Count);
-                }
+                    OnePooledConnection(() => Assert.NotNull(Answering(() => Call(board, refresh))));
             }
             finally
             {
-                CUSTPOS.Properties.Settings.Default["SqlServer"] = server;
                 Execute("update N_ORDER set F_ORDER_HALFEE = 0 where F_SEQ = '1' update N_ORDER19 set F_ORDER_HALFEE = 0 where F_SEQ = '1'");
             }
             main.Close();

@@ -59,6 +59,22 @@ namespace CUSTPOS.Tests
             db.Close();
         }
 
+        /// <summary>Runs step with a pool of one connection, then queries: the query finds the connection only if step gave it back.</summary>
+        public static void OnePooledConnection(Action step)
+        {
+            object server = CUSTPOS.Properties.Settings.Default["SqlServer"];
+            CUSTPOS.Properties.Settings.Default["SqlServer"] = server + ";Max Pool Size=1;Connect Timeout=2";
+            try
+            {
+                step();
+                Query("select 1 as one");
+            }
+            finally
+            {
+                CUSTPOS.Properties.Settings.Default["SqlServer"] = server;
+            }
+        }
+
         /// <summary>Runs body under the test's own contract type and end date (null keeps the seed's), then puts the seed's back.</summary>
         public static void WithContract(string ctd, string dtee, Action body)
         {
