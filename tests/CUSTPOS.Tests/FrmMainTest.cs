@@ -6,8 +6,6 @@ namespace CUSTPOS.Tests
     using System.IO;
     using System.IO.Ports;
     using System.Linq;
-    using System.Runtime.InteropServices;
-    using System.Runtime.Serialization;
     using System.Windows.Forms;
     using Microsoft.Win32;
     using Xunit;
@@ -363,37 +361,14 @@ namespace CUSTPOS.Tests
             f.Close();
         }
 
-        [DllImport("libc")] private static extern int pipe(int[] fds);
-        [DllImport("libc")] private static extern IntPtr write(int fd, byte[] buf, IntPtr count);
-        [DllImport("libc")] private static extern int close(int fd);
-
-        /// <summary>A pipe stands in for the caller-ID device behind sp1 (Mono's port stream reads a file descriptor); Mono raises no DataReceived, so the test calls the handler.</summary>
         [Fact]
         public void CallerIdFrameWithAByteMoreIsStillRead()
         {
-            int[] fds = new int[2];
-            Assert.Equal(0, pipe(fds));
             FrmMain f = Open<FrmMain>();
             SerialPort port = Get<SerialPort>(f, "sp1");
-            object stream = FormatterServices.GetUninitializedObject(typeof(SerialPort).Assembly.GetType("System.IO.Ports.SerialPortStream"));
-            stream.GetType().GetField("fd", Any).SetValue(stream, fds[0]);
-            stream.GetType().GetField("read_timeout", Any).SetValue(stream, -1);
-            typeof(SerialPort).GetField("stream", Any).SetValue(port, stream);
-            typeof(SerialPort).GetField("is_open", Any).SetValue(port, true);
-            try
-            {
-                byte[] frame = System.Text.Encoding.ASCII.GetBytes("\u0002P1" + "01077773301".PadRight(17) + "\r\n\n");
-                write(fds[1], frame, (IntPtr)frame.Length);
-                Answering(() => Call(f, "sp1_DataReceived"));
-                Assert.Equal(0, port.BytesToRead);
-                Assert.Equal("01077773301", Text(f, "T_CUST_HPNO").Replace("-", ""));
-            }
-            finally
-            {
-                port.Close();
-                close(fds[1]);
-                f.Close();
-            }
+            Feed(port, "\u0002P1" + "01077773301".PadRight(17) + "\r\n\n", () => Call(f, "sp1_DataReceived"));
+            Assert.Equal("01077773301", Text(f, "T_CUST_HPNO").Replace("-", ""));
+            f.Close();
         }
 
         [Fact]

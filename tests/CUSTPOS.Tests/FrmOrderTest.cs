@@ -4,6 +4,7 @@ namespace CUSTPOS.Tests
     using System.Data;
     using System.Data.SqlClient;
     using System.IO;
+    using System.IO.Ports;
     using System.Linq;
     using System.Text;
     using System.Windows.Forms;
@@ -82,6 +83,20 @@ namespace CUSTPOS.Tests
             Assert.Contains("01088880001", numbers);
             Assert.DoesNotContain("01088880002", numbers);
             Assert.Equal("01088880001\n", Get<TextBox>(board, "txtUse1").Text);
+            board.Close();
+        }
+
+        /// <summary>Each caller-ID port reads a frame that arrives with a byte more, and the call lands in the caller list.</summary>
+        [Fact]
+        public void CallerIdFrameWithAByteMoreIsReadOnEitherPort()
+        {
+            FrmOrder board = Board();
+            foreach (string[] port in new[] { new[] { "sp1", "01088880005" }, new[] { "sp4", "01088880006" } })
+            {
+                typeof(FrmOrder).GetField("strldkpri", Any).SetValue(board, "");
+                Feed(Get<SerialPort>(board, port[0]), "CID" + port[1].PadRight(17) + "\r\n\n", () => Call(board, port[0] + "_DataReceived"));
+                Assert.Contains(port[1], Get<DataGridView>(board, "dataGridView7").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["C_HPNO"].Value));
+            }
             board.Close();
         }
 

@@ -3,8 +3,11 @@ namespace CUSTPOS.Tests
     using System;
     using System.Data;
     using System.Data.SqlClient;
+    using System.IO.Ports;
     using System.Linq;
     using System.Reflection;
+    using System.Runtime.InteropServices;
+    using System.Runtime.Serialization;
     using System.Windows.Forms;
 
     /// <summary>What the test classes share: forms' private members by reflection, SQL through DBCONN, message boxes.</summary>
@@ -40,6 +43,38 @@ namespace CUSTPOS.Tests
             string frame = "CID" + number.PadRight(17) + "\r\n";
             typeof(FrmOrder).GetField("strldkpri", Any).SetValue(board, frame);
             board.SetText(frame);
+        }
+
+        [DllImport("libc")] private static extern int pipe(int[] fds);
+        [DllImport("libc")] private static extern IntPtr write(int fd, byte[] buf, IntPtr count);
+        [DllImport("libc")] private static extern int close(int fd);
+
+        /// <summary>
+        /// A pipe stands in for the caller-ID device behind port (Mono's port stream reads a file
+        /// descriptor): bytes are written to it, then read runs the port's handler, as Mono raises no
+        /// DataReceived; all that was written must have been read.
+        /// </summary>
+        public static void Feed(SerialPort port, string bytes, Action read)
+        {
+            int[] fds = new int[2];
+            pipe(fds);
+            object stream = FormatterServices.GetUninitializedObject(typeof(SerialPort).Assembly.GetType("System.IO.Ports.SerialPortStream"));
+            stream.GetType().GetField("fd", Any).SetValue(stream, fds[0]);
+            stream.GetType().GetField("read_timeout", Any).SetValue(stream, -1);
+            typeof(SerialPort).GetField("stream", Any).SetValue(port, stream);
+            typeof(SerialPort).GetField("is_open", Any).SetValue(port, true);
+            try
+            {
+                byte[] frame = System.Text.Encoding.ASCII.GetBytes(bytes);
+                write(fds[1], frame, (IntPtr)frame.Length);
+                Answering(read);
+                Xunit.Assert.Equal(0, port.BytesToRead);
+            }
+            finally
+            {
+                port.Close();
+                close(fds[1]);
+            }
         }
 
         public static DataTable Query(string sql, params SqlParameter[] args)
