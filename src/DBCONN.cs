@@ -52,12 +52,12 @@ namespace CUSTPOS
         /// sentinel "[ERROR]", so callers must compare against that value rather than catch
         /// exceptions.
         /// </summary>
-        public string GetData(string sql1)
+        public string GetData(string sql)
         {
             string str;
             try
             {
-                this.reader = new SqlCommand(sql1, this.conn).ExecuteReader();
+                this.reader = new SqlCommand(sql, this.conn).ExecuteReader();
                 this.reader.Read();
                 str = this.reader[0].ToString();
             }

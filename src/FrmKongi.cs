@@ -17,7 +17,7 @@ namespace CUSTPOS
         public FrmKongi()
         {
             this.Text = "공지사항";
-            this.Size = new System.Drawing.Size(700, 400);
+            this.Size = new Size(700, 400);
             this.dataGridView1.Dock = DockStyle.Fill;
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.ReadOnly = true;

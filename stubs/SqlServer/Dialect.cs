@@ -427,7 +427,7 @@ namespace SqlServerStandIn
                     i++;
                     continue;
                 }
-                r.Add(Node1(n));
+                r.Add(RewriteNode(n));
             }
             r = Arith(r);
             r = DateCompare(r);
@@ -478,7 +478,7 @@ namespace SqlServerStandIn
             return sc;
         }
 
-        static Node Node1(Node n)
+        static Node RewriteNode(Node n)
         {
             switch (n.Kind)
             {
@@ -515,7 +515,7 @@ namespace SqlServerStandIn
         {
             string name = n.Text.ToLowerInvariant();
             if (name == "convert" && n.Args.Count >= 2)
-                return Convert1(n.Args[0], Rw(n.Args[1]), n.Args.Count > 2 ? Rw(n.Args[2]) : null);
+                return RewriteConvert(n.Args[0], Rw(n.Args[1]), n.Args.Count > 2 ? Rw(n.Args[2]) : null);
             if ((name == "dateadd" || name == "datediff") && n.Args.Count > 0 && n.Args[0].Count == 1 && n.Args[0][0].Kind == K.Word)
             {
                 var args = new List<List<Node>> { L(S(n.Args[0][0].Text.ToLowerInvariant())) };
@@ -541,7 +541,7 @@ namespace SqlServerStandIn
             return new Node { Kind = K.Call, Text = n.Text, Args = rargs };
         }
 
-        static Node Convert1(List<Node> type, List<Node> x, List<Node> style)
+        static Node RewriteConvert(List<Node> type, List<Node> x, List<Node> style)
         {
             string tn = "";
             string len = null;
@@ -978,12 +978,12 @@ namespace SqlServerStandIn
                 Node n = list[i];
                 bool tight = IsO(n, ".") || (i > 0 && IsO(list[i - 1], "."));
                 if (sb.Length > 0 && !tight) sb.Append(' ');
-                Emit1(n, sb);
+                EmitNode(n, sb);
             }
             return sb.ToString();
         }
 
-        static void Emit1(Node n, StringBuilder sb)
+        static void EmitNode(Node n, StringBuilder sb)
         {
             switch (n.Kind)
             {
