@@ -265,33 +265,33 @@ namespace CUSTPOS
                     }
                     if (this.radioButton3.Checked)
                     {
-                        address = ((this.T_ADDR.Text.Trim() + " " + this.T_CUST_ADDRDONGNM.Text.Trim()) + " " + this.T_BUNGI.Text.Trim()) + " " + this.T_CUST_BLD.Text.Trim() + " " + this.T_CUST_DONGHO.Text.Trim();
+                        address = this.T_ADDR.Text.Trim() + " " + this.T_CUST_ADDRDONGNM.Text.Trim() + " " + this.T_BUNGI.Text.Trim() + " " + this.T_CUST_BLD.Text.Trim() + " " + this.T_CUST_DONGHO.Text.Trim();
                     }
                     else
                     {
-                        address = ((this.T_ADDR.Text.Trim() + " " + this.T_CUST_ADDRDONGNM.Text.Trim()) + " " + this.T_CUST_BLD.Text.Trim() + " " + this.T_BUNGI.Text.Trim()) + " " + this.T_CUST_DONGHO.Text.Trim();
+                        address = this.T_ADDR.Text.Trim() + " " + this.T_CUST_ADDRDONGNM.Text.Trim() + " " + this.T_CUST_BLD.Text.Trim() + " " + this.T_BUNGI.Text.Trim() + " " + this.T_CUST_DONGHO.Text.Trim();
                     }
                 }
                 else if (this.T_GBN.Text == "O")
                 {
                     gbn = "O";
-                    address = ((this.T_ADDR.Text.Trim() + " " + this.T_CUST_ADDRDONGNM.Text.Trim()) + " " + this.T_BUNGI.Text.Trim()) + " " + this.T_CUST_BLD.Text.Trim() + " " + this.T_CUST_DONGHO.Text.Trim();
+                    address = this.T_ADDR.Text.Trim() + " " + this.T_CUST_ADDRDONGNM.Text.Trim() + " " + this.T_BUNGI.Text.Trim() + " " + this.T_CUST_BLD.Text.Trim() + " " + this.T_CUST_DONGHO.Text.Trim();
                 }
                 else
                 {
                     gbn = "Y";
-                    address = ((this.T_ADDR.Text.Trim() + " " + this.T_CUST_ADDRDONGNM.Text.Trim()) + " " + this.T_CUST_BLD.Text.Trim() + " " + this.T_BUNGI.Text.Trim()) + " " + this.T_CUST_DONGHO.Text.Trim();
+                    address = this.T_ADDR.Text.Trim() + " " + this.T_CUST_ADDRDONGNM.Text.Trim() + " " + this.T_CUST_BLD.Text.Trim() + " " + this.T_BUNGI.Text.Trim() + " " + this.T_CUST_DONGHO.Text.Trim();
                 }
-                if ((this.T_CUSTOMER_SEQ.Text == "") || (this.T_CUSTOMER_SEQ.Text == "0"))
+                if (this.T_CUSTOMER_SEQ.Text == "" || this.T_CUSTOMER_SEQ.Text == "0")
                 {
                     // INSERT ... SELECT from n_customer with f_seq = v_SEQ. The new row is written
                     // only if that store row exists; otherwise nothing is inserted but the success
                     // message still shows.
-                    sql = ((((" insert into N_CUSTOMER_CUST (F_SEQ,F_CUST_COMPNM,F_CUST_PRS,F_CUST_HPNO,F_CUST_ADDRDONG,F_CUST_ADDRDONGNM,F_CUST_ADDR,F_CUST_TELNO,") + " F_CUST_DEPT,F_CUST_ADDR_DETAIL,F_CUST_EMAIL,F_CUST_POSTNO,F_CUST_BLD,F_BUNGI,F_CUST_DONGHO,F_SIGUN,F_GBN  )  ") + " select '" + EscapeSqlLiteral(Convert.ToString(v_SEQ)) + "','" + hpNo + "','','" + hpNo + "','" + EscapeSqlLiteral(this.T_CUST_ADDRDONG.Text) + "','" + EscapeSqlLiteral(this.T_CUST_ADDRDONGNM.Text) + "','" + EscapeSqlLiteral(address) + "','',") + " '','','','' ,'" + EscapeSqlLiteral(this.T_CUST_BLD.Text) + "','" + EscapeSqlLiteral(this.T_BUNGI.Text) + "','" + EscapeSqlLiteral(this.T_CUST_DONGHO.Text) + "','" + EscapeSqlLiteral(this.T_ADDR.Text.Trim()) + "','" + gbn + "'") + " from n_customer with(nolock) where f_seq  = '" + EscapeSqlLiteral(Convert.ToString(v_SEQ)) + "' ";
+                    sql = " insert into N_CUSTOMER_CUST (F_SEQ,F_CUST_COMPNM,F_CUST_PRS,F_CUST_HPNO,F_CUST_ADDRDONG,F_CUST_ADDRDONGNM,F_CUST_ADDR,F_CUST_TELNO," + " F_CUST_DEPT,F_CUST_ADDR_DETAIL,F_CUST_EMAIL,F_CUST_POSTNO,F_CUST_BLD,F_BUNGI,F_CUST_DONGHO,F_SIGUN,F_GBN  )  " + " select '" + EscapeSqlLiteral(v_SEQ) + "','" + hpNo + "','','" + hpNo + "','" + EscapeSqlLiteral(this.T_CUST_ADDRDONG.Text) + "','" + EscapeSqlLiteral(this.T_CUST_ADDRDONGNM.Text) + "','" + EscapeSqlLiteral(address) + "',''," + " '','','','' ,'" + EscapeSqlLiteral(this.T_CUST_BLD.Text) + "','" + EscapeSqlLiteral(this.T_BUNGI.Text) + "','" + EscapeSqlLiteral(this.T_CUST_DONGHO.Text) + "','" + EscapeSqlLiteral(this.T_ADDR.Text.Trim()) + "','" + gbn + "'" + " from n_customer with(nolock) where f_seq  = '" + EscapeSqlLiteral(v_SEQ) + "' ";
                 }
                 else
                 {
-                    sql = (((" update N_CUSTOMER_CUST set F_CUST_COMPNM = '" + hpNo + "',F_CUST_HPNO = '" + hpNo + "',F_CUST_ADDRDONG = '" + EscapeSqlLiteral(this.T_CUST_ADDRDONG.Text) + "',F_CUST_ADDRDONGNM = '" + EscapeSqlLiteral(this.T_CUST_ADDRDONGNM.Text) + "'") + "    ,F_CUST_ADDR = '" + EscapeSqlLiteral(address) + "',F_CUST_BLD = '" + EscapeSqlLiteral(this.T_CUST_BLD.Text) + "',F_BUNGI = '" + EscapeSqlLiteral(this.T_BUNGI.Text) + "',F_CUST_DONGHO = '" + EscapeSqlLiteral(this.T_CUST_DONGHO.Text) + "'") + "    ,F_SIGUN = '" + EscapeSqlLiteral(this.T_ADDR.Text.Trim()) + "'  ,F_GBN = '" + gbn + "'") + " where seq = '" + EscapeSqlLiteral(this.T_CUSTOMER_SEQ.Text) + "' ";
+                    sql = " update N_CUSTOMER_CUST set F_CUST_COMPNM = '" + hpNo + "',F_CUST_HPNO = '" + hpNo + "',F_CUST_ADDRDONG = '" + EscapeSqlLiteral(this.T_CUST_ADDRDONG.Text) + "',F_CUST_ADDRDONGNM = '" + EscapeSqlLiteral(this.T_CUST_ADDRDONGNM.Text) + "'" + "    ,F_CUST_ADDR = '" + EscapeSqlLiteral(address) + "',F_CUST_BLD = '" + EscapeSqlLiteral(this.T_CUST_BLD.Text) + "',F_BUNGI = '" + EscapeSqlLiteral(this.T_BUNGI.Text) + "',F_CUST_DONGHO = '" + EscapeSqlLiteral(this.T_CUST_DONGHO.Text) + "'" + "    ,F_SIGUN = '" + EscapeSqlLiteral(this.T_ADDR.Text.Trim()) + "'  ,F_GBN = '" + gbn + "'" + " where seq = '" + EscapeSqlLiteral(this.T_CUSTOMER_SEQ.Text) + "' ";
                 }
                 if (sql != "")
                 {
@@ -324,7 +324,7 @@ namespace CUSTPOS
                 sql = " select b.f_lat,b.f_lng,b.f_addr ";
                 // The driver's position is joined through the driver's phone number to N_kisaloc.
                 // A driver with no location row gets empty coordinates and the warning below.
-                sql = (sql + " from N_kisa a with(nolock)") + " join N_kisaloc b with(nolock) on a.f_kisa_hpno = b.f_phone";
+                sql = sql + " from N_kisa a with(nolock)" + " join N_kisaloc b with(nolock) on a.f_kisa_hpno = b.f_phone";
                 sql = sql + " where a.f_seq = '" + EscapeSqlLiteral(kisaSeq) + "'  ";
                 DataSet dataSet = dbconn.GetDataSet(sql);
                 if (dataSet.Tables[0].Rows.Count > 0)
@@ -340,7 +340,7 @@ namespace CUSTPOS
                     kisaAddr = "";
                 }
                 dbconn.Close();
-                if ((lat == "") || (kisaAddr == ""))
+                if (lat == "" || kisaAddr == "")
                 {
                     MessageBox.Show("기사위치가 정확하지않습니다");
                 }
@@ -366,11 +366,11 @@ namespace CUSTPOS
                     // presumably because the map page looks up a street address without the unit.
                     if (this.T_CUST_DONGHO.Text != "")
                     {
-                        this.webBrowser1.Navigate("http://delivery-map.example/gmap/gmapdelv.php", "", Encoding.UTF8.GetBytes(string.Concat(new object[] { "address=", address.Replace(this.T_CUST_DONGHO.Text, ""), "&strperson=", person, "&position=", position, "&s_lat=", startLat, "&s_lng=", startLng })), "Content-Type: application/x-www-form-urlencoded");
+                        this.webBrowser1.Navigate("http://delivery-map.example/gmap/gmapdelv.php", "", Encoding.UTF8.GetBytes("address=" + address.Replace(this.T_CUST_DONGHO.Text, "") + "&strperson=" + person + "&position=" + position + "&s_lat=" + startLat + "&s_lng=" + startLng), "Content-Type: application/x-www-form-urlencoded");
                     }
                     else
                     {
-                        this.webBrowser1.Navigate("http://delivery-map.example/gmap/gmapdelv.php", "", Encoding.UTF8.GetBytes(string.Concat(new object[] { "address=", address, "&strperson=", person, "&position=", position, "&s_lat=", startLat, "&s_lng=", startLng })), "Content-Type: application/x-www-form-urlencoded");
+                        this.webBrowser1.Navigate("http://delivery-map.example/gmap/gmapdelv.php", "", Encoding.UTF8.GetBytes("address=" + address + "&strperson=" + person + "&position=" + position + "&s_lat=" + startLat + "&s_lng=" + startLng), "Content-Type: application/x-www-form-urlencoded");
                     }
                     this.button24.Text = "관제닫기";
                 }
@@ -407,7 +407,7 @@ namespace CUSTPOS
                 string sql = "";
                 string bun = this.dataGridView3.CurrentRow.Cells["f_bun"].Value.ToString();
                 sql = " select seq ,f_goodsnm,f_amt   ";
-                sql = (sql + " from N_MENU_NM with(nolock)") + " where f_seq = '" + EscapeSqlLiteral(bun) + "'";
+                sql = sql + " from N_MENU_NM with(nolock)" + " where f_seq = '" + EscapeSqlLiteral(bun) + "'";
                 DataSet dataSet = dbconn.GetDataSet(sql);
                 this.dataGridView5.DataSource = dataSet.Tables[0];
                 dbconn.Close();
@@ -454,10 +454,10 @@ namespace CUSTPOS
             DBCONN dbconn = new DBCONN();
             dbconn.Open();
             string sql = " select a.seq as F_SEQ1,[dbo].[FN_HANDPH](a.f_cust_hpno) as f_hpno,a.f_cust_compnm as f_custnm,a.f_cust_addr as f_addr1,";
-            sql = ((((sql + " a.F_CUST_BLD as F_CUST_BLD2,a.F_BUNGI as F_BUNGI2, a.F_CUST_DONGHO as F_CUST_DONGHO2 ,a.F_CUST_ADDRDONG as F_CUST_ADDRDONG3,a.F_CUST_ADDRDONGNM as F_CUST_ADDRDONGNM3,F_SIGUN,isnull(a.F_GBN,'O') as F_GBN1 ") + " ,a.F_CUST_HPNO1 as F_CUST_HPNOC1 ,a.F_CUST_HPNO2 as F_CUST_HPNOC2 ,a.F_CUST_HPNO3 as F_CUST_HPNOC3 ,a.F_CUST_HPNO4 as F_CUST_HPNOC4 ,a.F_CUST_HPNO5 as F_CUST_HPNOC5 ") + " ,a.F_CUST_HPNO6 as F_CUST_HPNOC6 ,a.F_CUST_HPNO7 as F_CUST_HPNOC7 ,a.F_CUST_HPNO8 as F_CUST_HPNOC8 ,a.F_CUST_HPNO9 as F_CUST_HPNOC9 ,a.F_CUST_TELNO as F_CUST_TELNOC1 ") + " from N_CUSTOMER_CUST a with(nolock)  ") + " where a.f_seq = '" + EscapeSqlLiteral(Convert.ToString(v_SEQ)) + "'";
+            sql = sql + " a.F_CUST_BLD as F_CUST_BLD2,a.F_BUNGI as F_BUNGI2, a.F_CUST_DONGHO as F_CUST_DONGHO2 ,a.F_CUST_ADDRDONG as F_CUST_ADDRDONG3,a.F_CUST_ADDRDONGNM as F_CUST_ADDRDONGNM3,F_SIGUN,isnull(a.F_GBN,'O') as F_GBN1 " + " ,a.F_CUST_HPNO1 as F_CUST_HPNOC1 ,a.F_CUST_HPNO2 as F_CUST_HPNOC2 ,a.F_CUST_HPNO3 as F_CUST_HPNOC3 ,a.F_CUST_HPNO4 as F_CUST_HPNOC4 ,a.F_CUST_HPNO5 as F_CUST_HPNOC5 " + " ,a.F_CUST_HPNO6 as F_CUST_HPNOC6 ,a.F_CUST_HPNO7 as F_CUST_HPNOC7 ,a.F_CUST_HPNO8 as F_CUST_HPNOC8 ,a.F_CUST_HPNO9 as F_CUST_HPNOC9 ,a.F_CUST_TELNO as F_CUST_TELNOC1 " + " from N_CUSTOMER_CUST a with(nolock)  " + " where a.f_seq = '" + EscapeSqlLiteral(v_SEQ) + "'";
             if (this.textBox12.Text != "")
             {
-                sql = ((((((sql + " and (a.f_cust_hpno like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_TELNO like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' ") + " or a.F_CUST_HPNO1 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO2 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' ") + " or a.F_CUST_HPNO3 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO4 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' ") + " or a.F_CUST_HPNO5 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO6 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' ") + " or a.F_CUST_HPNO7 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO8 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' ") + " or a.F_CUST_HPNO9 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' ) ");
+                sql = sql + " and (a.f_cust_hpno like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_TELNO like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' " + " or a.F_CUST_HPNO1 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO2 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' " + " or a.F_CUST_HPNO3 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO4 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' " + " or a.F_CUST_HPNO5 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO6 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' " + " or a.F_CUST_HPNO7 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO8 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' " + " or a.F_CUST_HPNO9 like '%" + EscapeSqlLiteral(this.textBox12.Text.Replace("-", "")) + "%' ) ";
             }
             DataSet dataSet = dbconn.GetDataSet(sql);
             this.dataGridView6.DataSource = dataSet.Tables[0];
@@ -617,14 +617,14 @@ namespace CUSTPOS
                 }
                 // The night surcharge is shown only when the store flag is on and the procedure
                 // reports that it is currently night (nhtyn = "Y").
-                if ((halNight == "1") && (nightYn == "Y"))
+                if (halNight == "1" && nightYn == "Y")
                 {
                     surcharge = surcharge + " 심야할증";
                 }
                 this.label14.Text = "접수 " + receivedCount + "건  진행 " + progressCount + "건" + surcharge;
                 // A non-zero F_STOREKONGI is a delay in minutes. It selects the matching R_TIME
                 // radio button (5 to 30) and locks all of them until the delay is cleared.
-                if ((dataSet.Tables[0].Rows[0]["F_STOREKONGI"].ToString() != "") && (dataSet.Tables[0].Rows[0]["F_STOREKONGI"].ToString() != "0"))
+                if (dataSet.Tables[0].Rows[0]["F_STOREKONGI"].ToString() != "" && dataSet.Tables[0].Rows[0]["F_STOREKONGI"].ToString() != "0")
                 {
                     this.button109.Visible = true;
                     this.button109.Text = "현재[" + dataSet.Tables[0].Rows[0]["F_STOREKONGI"].ToString() + "분] 신규콜 처리가 지연됩니다";
@@ -732,7 +732,7 @@ namespace CUSTPOS
             this.dataGridView7.Rows.Clear();
             DBCONN dbconn = new DBCONN();
             dbconn.Open();
-            string sql = " exec [dbo].[pr_restcid_select] '" + EscapeSqlLiteral(Convert.ToString(v_BRAN_CD)) + "','" + EscapeSqlLiteral(Convert.ToString(v_SEQ)) + "' ";
+            string sql = " exec [dbo].[pr_restcid_select] '" + EscapeSqlLiteral(v_BRAN_CD) + "','" + EscapeSqlLiteral(v_SEQ) + "' ";
             DataSet dataSet = dbconn.GetDataSet(sql);
             int index = 0;
             if (dataSet.Tables[0].Rows.Count > 0)
@@ -825,7 +825,6 @@ namespace CUSTPOS
                         // resets it.
                         this.strldkpri = this.strldkpri + this.watUTF8.AddBytes(buffer.ToList<byte>());
                         this.SetText(this.strldkpri);
-                        bytesToRead = 0;
                     }
                     catch
                     {
@@ -868,7 +867,7 @@ namespace CUSTPOS
                 cid = this.strldkpri.Substring(3, value.Length - 5).Trim();
                 // An empty number is discarded and the buffer reset, so that no blank call is
                 // logged.
-                if (cid.Length.ToString() == "0")
+                if (cid.Length == 0)
                 {
                     this.strldkpri = "";
                 }
@@ -883,7 +882,7 @@ namespace CUSTPOS
                         dbconn.Open();
                         // Logs the incoming call for this branch and store before the UI refresh,
                         // so that button41_Click lists it.
-                        string sql = "  exec [dbo].[pr_callcid_insert] '" + EscapeSqlLiteral(cid.Trim()) + "', '" + EscapeSqlLiteral(Convert.ToString(v_BRAN_CD)) + "', '" + EscapeSqlLiteral(Convert.ToString(v_SEQ)) + "'";
+                        string sql = "  exec [dbo].[pr_callcid_insert] '" + EscapeSqlLiteral(cid.Trim()) + "', '" + EscapeSqlLiteral(v_BRAN_CD) + "', '" + EscapeSqlLiteral(v_SEQ) + "'";
                         dbconn.ExecuteSQL(sql);
                         dbconn.Close();
                         Thread.Sleep(500);

@@ -826,9 +826,8 @@ namespace CUSTPOS
                     nDay = currentDT.Day;
                 }
             }
-            catch (Exception exc)
+            catch (Exception)
             {
-                exc.ToString();
             }
 
             return nDay;

@@ -233,7 +233,7 @@ namespace CUSTPOS
                 RegistryKey rk1 = Registry.CurrentUser.CreateSubKey("Pos");
                 // strheader is written as a string (REG_SZ) value. An existing "strheader" value
                 // is overwritten, so only the latest layout is kept.
-                rk1.SetValue("strheader", strheader.ToString());
+                rk1.SetValue("strheader", strheader);
 
                 #endregion
 

@@ -286,7 +286,7 @@ namespace CUSTPOS
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (tabControl1.SelectedIndex.ToString() == "1" || tabControl1.SelectedIndex.ToString() == "3")
+            if (tabControl1.SelectedIndex == 1 || tabControl1.SelectedIndex == 3)
             {
                 tabControl1.Dock = DockStyle.Fill;
                 tabControl1.BringToFront();
@@ -307,19 +307,17 @@ namespace CUSTPOS
                 panel17.BringToFront();
             }
             
-            if (tabControl1.SelectedIndex.ToString() == "4")
+            if (tabControl1.SelectedIndex == 4)
             {
                 FrmKongi frm = new FrmKongi();
-                frm.Show((IWin32Window)this);
+                frm.Show(this);
             }
             //페이앤샵
-            if (tabControl1.SelectedIndex.ToString() == "5")
+            if (tabControl1.SelectedIndex == 5)
             {
-                string bb = "http://p.paynshop.co.kr";
-
                 try
                 {
-                    Process.Start(bb);
+                    Process.Start("http://p.paynshop.co.kr");
                 }
                 catch (System.ComponentModel.Win32Exception noBrowser)
                 {
@@ -332,7 +330,7 @@ namespace CUSTPOS
                 }
             }
             //공지사항
-            if (tabControl1.SelectedIndex.ToString() == "6")
+            if (tabControl1.SelectedIndex == 6)
             {
                 dataviewcust();
             }
@@ -358,13 +356,11 @@ namespace CUSTPOS
 
         private void tabControl2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (tabControl2.SelectedIndex.ToString() == "5")
+            if (tabControl2.SelectedIndex == 5)
             {
-                string bb = "http://939.co.kr/SUPPORT_ID";
-
                 try
                 {
-                    Process.Start(bb);
+                    Process.Start("http://939.co.kr/SUPPORT_ID");
                 }
                 catch (System.ComponentModel.Win32Exception noBrowser)
                 {
@@ -379,17 +375,17 @@ namespace CUSTPOS
             }
 
             //배차요청
-            if (tabControl2.SelectedIndex.ToString() == "3")
+            if (tabControl2.SelectedIndex == 3)
             {
                 button25_Click(null,null);
             }
             //등록
-            if (tabControl2.SelectedIndex.ToString() == "2")
+            if (tabControl2.SelectedIndex == 2)
             {
                 button75_Click(null, null);
             }
             //주문처리
-            if (tabControl2.SelectedIndex.ToString() == "1")
+            if (tabControl2.SelectedIndex == 1)
             {
                 if (dataGridView3.RowCount > 0)
                 {

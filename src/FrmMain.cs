@@ -66,7 +66,6 @@ namespace CUSTPOS
                     //Pass the file path and file name to the StreamReader constructor
                     aFile = new FileStream(strFile, FileMode.OpenOrCreate, FileAccess.Read);
                     sr = new StreamReader(aFile, System.Text.Encoding.Default);
-                    string strLine = string.Empty;
                 }
                 catch (IOException e)
                 {
@@ -104,7 +103,6 @@ namespace CUSTPOS
             {
                 aFile = new FileStream(strFile, FileMode.Create, FileAccess.Write);
                 sr = new StreamWriter(aFile, System.Text.Encoding.Default);
-                string strLine = string.Empty;
 
                 string v_paykind = "";
                 string fooddtl = "";
@@ -322,8 +320,7 @@ namespace CUSTPOS
             // yyyymmdd, e.g. "20240105". curhm is HHmm: style 114 gives "14:05:33:123", removing
             // the colons gives "140533123", and substring from 0 with length 5 yields "1405".
             strQuery = "  select convert(varchar,getdate(),112) as curdte, substring(replace(convert(varchar,getdate(),114),':',''),0,5) as curhm";
-            DataSet myDataSet = new DataSet();
-            myDataSet = myDB.GetDataSet(strQuery);
+            DataSet myDataSet = myDB.GetDataSet(strQuery);
 
             // If the query returns no row, curdte and curhm stay empty and are sent that way.
             if (myDataSet.Tables[0].Rows.Count > 0)
