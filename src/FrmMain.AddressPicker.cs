@@ -527,7 +527,7 @@ namespace CUSTPOS
         {
 
             int uniCode;
-            int i2;
+            int finalIndex;
             int temp;
             // Starts with one space so the length check below can tell empty input apart, and so
             // Substring(1, ...) skips it.
@@ -561,17 +561,17 @@ namespace CUSTPOS
                     // offset of 600: final = 600 % 28 = 12, then (600 − 12) / 28 = 21, medial = 21
                     // % 21 = 0, initial = 1. The tables are indexed in that same order.
                     uniCode = temp - 0xAC00;
-                    i2 = uniCode % 28;//마지막자 인덱스
-                    temp = (uniCode - i2) / 28;
-                    int r2 = temp % 21;//중성 인덱스
-                    temp = (temp - r2) / 21;
-                    int r1 = temp % 19;//초성 인덱스
+                    finalIndex = uniCode % 28;//마지막자 인덱스
+                    temp = (uniCode - finalIndex) / 28;
+                    int medialIndex = temp % 21;//중성 인덱스
+                    temp = (temp - medialIndex) / 21;
+                    int initialIndex = temp % 19;//초성 인덱스
 
-                    seperateStr = seperateStr + string.Format("{0}{1}", (char)chosung[r1], (char)jungsung[r2]);
+                    seperateStr = seperateStr + string.Format("{0}{1}", (char)chosung[initialIndex], (char)jungsung[medialIndex]);
                     // A final index of 0 means no final consonant, so nothing is appended. Slot
                     // 0x0 in jongsung is never emitted.
-                    if (i2 != 0)
-                        seperateStr = seperateStr + string.Format("{0}", (char)jongsung[i2]);
+                    if (finalIndex != 0)
+                        seperateStr = seperateStr + string.Format("{0}", (char)jongsung[finalIndex]);
                 }
                 else
                 {

@@ -383,7 +383,8 @@ namespace CUSTPOS
         }
 
         /// <summary>
-        /// Loads the menu categories (N_MENU_NM.f_seq) into dataGridView3; count is their number.
+        /// Loads the menu categories (N_MENU_NM.f_seq) into dataGridView3; menuCategoryCount is their
+        /// number.
         /// </summary>
         private void dataview_menu()
         {
@@ -392,15 +393,16 @@ namespace CUSTPOS
             DataSet dataSet = dbconn.GetDataSet(" select distinct f_seq as f_bun from N_MENU_NM with(nolock) order by f_seq ");
             dbconn.Close();
             this.dataGridView3.DataSource = dataSet.Tables[0];
-            this.count = dataSet.Tables[0].Rows.Count;
+            this.menuCategoryCount = dataSet.Tables[0].Rows.Count;
         }
 
         /// <summary>
-        /// Loads the menu items for the clicked category. This runs only when count is positive.
+        /// Loads the menu items for the clicked category. This runs only when menuCategoryCount is
+        /// positive.
         /// </summary>
         private void dataGridView3_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.count > 0)
+            if (this.menuCategoryCount > 0)
             {
                 DBCONN dbconn = new DBCONN();
                 dbconn.Open();
@@ -766,13 +768,13 @@ namespace CUSTPOS
 
         /// <summary>
         /// comboBox1 picks the caller-ID device type. Each type has its own port object and
-        /// expected frame length (v_bit). Open errors are swallowed and leave the port closed.
+        /// expected frameLength. Open errors are swallowed and leave the port closed.
         /// </summary>
         private void OpenComm()
         {
             if (this.comboBox1.SelectedIndex == 0)
             {
-                this.v_bit = 0x16;
+                this.frameLength = 0x16;
                 try
                 {
                     if (!this.sp1.IsOpen)
@@ -789,7 +791,7 @@ namespace CUSTPOS
             }
             if (this.comboBox1.SelectedIndex == 1)
             {
-                this.v_bit = 10;
+                this.frameLength = 10;
                 try
                 {
                     if (!this.sp2.IsOpen)
@@ -821,10 +823,10 @@ namespace CUSTPOS
                     try
                     {
                         this.sp1.Read(buffer, 0, bytesToRead);
-                        // The decoded text accumulates in strldkpri until SetText handles it and
+                        // The decoded text accumulates in cidBuffer until SetText handles it and
                         // resets it.
-                        this.strldkpri = this.strldkpri + this.watUTF8.AddBytes(buffer.ToList<byte>());
-                        this.SetText(this.strldkpri);
+                        this.cidBuffer = this.cidBuffer + this.watUTF8.AddBytes(buffer.ToList<byte>());
+                        this.SetText(this.cidBuffer);
                     }
                     catch
                     {
@@ -864,12 +866,12 @@ namespace CUSTPOS
                 // Removes 3 leading and 2 trailing characters to get the number. For example, a
                 // 22-character frame yields the 17 characters starting at index 3, which are then
                 // trimmed.
-                cid = this.strldkpri.Substring(3, value.Length - 5).Trim();
+                cid = this.cidBuffer.Substring(3, value.Length - 5).Trim();
                 // An empty number is discarded and the buffer reset, so that no blank call is
                 // logged.
                 if (cid.Length == 0)
                 {
-                    this.strldkpri = "";
+                    this.cidBuffer = "";
                 }
                 else
                 {
@@ -895,7 +897,7 @@ namespace CUSTPOS
                             this.cid_select();
                         }
                     }
-                    this.strldkpri = "";
+                    this.cidBuffer = "";
                 }
             }
         }

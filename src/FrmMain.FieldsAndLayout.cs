@@ -16,13 +16,13 @@ namespace CUSTPOS
 	public partial class FrmMain : System.Windows.Forms.Form
 	{
         // The menu gate of dataGridView3_CellClick: the number of menu categories loaded.
-        private int count = 0;
+        private int menuCategoryCount = 0;
         // Set once inq_bottom has run the contract-extension check, so it runs once.
         private bool isStop = false;
         private string strcurhh = "";
-        private int v_bit = 0;
+        private int frameLength = 0;
         // Caller-ID text read from sp1 until SetText handles it.
-        private string strldkpri = "";
+        private string cidBuffer = "";
         private WatUTF8 watUTF8 = new WatUTF8();
         // The consonant the address picker filters on, and the number of the picked place.
         private string v_search = "";
@@ -30,10 +30,10 @@ namespace CUSTPOS
         // The address picker's places (dataview1): lot addresses per fee type, and road addresses.
         private System.Data.DataSet data_dong1 = new System.Data.DataSet();
         private System.Data.DataSet data_dong2 = new System.Data.DataSet();
-        // Which box keypad B types into: v_lastfocus1 holds one of the two markers.
+        // Which box keypad B types into: v_lastfocus holds one of the two markers.
         private const string ss_CUST_TELNO = "TELNO";
         private const string ss_CUST_HPNO = "HPNO";
-        private string v_lastfocus1 = "";
+        private string v_lastfocus = "";
         // The entry field the panel15 keypad types into (numberPress).
         private TextBox v_keypadbox;
         // Order-list column names by display position (setColumn, loc_chg).
@@ -272,10 +272,10 @@ namespace CUSTPOS
         /// </summary>
         private void loc_set()
         {
-            loc_order(dataGridView1, getReg1("strheader").Split('|').Where(n => n != "" && dataGridView1.Columns.Contains(n)).Select(n => dataGridView1.Columns[n]));
+            loc_order(dataGridView1, getPosReg("strheader").Split('|').Where(n => n != "" && dataGridView1.Columns.Contains(n)).Select(n => dataGridView1.Columns[n]));
             foreach (DataGridViewColumn column in dataGridView1.Columns)
             {
-                string width = getReg1(column.Name + "w");
+                string width = getPosReg(column.Name + "w");
                 if (width != "")
                 {
                     column.Width = System.Convert.ToInt32(width);

@@ -109,10 +109,10 @@ namespace CUSTPOS
 
         private void button65_Click(object sender, EventArgs e)
         {
-            numberPress1('7');
+            numberPressSearch('7');
         }
 
-        private void numberPress1(char theNewCharacter)
+        private void numberPressSearch(char theNewCharacter)
         {
             s_text.Text += theNewCharacter.ToString();
             s_text.SelectionStart = s_text.TextLength;
@@ -122,53 +122,53 @@ namespace CUSTPOS
 
         private void button64_Click(object sender, EventArgs e)
         {
-            numberPress1('8');
+            numberPressSearch('8');
         }
 
         private void button63_Click(object sender, EventArgs e)
         {
-            numberPress1('9');
+            numberPressSearch('9');
         }
 
         private void button68_Click(object sender, EventArgs e)
         {
-            numberPress1('4');
+            numberPressSearch('4');
         }
 
         private void button67_Click(object sender, EventArgs e)
         {
-            numberPress1('5');
+            numberPressSearch('5');
         }
 
         private void button66_Click(object sender, EventArgs e)
         {
-            numberPress1('6');
+            numberPressSearch('6');
         }
 
         private void button71_Click(object sender, EventArgs e)
         {
-            numberPress1('1');
+            numberPressSearch('1');
         }
 
         private void button70_Click(object sender, EventArgs e)
         {
-            numberPress1('2');
+            numberPressSearch('2');
         }
 
         private void button69_Click(object sender, EventArgs e)
         {
-            numberPress1('3');
+            numberPressSearch('3');
         }
 
         private void button62_Click(object sender, EventArgs e)
         {
-            numberPress1('0');
+            numberPressSearch('0');
         }
 
         private void button55_Click(object sender, EventArgs e)
         {
-            numberPress1('0');
-            numberPress1('0');
+            numberPressSearch('0');
+            numberPressSearch('0');
         }
 
         private void s_text_Click(object sender, EventArgs e)
@@ -181,19 +181,19 @@ namespace CUSTPOS
 
         private void textBox11_Click(object sender, EventArgs e)
         {
-            v_lastfocus1 = ss_CUST_TELNO;
+            v_lastfocus = ss_CUST_TELNO;
             panel28.Visible = true;
         }
-        private void numberPress2(char theNewCharacter)
+        private void numberPressPhone(char theNewCharacter)
         {
-            if (v_lastfocus1 == ss_CUST_HPNO)
+            if (v_lastfocus == ss_CUST_HPNO)
             {
                 textBox12.Text += theNewCharacter.ToString();
                 textBox12.SelectionStart = textBox12.TextLength;
                 textBox12.ScrollToCaret();
                 textBox12.Focus();
             }
-            if (v_lastfocus1 == ss_CUST_TELNO)
+            if (v_lastfocus == ss_CUST_TELNO)
             {
                 textBox11.Text += theNewCharacter.ToString();
                 textBox11.SelectionStart = textBox11.TextLength;
@@ -204,13 +204,13 @@ namespace CUSTPOS
 
         private void button47_Click(object sender, EventArgs e)
         {
-            if (v_lastfocus1 == ss_CUST_HPNO && textBox12.Text.Length > 0)
+            if (v_lastfocus == ss_CUST_HPNO && textBox12.Text.Length > 0)
             {
                 char[] a = textBox12.Text.ToCharArray();
                 String str = new String(a, 0, textBox12.Text.Length - 1);
                 textBox12.Text = str;
             }
-            if (v_lastfocus1 == ss_CUST_TELNO && textBox11.Text.Length > 0)
+            if (v_lastfocus == ss_CUST_TELNO && textBox11.Text.Length > 0)
             {
                 char[] a = textBox11.Text.ToCharArray();
                 String str = new String(a, 0, textBox11.Text.Length - 1);
@@ -220,14 +220,14 @@ namespace CUSTPOS
 
         private void button74_Click(object sender, EventArgs e)
         {
-            if (v_lastfocus1 == ss_CUST_HPNO)
+            if (v_lastfocus == ss_CUST_HPNO)
             {
                 if (textBox12.Text.Length > 0)
                 {
                     textBox12.Text = "";
                 }
             }
-            if (v_lastfocus1 == ss_CUST_TELNO)
+            if (v_lastfocus == ss_CUST_TELNO)
             {
                 if (textBox11.Text.Length > 0)
                 {
@@ -250,58 +250,58 @@ namespace CUSTPOS
 
         private void button51_Click(object sender, EventArgs e)
         {
-            numberPress2('7');
+            numberPressPhone('7');
         }
 
         private void button50_Click(object sender, EventArgs e)
         {
-            numberPress2('8');
+            numberPressPhone('8');
         }
 
         private void button49_Click(object sender, EventArgs e)
         {
-            numberPress2('9');
+            numberPressPhone('9');
         }
 
         private void button54_Click(object sender, EventArgs e)
         {
-            numberPress2('4');
+            numberPressPhone('4');
         }
 
         private void button53_Click(object sender, EventArgs e)
         {
-            numberPress2('5');
+            numberPressPhone('5');
         }
 
         private void button52_Click(object sender, EventArgs e)
         {
-            numberPress2('6');
+            numberPressPhone('6');
         }
 
         private void button58_Click(object sender, EventArgs e)
         {
-            numberPress2('1');
+            numberPressPhone('1');
         }
 
         private void button57_Click(object sender, EventArgs e)
         {
-            numberPress2('2');
+            numberPressPhone('2');
         }
 
         private void button56_Click(object sender, EventArgs e)
         {
-            numberPress2('3');
+            numberPressPhone('3');
         }
 
         private void button48_Click(object sender, EventArgs e)
         {
-            numberPress2('0');
+            numberPressPhone('0');
         }
 
         private void button45_Click(object sender, EventArgs e)
         {
-            numberPress2('0');
-            numberPress2('0');
+            numberPressPhone('0');
+            numberPressPhone('0');
         }
 
 
@@ -318,7 +318,7 @@ namespace CUSTPOS
         {
             if (checkBox11.Checked == false)
             {
-                v_lastfocus1 = ss_CUST_HPNO;
+                v_lastfocus = ss_CUST_HPNO;
                 panel28.Visible = true;
             }
         }
@@ -351,7 +351,7 @@ namespace CUSTPOS
                 textBox8.Text = "";
             }
         }
-        private void numberPress3(char theNewCharacter)
+        private void numberPressCustomer(char theNewCharacter)
         {
             textBox8.Text += theNewCharacter.ToString();
             textBox8.SelectionStart = textBox8.TextLength;
@@ -360,60 +360,60 @@ namespace CUSTPOS
         }
         private void button82_Click(object sender, EventArgs e)
         {
-            numberPress3('7');
+            numberPressCustomer('7');
         }
 
         private void button81_Click(object sender, EventArgs e)
         {
-            numberPress3('8');
+            numberPressCustomer('8');
         }
 
         private void button80_Click(object sender, EventArgs e)
         {
-            numberPress3('9');
+            numberPressCustomer('9');
         }
 
         private void button85_Click(object sender, EventArgs e)
         {
-            numberPress3('4');
+            numberPressCustomer('4');
         }
 
         private void button84_Click(object sender, EventArgs e)
         {
-            numberPress3('5');
+            numberPressCustomer('5');
         }
 
         private void button83_Click(object sender, EventArgs e)
         {
-            numberPress3('6');
+            numberPressCustomer('6');
         }
 
 
         private void button88_Click(object sender, EventArgs e)
         {
-            numberPress3('1');
+            numberPressCustomer('1');
         }
 
         private void button87_Click(object sender, EventArgs e)
         {
-            numberPress3('2');
+            numberPressCustomer('2');
         }
 
         private void button86_Click(object sender, EventArgs e)
         {
-            numberPress3('3');
+            numberPressCustomer('3');
         }
 
 
         private void button79_Click(object sender, EventArgs e)
         {
-            numberPress3('0');
+            numberPressCustomer('0');
         }
 
         private void button76_Click(object sender, EventArgs e)
         {
-            numberPress3('0');
-            numberPress3('0');
+            numberPressCustomer('0');
+            numberPressCustomer('0');
         }
 
         

@@ -21,10 +21,10 @@ namespace CUSTPOS {
             // second refresh over a half-built grid. The catch below shows any failure and the
             // finally closes the connection, so execution always reaches the line that re-enables it.
             timer1.Enabled = false;
-            DBCONN n = new DBCONN();
+            DBCONN db = new DBCONN();
             try
             {
-                n.Open();
+                db.Open();
 
                 // Times stored as "HHMM" are shown as "HH:MM", e.g. '1430' becomes '14:30'.
                 String sql = " Select   ROW_NUMBER() OVER( ORDER BY a.F_ORDER_DTE asc,a.F_STATUS desc, a.F_REGDTE asc) AS bunho,";
@@ -231,7 +231,7 @@ namespace CUSTPOS {
                 // status, oldest registration), so row 1 can appear at the bottom.
                 sql += " order by a.F_ORDER_DTE desc,a.F_STATUS asc, a.F_REGDTE desc";
 
-                DataSet ds = n.GetDataSet(sql);
+                DataSet ds = db.GetDataSet(sql);
 
                 int j = 0;
                 String v_seqchk = "", v_statuschk = "";
@@ -497,7 +497,7 @@ namespace CUSTPOS {
                 }
 
                 // The connection is closed before the totals are recounted.
-                n.Close();
+                db.Close();
 
 				Inq_total();
 
@@ -509,7 +509,7 @@ namespace CUSTPOS {
             }
             finally
             {
-                n.Close();
+                db.Close();
             }
             timer1.Enabled = true;
         }

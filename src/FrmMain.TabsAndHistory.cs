@@ -25,42 +25,42 @@ namespace CUSTPOS
     {
         private void button26_Click(object sender, EventArgs e)
         {
-            RegistryKey HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
+            RegistryKey key = Registry.CurrentUser.CreateSubKey("ResCust");
 
-            HKLM.SetValue("CIDGBN", this.comboBox1.Text);
-            HKLM.Close();
-            HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("CIDGBN", this.comboBox1.Text);
+            key.Close();
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
 
-            HKLM.SetValue("CIDID", this.c_port.Text);
-            HKLM.Close();
-            HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("CIDID", this.c_port.Text);
+            key.Close();
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
 
-            HKLM.SetValue("CIDPWD", this.c_bit.Text);
-            HKLM.Close();
-            HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("CIDPWD", this.c_bit.Text);
+            key.Close();
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
 
-            HKLM.SetValue("p_port", this.p_port.Text);
-            HKLM.Close();
-            HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_port", this.p_port.Text);
+            key.Close();
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
 
-            HKLM.SetValue("p_rate", this.p_rate.Text);
-            HKLM.Close();
-            HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_rate", this.p_rate.Text);
+            key.Close();
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
 
-            HKLM.SetValue("p_billength", this.p_billength.Text);
-            HKLM.Close();
-            HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_billength", this.p_billength.Text);
+            key.Close();
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
 
-            HKLM.SetValue("p_parity", this.p_parity.Text);
-            HKLM.Close();
-            HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_parity", this.p_parity.Text);
+            key.Close();
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
 
-            HKLM.SetValue("p_stopbit", this.p_stopbit.Text);
-            HKLM.Close();
-            HKLM = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_stopbit", this.p_stopbit.Text);
+            key.Close();
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
 
-            HKLM.SetValue("p_handshake", this.p_handshake.Text);
-            HKLM.Close();
+            key.SetValue("p_handshake", this.p_handshake.Text);
+            key.Close();
             make_setupfile1();
         }
 
@@ -496,10 +496,10 @@ namespace CUSTPOS
             conn.Close();
             if (ds.Tables[0].Rows.Count > 0)
             {
-                int hap = 0;
-                double cnt = 0;
-                double cnt1 = 0;
-                double cnt2 = 0;
+                int sum_cnt = 0;
+                double sum_fee = 0;
+                double sum_food = 0;
+                double sum_card = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
                     int ii = this.dataGridView8.Rows.Add();
@@ -539,19 +539,19 @@ namespace CUSTPOS
                     this.dataGridView8.Rows[ii].Cells["F_REQ_TIMENM1"].Value = ds.Tables[0].Rows[i]["F_REQ_TIMENM1"].ToString();
                     if (ds.Tables[0].Rows[i]["F_STATUS"].ToString() != "18")
                     {
-                        hap = hap + 1;
-                        cnt = cnt + Convert.ToDouble(ds.Tables[0].Rows[i]["a_ORDER_TOTFEE"].ToString().Replace(",", ""));
-                        cnt1 = cnt1 + Convert.ToDouble(ds.Tables[0].Rows[i]["a_FOOD_AMT"].ToString().Replace(",", ""));
+                        sum_cnt = sum_cnt + 1;
+                        sum_fee = sum_fee + Convert.ToDouble(ds.Tables[0].Rows[i]["a_ORDER_TOTFEE"].ToString().Replace(",", ""));
+                        sum_food = sum_food + Convert.ToDouble(ds.Tables[0].Rows[i]["a_FOOD_AMT"].ToString().Replace(",", ""));
                         if (ds.Tables[0].Rows[i]["a_CARD_AMT"].ToString() != "")
                         {
-                            cnt2 = cnt2 + Convert.ToDouble(ds.Tables[0].Rows[i]["a_CARD_AMT"].ToString().Replace(",", ""));
+                            sum_card = sum_card + Convert.ToDouble(ds.Tables[0].Rows[i]["a_CARD_AMT"].ToString().Replace(",", ""));
                         }
                     }
                 }
-                txtcnt.Text = hap.ToString();
-                txttotamt.Text = string.Format("{0:#,###}", Convert.ToInt32(cnt.ToString()));
-                textBox7.Text = string.Format("{0:#,###}", Convert.ToInt32(cnt1.ToString()));
-                textBox9.Text = string.Format("{0:#,###}", Convert.ToInt32(cnt2.ToString()));
+                txtcnt.Text = sum_cnt.ToString();
+                txttotamt.Text = string.Format("{0:#,###}", Convert.ToInt32(sum_fee.ToString()));
+                textBox7.Text = string.Format("{0:#,###}", Convert.ToInt32(sum_food.ToString()));
+                textBox9.Text = string.Format("{0:#,###}", Convert.ToInt32(sum_card.ToString()));
 
                 string stat;
 

@@ -21,7 +21,7 @@ namespace CUSTPOS
         /// Reads a value under HKCU\Pos. It returns "" when the key is missing, and also when the
         /// value is missing, since Convert.ToString(null) is "".
         /// </summary>
-        string getReg1(string regVal)
+        string getPosReg(string regVal)
         {
             RegistryKey HKCU = Registry.CurrentUser;
             HKCU = HKCU.OpenSubKey("Pos", true);
@@ -213,7 +213,7 @@ namespace CUSTPOS
         }
 
         /// <summary>
-        /// Same as getReg1 but under HKCU\ResCust.
+        /// Same as getPosReg but under HKCU\ResCust.
         /// </summary>
         internal static string getReg(string regVal)
         {
@@ -354,7 +354,6 @@ namespace CUSTPOS
                 string v_status_chk;
                 string v_status;
                 int fi;
-                int okchk = 0;
 
                 v_seq = "";
                 v_status_chk = "";

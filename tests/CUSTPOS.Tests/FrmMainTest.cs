@@ -351,7 +351,7 @@ namespace CUSTPOS.Tests
         {
             FrmMain f = Open<FrmMain>();
             string frame = "\u0002P1" + "01077773201".PadRight(17) + "\r\n";
-            typeof(FrmMain).GetField("strldkpri", Any).SetValue(f, frame);
+            typeof(FrmMain).GetField("cidBuffer", Any).SetValue(f, frame);
             Answering(() => f.SetText(frame));
             DataGridView callers = Get<DataGridView>(f, "dataGridView7");
             Assert.NotEqual(0, callers.Rows.Count);
