@@ -14,7 +14,6 @@ namespace CUSTPOS
         public static void ExcelExport(DataTable data, string fileName, bool openAfter)
         {
             System.Windows.Forms.DialogResult result = System.Windows.Forms.DialogResult.Retry;
-            System.DateTime trytime = System.DateTime.Now;
             while (result == System.Windows.Forms.DialogResult.Retry)
             {
                 try
