@@ -774,7 +774,7 @@ namespace CUSTPOS
         {
             if (this.comboBox1.SelectedIndex == 0)
             {
-                this.frameLength = 0x16;
+                this.frameLength = 22;
                 try
                 {
                     if (!this.sp1.IsOpen)
@@ -809,7 +809,7 @@ namespace CUSTPOS
         }
 
         /// <summary>
-        /// Acts once at least 0x16 bytes (one frame) are waiting, and then reads all that is
+        /// Acts once at least 22 bytes (one frame) are waiting, and then reads all that is
         /// waiting. Fewer bytes are left in the port buffer until more arrive.
         /// </summary>
         private void sp1_DataReceived(object sender, SerialDataReceivedEventArgs e)
@@ -817,7 +817,7 @@ namespace CUSTPOS
             try
             {
                 int bytesToRead = this.sp1.BytesToRead;
-                if (bytesToRead >= 0x16)
+                if (bytesToRead >= 22)
                 {
                     byte[] buffer = new byte[bytesToRead];
                     try

@@ -121,7 +121,7 @@ namespace CUSTPOS
             if (dataGridView7.Rows.Count == 0) { return; }
             button2_Click(null, null);
 
-            string hap;
+            string subun;
             string seq;
             string dong_gbn;
             string f_dte;
@@ -136,7 +136,7 @@ namespace CUSTPOS
             string sigun;
             string f_oldnewgbn;
 
-            hap = dataGridView7.CurrentRow.Cells["subun"].Value.ToString();
+            subun = dataGridView7.CurrentRow.Cells["subun"].Value.ToString();
             seq = dataGridView7.CurrentRow.Cells["c_seq"].Value.ToString();
             dong_gbn = dataGridView7.CurrentRow.Cells["F_gbn"].Value.ToString();        // 상태 신규
             f_dte = dataGridView7.CurrentRow.Cells["f_dte"].Value.ToString();        //날짜
