@@ -604,23 +604,19 @@ namespace CUSTPOS
                 this.dataGridView10.DataSource = ds.Tables[0];
 
                 double totKISA_FEE = 0;
-                double tot배달 = 0;
-                double tot정산 = 0;
-                double tot수수료 = 0;
-                double tot추가 = 0;
-                double tot정산2 = 0;
-                double tot정산3 = 0;
-                double tot정산4 = 0;
-                string BF_dte = "";
+                double totINAMT = 0;
+                double totOUTAMT = 0;
+                double totADDAMT = 0;
+                double balance = 0;
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     for (int i = 0; i < dataGridView10.Rows.Count; i++)
                     {
 
                         totKISA_FEE += Convert.ToDouble(dataGridView10.Rows[i].Cells["F_KISA_FEE1"].Value.ToString());
-                        tot배달 += Convert.ToDouble(dataGridView10.Rows[i].Cells["inamt1"].Value.ToString());
-                        tot정산 += Convert.ToDouble(dataGridView10.Rows[i].Cells["outamt1"].Value.ToString());
-                        tot수수료 += Convert.ToDouble(dataGridView10.Rows[i].Cells["addamt1"].Value.ToString());
+                        totINAMT += Convert.ToDouble(dataGridView10.Rows[i].Cells["inamt1"].Value.ToString());
+                        totOUTAMT += Convert.ToDouble(dataGridView10.Rows[i].Cells["outamt1"].Value.ToString());
+                        totADDAMT += Convert.ToDouble(dataGridView10.Rows[i].Cells["addamt1"].Value.ToString());
                    
 
                         if(ds.Tables[0].Rows[i]["gbn1"].ToString()=="5")
@@ -629,21 +625,20 @@ namespace CUSTPOS
                             {
                                 dataGridView10[j, i].Style.BackColor = Color.LemonChiffon;
                             }
-                            tot정산3 = Convert.ToDouble(dataGridView10.Rows[i].Cells["addamt1"].Value.ToString());
-                            tot정산4 = tot정산3;
+                            balance = Convert.ToDouble(dataGridView10.Rows[i].Cells["addamt1"].Value.ToString());
                        
                         }
                         else
                         {
-                            tot정산3 = tot정산3 - Convert.ToDouble(dataGridView10.Rows[i].Cells["outamt1"].Value.ToString());
-                            tot정산3 = tot정산3 + Convert.ToDouble(dataGridView10.Rows[i].Cells["inamt1"].Value.ToString());
-                            dataGridView10.Rows[i].Cells["addamt1"].Value = tot정산3.ToString();
+                            balance = balance - Convert.ToDouble(dataGridView10.Rows[i].Cells["outamt1"].Value.ToString());
+                            balance = balance + Convert.ToDouble(dataGridView10.Rows[i].Cells["inamt1"].Value.ToString());
+                            dataGridView10.Rows[i].Cells["addamt1"].Value = balance.ToString();
                         }
                     }
                     textBox14.Text = string.Format("{0:#,###}", totKISA_FEE);
-                    textBox15.Text = string.Format("{0:#,###}", tot배달);
-                    textBox10.Text = string.Format("{0:#,###}", tot정산);
-                    textBox13.Text = string.Format("{0:#,###}", tot정산3);
+                    textBox15.Text = string.Format("{0:#,###}", totINAMT);
+                    textBox10.Text = string.Format("{0:#,###}", totOUTAMT);
+                    textBox13.Text = string.Format("{0:#,###}", balance);
                 }
             }
             finally
