@@ -21,7 +21,7 @@ namespace CUSTPOS
         /// Reads a value under HKCU\Pos. It returns "" when the key is missing, and also when the
         /// value is missing, since Convert.ToString(null) is "".
         /// </summary>
-        string getReg1(string regVal)
+        string getPosReg(string regVal)
         {
             RegistryKey HKCU = Registry.CurrentUser;
             HKCU = HKCU.OpenSubKey("Pos", true);
@@ -66,7 +66,6 @@ namespace CUSTPOS
                     //Pass the file path and file name to the StreamReader constructor
                     aFile = new FileStream(strFile, FileMode.OpenOrCreate, FileAccess.Read);
                     sr = new StreamReader(aFile, System.Text.Encoding.Default);
-                    string strLine = string.Empty;
                 }
                 catch (IOException e)
                 {
@@ -104,7 +103,6 @@ namespace CUSTPOS
             {
                 aFile = new FileStream(strFile, FileMode.Create, FileAccess.Write);
                 sr = new StreamWriter(aFile, System.Text.Encoding.Default);
-                string strLine = string.Empty;
 
                 string v_paykind = "";
                 string fooddtl = "";
@@ -215,7 +213,7 @@ namespace CUSTPOS
         }
 
         /// <summary>
-        /// Same as getReg1 but under HKCU\ResCust.
+        /// Same as getPosReg but under HKCU\ResCust.
         /// </summary>
         internal static string getReg(string regVal)
         {
@@ -322,8 +320,7 @@ namespace CUSTPOS
             // yyyymmdd, e.g. "20240105". curhm is HHmm: style 114 gives "14:05:33:123", removing
             // the colons gives "140533123", and substring from 0 with length 5 yields "1405".
             strQuery = "  select convert(varchar,getdate(),112) as curdte, substring(replace(convert(varchar,getdate(),114),':',''),0,5) as curhm";
-            DataSet myDataSet = new DataSet();
-            myDataSet = myDB.GetDataSet(strQuery);
+            DataSet myDataSet = myDB.GetDataSet(strQuery);
 
             // If the query returns no row, curdte and curhm stay empty and are sent that way.
             if (myDataSet.Tables[0].Rows.Count > 0)
@@ -357,7 +354,6 @@ namespace CUSTPOS
                 string v_status_chk;
                 string v_status;
                 int fi;
-                int okchk = 0;
 
                 v_seq = "";
                 v_status_chk = "";

@@ -14,7 +14,6 @@ namespace CUSTPOS
         public static void ExcelExport(DataTable data, string fileName, bool openAfter)
         {
             System.Windows.Forms.DialogResult result = System.Windows.Forms.DialogResult.Retry;
-            System.DateTime trytime = System.DateTime.Now;
             while (result == System.Windows.Forms.DialogResult.Retry)
             {
                 try
@@ -109,10 +108,10 @@ namespace CUSTPOS
 
         private void button65_Click(object sender, EventArgs e)
         {
-            numberPress1('7');
+            numberPressSearch('7');
         }
 
-        private void numberPress1(char theNewCharacter)
+        private void numberPressSearch(char theNewCharacter)
         {
             s_text.Text += theNewCharacter.ToString();
             s_text.SelectionStart = s_text.TextLength;
@@ -122,53 +121,53 @@ namespace CUSTPOS
 
         private void button64_Click(object sender, EventArgs e)
         {
-            numberPress1('8');
+            numberPressSearch('8');
         }
 
         private void button63_Click(object sender, EventArgs e)
         {
-            numberPress1('9');
+            numberPressSearch('9');
         }
 
         private void button68_Click(object sender, EventArgs e)
         {
-            numberPress1('4');
+            numberPressSearch('4');
         }
 
         private void button67_Click(object sender, EventArgs e)
         {
-            numberPress1('5');
+            numberPressSearch('5');
         }
 
         private void button66_Click(object sender, EventArgs e)
         {
-            numberPress1('6');
+            numberPressSearch('6');
         }
 
         private void button71_Click(object sender, EventArgs e)
         {
-            numberPress1('1');
+            numberPressSearch('1');
         }
 
         private void button70_Click(object sender, EventArgs e)
         {
-            numberPress1('2');
+            numberPressSearch('2');
         }
 
         private void button69_Click(object sender, EventArgs e)
         {
-            numberPress1('3');
+            numberPressSearch('3');
         }
 
         private void button62_Click(object sender, EventArgs e)
         {
-            numberPress1('0');
+            numberPressSearch('0');
         }
 
         private void button55_Click(object sender, EventArgs e)
         {
-            numberPress1('0');
-            numberPress1('0');
+            numberPressSearch('0');
+            numberPressSearch('0');
         }
 
         private void s_text_Click(object sender, EventArgs e)
@@ -181,19 +180,19 @@ namespace CUSTPOS
 
         private void textBox11_Click(object sender, EventArgs e)
         {
-            v_lastfocus1 = ss_CUST_TELNO;
+            v_lastfocus = ss_CUST_TELNO;
             panel28.Visible = true;
         }
-        private void numberPress2(char theNewCharacter)
+        private void numberPressPhone(char theNewCharacter)
         {
-            if (v_lastfocus1 == ss_CUST_HPNO)
+            if (v_lastfocus == ss_CUST_HPNO)
             {
                 textBox12.Text += theNewCharacter.ToString();
                 textBox12.SelectionStart = textBox12.TextLength;
                 textBox12.ScrollToCaret();
                 textBox12.Focus();
             }
-            if (v_lastfocus1 == ss_CUST_TELNO)
+            if (v_lastfocus == ss_CUST_TELNO)
             {
                 textBox11.Text += theNewCharacter.ToString();
                 textBox11.SelectionStart = textBox11.TextLength;
@@ -204,13 +203,13 @@ namespace CUSTPOS
 
         private void button47_Click(object sender, EventArgs e)
         {
-            if (v_lastfocus1 == ss_CUST_HPNO && textBox12.Text.Length > 0)
+            if (v_lastfocus == ss_CUST_HPNO && textBox12.Text.Length > 0)
             {
                 char[] a = textBox12.Text.ToCharArray();
                 String str = new String(a, 0, textBox12.Text.Length - 1);
                 textBox12.Text = str;
             }
-            if (v_lastfocus1 == ss_CUST_TELNO && textBox11.Text.Length > 0)
+            if (v_lastfocus == ss_CUST_TELNO && textBox11.Text.Length > 0)
             {
                 char[] a = textBox11.Text.ToCharArray();
                 String str = new String(a, 0, textBox11.Text.Length - 1);
@@ -220,14 +219,14 @@ namespace CUSTPOS
 
         private void button74_Click(object sender, EventArgs e)
         {
-            if (v_lastfocus1 == ss_CUST_HPNO)
+            if (v_lastfocus == ss_CUST_HPNO)
             {
                 if (textBox12.Text.Length > 0)
                 {
                     textBox12.Text = "";
                 }
             }
-            if (v_lastfocus1 == ss_CUST_TELNO)
+            if (v_lastfocus == ss_CUST_TELNO)
             {
                 if (textBox11.Text.Length > 0)
                 {
@@ -250,58 +249,58 @@ namespace CUSTPOS
 
         private void button51_Click(object sender, EventArgs e)
         {
-            numberPress2('7');
+            numberPressPhone('7');
         }
 
         private void button50_Click(object sender, EventArgs e)
         {
-            numberPress2('8');
+            numberPressPhone('8');
         }
 
         private void button49_Click(object sender, EventArgs e)
         {
-            numberPress2('9');
+            numberPressPhone('9');
         }
 
         private void button54_Click(object sender, EventArgs e)
         {
-            numberPress2('4');
+            numberPressPhone('4');
         }
 
         private void button53_Click(object sender, EventArgs e)
         {
-            numberPress2('5');
+            numberPressPhone('5');
         }
 
         private void button52_Click(object sender, EventArgs e)
         {
-            numberPress2('6');
+            numberPressPhone('6');
         }
 
         private void button58_Click(object sender, EventArgs e)
         {
-            numberPress2('1');
+            numberPressPhone('1');
         }
 
         private void button57_Click(object sender, EventArgs e)
         {
-            numberPress2('2');
+            numberPressPhone('2');
         }
 
         private void button56_Click(object sender, EventArgs e)
         {
-            numberPress2('3');
+            numberPressPhone('3');
         }
 
         private void button48_Click(object sender, EventArgs e)
         {
-            numberPress2('0');
+            numberPressPhone('0');
         }
 
         private void button45_Click(object sender, EventArgs e)
         {
-            numberPress2('0');
-            numberPress2('0');
+            numberPressPhone('0');
+            numberPressPhone('0');
         }
 
 
@@ -318,7 +317,7 @@ namespace CUSTPOS
         {
             if (checkBox11.Checked == false)
             {
-                v_lastfocus1 = ss_CUST_HPNO;
+                v_lastfocus = ss_CUST_HPNO;
                 panel28.Visible = true;
             }
         }
@@ -351,7 +350,7 @@ namespace CUSTPOS
                 textBox8.Text = "";
             }
         }
-        private void numberPress3(char theNewCharacter)
+        private void numberPressCustomer(char theNewCharacter)
         {
             textBox8.Text += theNewCharacter.ToString();
             textBox8.SelectionStart = textBox8.TextLength;
@@ -360,60 +359,60 @@ namespace CUSTPOS
         }
         private void button82_Click(object sender, EventArgs e)
         {
-            numberPress3('7');
+            numberPressCustomer('7');
         }
 
         private void button81_Click(object sender, EventArgs e)
         {
-            numberPress3('8');
+            numberPressCustomer('8');
         }
 
         private void button80_Click(object sender, EventArgs e)
         {
-            numberPress3('9');
+            numberPressCustomer('9');
         }
 
         private void button85_Click(object sender, EventArgs e)
         {
-            numberPress3('4');
+            numberPressCustomer('4');
         }
 
         private void button84_Click(object sender, EventArgs e)
         {
-            numberPress3('5');
+            numberPressCustomer('5');
         }
 
         private void button83_Click(object sender, EventArgs e)
         {
-            numberPress3('6');
+            numberPressCustomer('6');
         }
 
 
         private void button88_Click(object sender, EventArgs e)
         {
-            numberPress3('1');
+            numberPressCustomer('1');
         }
 
         private void button87_Click(object sender, EventArgs e)
         {
-            numberPress3('2');
+            numberPressCustomer('2');
         }
 
         private void button86_Click(object sender, EventArgs e)
         {
-            numberPress3('3');
+            numberPressCustomer('3');
         }
 
 
         private void button79_Click(object sender, EventArgs e)
         {
-            numberPress3('0');
+            numberPressCustomer('0');
         }
 
         private void button76_Click(object sender, EventArgs e)
         {
-            numberPress3('0');
-            numberPress3('0');
+            numberPressCustomer('0');
+            numberPressCustomer('0');
         }
 
         
@@ -605,23 +604,19 @@ namespace CUSTPOS
                 this.dataGridView10.DataSource = ds.Tables[0];
 
                 double totKISA_FEE = 0;
-                double tot배달 = 0;
-                double tot정산 = 0;
-                double tot수수료 = 0;
-                double tot추가 = 0;
-                double tot정산2 = 0;
-                double tot정산3 = 0;
-                double tot정산4 = 0;
-                string BF_dte = "";
+                double totINAMT = 0;
+                double totOUTAMT = 0;
+                double totADDAMT = 0;
+                double balance = 0;
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     for (int i = 0; i < dataGridView10.Rows.Count; i++)
                     {
 
                         totKISA_FEE += Convert.ToDouble(dataGridView10.Rows[i].Cells["F_KISA_FEE1"].Value.ToString());
-                        tot배달 += Convert.ToDouble(dataGridView10.Rows[i].Cells["inamt1"].Value.ToString());
-                        tot정산 += Convert.ToDouble(dataGridView10.Rows[i].Cells["outamt1"].Value.ToString());
-                        tot수수료 += Convert.ToDouble(dataGridView10.Rows[i].Cells["addamt1"].Value.ToString());
+                        totINAMT += Convert.ToDouble(dataGridView10.Rows[i].Cells["inamt1"].Value.ToString());
+                        totOUTAMT += Convert.ToDouble(dataGridView10.Rows[i].Cells["outamt1"].Value.ToString());
+                        totADDAMT += Convert.ToDouble(dataGridView10.Rows[i].Cells["addamt1"].Value.ToString());
                    
 
                         if(ds.Tables[0].Rows[i]["gbn1"].ToString()=="5")
@@ -630,21 +625,20 @@ namespace CUSTPOS
                             {
                                 dataGridView10[j, i].Style.BackColor = Color.LemonChiffon;
                             }
-                            tot정산3 = Convert.ToDouble(dataGridView10.Rows[i].Cells["addamt1"].Value.ToString());
-                            tot정산4 = tot정산3;
+                            balance = Convert.ToDouble(dataGridView10.Rows[i].Cells["addamt1"].Value.ToString());
                        
                         }
                         else
                         {
-                            tot정산3 = tot정산3 - Convert.ToDouble(dataGridView10.Rows[i].Cells["outamt1"].Value.ToString());
-                            tot정산3 = tot정산3 + Convert.ToDouble(dataGridView10.Rows[i].Cells["inamt1"].Value.ToString());
-                            dataGridView10.Rows[i].Cells["addamt1"].Value = tot정산3.ToString();
+                            balance = balance - Convert.ToDouble(dataGridView10.Rows[i].Cells["outamt1"].Value.ToString());
+                            balance = balance + Convert.ToDouble(dataGridView10.Rows[i].Cells["inamt1"].Value.ToString());
+                            dataGridView10.Rows[i].Cells["addamt1"].Value = balance.ToString();
                         }
                     }
                     textBox14.Text = string.Format("{0:#,###}", totKISA_FEE);
-                    textBox15.Text = string.Format("{0:#,###}", tot배달);
-                    textBox10.Text = string.Format("{0:#,###}", tot정산);
-                    textBox13.Text = string.Format("{0:#,###}", tot정산3);
+                    textBox15.Text = string.Format("{0:#,###}", totINAMT);
+                    textBox10.Text = string.Format("{0:#,###}", totOUTAMT);
+                    textBox13.Text = string.Format("{0:#,###}", balance);
                 }
             }
             finally
@@ -826,9 +820,8 @@ namespace CUSTPOS
                     nDay = currentDT.Day;
                 }
             }
-            catch (Exception exc)
+            catch (Exception)
             {
-                exc.ToString();
             }
 
             return nDay;
