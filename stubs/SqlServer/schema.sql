@@ -147,7 +147,7 @@ CREATE TABLE N_ORDER (
     F_REGDTE DATETIME DEFAULT (strftime('%Y-%m-%d %H:%M:%S','now','localtime'))
 );
 
--- The flat copy of the order list read through DBCONNLOCAL (src/FrmOrderBuilding.cs): stored values, F_ORDER_DTE ymd.
+-- The flat copy of the order list read through DBCONNLOCAL (src/FrmOrder.Order19List.cs): stored values, F_ORDER_DTE ymd.
 CREATE TABLE N_ORDER19 (
     F_SEQ INTEGER PRIMARY KEY,
     F_DAY_SEQ INTEGER,

@@ -65,7 +65,7 @@ INSERT INTO N_ORDER (F_SEQ, F_CUSTOMER_SEQ, F_CUSTOMER_SEQ1, F_CUSTOMER_SEQ2, F_
 -- The completed order's agency-fee ledger row.
 INSERT INTO n_order1 (f_seq, f_order_dte, f_gbn, R_SALE_METHOD, F_ORDER_TFEE) VALUES (5, strftime('%Y%m%d','now','localtime'), 'Y', '1', 3500);
 
--- The list copy that FrmOrderBuilding reads (DBCONNLOCAL): two of today's orders.
+-- The list copy that FrmOrder.Order19List.cs reads (DBCONNLOCAL): two of today's orders.
 INSERT INTO N_ORDER19 (F_SEQ, F_DAY_SEQ, F_CUSTOMER_SEQ, F_KISA_SEQ, F_CUSTOMER_SEQ2, F_BRAN_CD, F_STATUS, F_ORDER_DTE, F_ORDER_TIME, F_PICK_TIME,
     F_END_TIME, F_SELECT_TIME, F_REQ_TIME, F_DELV_GBN, F_DELV_GBNNM, F_CUST_COMPNM, F_CUST_HPNO2, F_CUST_ADDR2, F_CUST_ADDRDONGNM2, F_KISA_NM,
     F_FOOD_AMT, F_ORDER_TOTFEE, F_ETC4, F_CARD_AMT, CUSTOMER_AMT, F_INPUTDTE, f_inputdte1, F_REGDTE)
