@@ -23,16 +23,6 @@ namespace CUSTPOS
 {
     public partial class FrmOrder : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Doubles every single quote so the value stays inside a '...' SQL literal, e.g. O'Neil
-        /// becomes O''Neil. A null value gives an empty literal ''. Every user or shared value put
-        /// between quotes below passes through here.
-        /// </summary>
-        private static string SqlQuote(object value)
-        {
-            return value == null ? "" : value.ToString().Replace("'", "''");
-        }
-
         private void button4_Click(object sender, System.EventArgs e)
         {
             // inq_bottom runs before the query, outside the try.
@@ -258,8 +248,8 @@ namespace CUSTPOS
                 // dd is the logged-in branch (FrmMain.v_BRAN_CD), joined to every row to supply
                 // F_WORK_ENDCHK. If that branch code has no n_company row, the query returns
                 // nothing at all.
-                s += "    join n_company dd with(nolock) on dd.F_BRAN_CD = '" + SqlQuote(FrmMain.v_BRAN_CD) + "' ";
-                s += " where a.F_CUSTOMER_SEQ = '" + SqlQuote(FrmMain.v_SEQ) + "' ";
+                s += "    join n_company dd with(nolock) on dd.F_BRAN_CD = '" + EscapeSqlLiteral(FrmMain.v_BRAN_CD) + "' ";
+                s += " where a.F_CUSTOMER_SEQ = '" + EscapeSqlLiteral(FrmMain.v_SEQ) + "' ";
                 // Empty open times are normalised to "0000" on FrmMain's shared fields, so other
                 // screens see the change too.
                 if (FrmMain.v_R_OPEN_TIMEF == "")
@@ -555,20 +545,20 @@ namespace CUSTPOS
                 // Any other label ignores s_comp_nm.
                 if (s_gbn.Text == "기사명/번호" && s_comp_nm.Text != "")
                 {
-                    s += " and (b.f_kisa_nm like '%" + SqlQuote(s_comp_nm.Text) + "%' or b.f_kisa_bun like '%" + SqlQuote(s_comp_nm.Text) + "%')";
+                    s += " and (b.f_kisa_nm like '%" + EscapeSqlLiteral(s_comp_nm.Text) + "%' or b.f_kisa_bun like '%" + EscapeSqlLiteral(s_comp_nm.Text) + "%')";
                 }
                 if (s_gbn.Text == "전달내용" && s_comp_nm.Text != "")
                 {
-                    s += " and (a.F_ORDER_BIGO like '%" + SqlQuote(s_comp_nm.Text) + "%' )";
+                    s += " and (a.F_ORDER_BIGO like '%" + EscapeSqlLiteral(s_comp_nm.Text) + "%' )";
                 }
                 if (s_gbn.Text == "도착지주소" && s_comp_nm.Text != "")
                 {
-                    s += " and (a.F_CUST_ADDR2 like '%" + SqlQuote(s_comp_nm.Text) + "%')";
+                    s += " and (a.F_CUST_ADDR2 like '%" + EscapeSqlLiteral(s_comp_nm.Text) + "%')";
                 }
 
                 if (textBox1.Text != "")
                 {
-                    s += " and (a.F_CUST_TELNO2 like '%" + SqlQuote(textBox1.Text) + "%' or a.F_CUST_HPNO2 like '%" + SqlQuote(textBox1.Text) + "%')";
+                    s += " and (a.F_CUST_TELNO2 like '%" + EscapeSqlLiteral(textBox1.Text) + "%' or a.F_CUST_HPNO2 like '%" + EscapeSqlLiteral(textBox1.Text) + "%')";
                 }
 
                 if (checkBox5.Checked == true)

@@ -21,11 +21,6 @@ namespace CUSTPOS
     public partial class FrmOrder : System.Windows.Forms.Form
     {
         string vF_STATUSNM = "";
-        private static string SqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-       
         private void button8_Click(object sender, EventArgs e)
         {
             if (dataGridView1.RowCount < 1)
@@ -64,7 +59,7 @@ namespace CUSTPOS
             string sql = "";
 
             sql = " insert into N_KISASTORE_KONGI  (f_bran_cd,f_kisa_seq,f_content,f_gbn,f_yn,f_custseq) values";
-            sql = sql + "   ('" + FrmMain.v_BRAN_CD + "','" + vv_KISA_SEQ + "','" + SqlText(textBox17.Text) + "','S','N','" + FrmMain.v_SEQ + "') ";
+            sql = sql + "   ('" + FrmMain.v_BRAN_CD + "','" + vv_KISA_SEQ + "','" + EscapeSqlLiteral(textBox17.Text) + "','S','N','" + FrmMain.v_SEQ + "') ";
 
             db.ExecuteSQL(sql);
 
@@ -128,12 +123,12 @@ namespace CUSTPOS
             string F_BIGO1 = label53.Text + " 기사송금";
 
             sql = " insert into N_ALLOWANCE (F_GBN,F_SEQ,F_AMT,F_BIGO,F_REGDTE,F_RECVSEQ,F_RECVNM,f_delvgbn,F_VAT,F_FEE,F_SAMT,F_TAX,F_TAX1,F_CURAMT) values";
-            sql = sql + " ('1','" + vv_KISA_SEQ + "','" + F_CUST_AMT1 + "','" + SqlText(F_BIGO) + "',convert(varchar,getdate(),112),'','" + SqlText(FrmMain.v_CUST_COMPNM) + "','','0','0','" + F_CUST_AMT1 + "','0','0','" + F_CUST_AMT1 + "')";
+            sql = sql + " ('1','" + vv_KISA_SEQ + "','" + F_CUST_AMT1 + "','" + EscapeSqlLiteral(F_BIGO) + "',convert(varchar,getdate(),112),'','" + EscapeSqlLiteral(FrmMain.v_CUST_COMPNM) + "','','0','0','" + F_CUST_AMT1 + "','0','0','" + F_CUST_AMT1 + "')";
             sql = sql + " update N_KISA set F_KISA_AMT = isnull(F_KISA_AMT,0) + '" + F_CUST_AMT1 + "'";
             sql = sql + " where F_SEQ = '" + vv_KISA_SEQ + "'";
 
             sql += " insert into N_ALLOWANCE (F_GBN,F_SEQ,F_AMT,F_BIGO,F_REGDTE,f_delvgbn,F_VAT,F_FEE,F_SAMT,F_CURAMT,F_RECVSEQ,F_RECVNM) values";
-            sql = sql + " ('2','" + FrmMain.v_SEQ + "'," + F_CUST_AMT1 + "*-1,'" + SqlText(F_BIGO1) + "',convert(varchar,getdate(),112),'Y','0','0','" + F_CUST_AMT1 + "','" + F_CUST_AMT1 + "','','" + SqlText(FrmMain.v_CUST_COMPNM) + "')";
+            sql = sql + " ('2','" + FrmMain.v_SEQ + "'," + F_CUST_AMT1 + "*-1,'" + EscapeSqlLiteral(F_BIGO1) + "',convert(varchar,getdate(),112),'Y','0','0','" + F_CUST_AMT1 + "','" + F_CUST_AMT1 + "','','" + EscapeSqlLiteral(FrmMain.v_CUST_COMPNM) + "')";
             sql = sql + " update N_CUSTOMER set F_CUST_AMT1 = isnull(F_CUST_AMT1,0) - '" + F_CUST_AMT1 + "'";
             sql = sql + " where F_SEQ = '" + FrmMain.v_SEQ + "'";
 
@@ -183,7 +178,7 @@ namespace CUSTPOS
                 db.Open();
 
                 sql = " insert into N_CUSTKONGI (f_custseq,f_bigo,f_gbn,f_bran_cd) values";
-                sql = sql + " ('" + FrmMain.v_SEQ + "','" + SqlText(t_custbigo.Text) + "','','" + FrmMain.v_BRAN_CD + "')";
+                sql = sql + " ('" + FrmMain.v_SEQ + "','" + EscapeSqlLiteral(t_custbigo.Text) + "','','" + FrmMain.v_BRAN_CD + "')";
 
                 if (sql != "")
                 {
@@ -273,12 +268,12 @@ namespace CUSTPOS
             string F_BIGO1 = label4.Text + " 기사송금";
 
             sql = " insert into N_ALLOWANCE (F_GBN,F_SEQ,F_AMT,F_BIGO,F_REGDTE,F_RECVSEQ,F_RECVNM,f_delvgbn,F_VAT,F_FEE,F_SAMT,F_TAX,F_TAX1,F_CURAMT) values";
-            sql = sql + " ('1','" + vv_KISA_SEQ + "','" + F_CUST_AMT1 + "','" + SqlText(F_BIGO) + "',convert(varchar,getdate(),112),'','" + SqlText(FrmMain.v_CUST_COMPNM) + "','','0','0','" + F_CUST_AMT1 + "','0','0','" + F_CUST_AMT1 + "')";
+            sql = sql + " ('1','" + vv_KISA_SEQ + "','" + F_CUST_AMT1 + "','" + EscapeSqlLiteral(F_BIGO) + "',convert(varchar,getdate(),112),'','" + EscapeSqlLiteral(FrmMain.v_CUST_COMPNM) + "','','0','0','" + F_CUST_AMT1 + "','0','0','" + F_CUST_AMT1 + "')";
             sql = sql + " update N_KISA set F_KISA_AMT = isnull(F_KISA_AMT,0) + '" + F_CUST_AMT1 + "'";
             sql = sql + " where F_SEQ = '" + vv_KISA_SEQ + "'";
 
             sql += " insert into N_ALLOWANCE (F_GBN,F_SEQ,F_AMT,F_BIGO,F_REGDTE,f_delvgbn,F_VAT,F_FEE,F_SAMT,F_CURAMT,F_RECVSEQ,F_RECVNM) values";
-            sql = sql + " ('2','" + FrmMain.v_SEQ + "'," + F_CUST_AMT1 + "*-1,'" + SqlText(F_BIGO1) + "',convert(varchar,getdate(),112),'Y','0','0','" + F_CUST_AMT1 + "','" + F_CUST_AMT1 + "','','" + SqlText(FrmMain.v_CUST_COMPNM) + "')";
+            sql = sql + " ('2','" + FrmMain.v_SEQ + "'," + F_CUST_AMT1 + "*-1,'" + EscapeSqlLiteral(F_BIGO1) + "',convert(varchar,getdate(),112),'Y','0','0','" + F_CUST_AMT1 + "','" + F_CUST_AMT1 + "','','" + EscapeSqlLiteral(FrmMain.v_CUST_COMPNM) + "')";
             sql = sql + " update N_CUSTOMER set F_CUST_AMT1 = isnull(F_CUST_AMT1,0) - '" + F_CUST_AMT1 + "'";
             sql = sql + " where F_SEQ = '" + FrmMain.v_SEQ + "'";
 
@@ -560,7 +555,7 @@ namespace CUSTPOS
                         DBCONN db = new DBCONN();
                         db.Open();
 
-                        string sql = "  exec [dbo].[pr_callcid_insert] '" + SqlText(cid.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
+                        string sql = "  exec [dbo].[pr_callcid_insert] '" + EscapeSqlLiteral(cid.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
                         db.ExecuteSQL(sql);
 
                         db.Close();
@@ -609,7 +604,7 @@ namespace CUSTPOS
 
                         if (isNumber)
                         {
-                            sql = "  exec [dbo].[pr_callcid_insert] '" + SqlText(cid.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
+                            sql = "  exec [dbo].[pr_callcid_insert] '" + EscapeSqlLiteral(cid.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
                             db.ExecuteSQL(sql);
 
                             db.Close();
@@ -634,7 +629,7 @@ namespace CUSTPOS
 
                             cid = ss.Replace("F", "");
 
-                            sql = "  exec [dbo].[pr_callcid_insert] '" + SqlText(cid.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
+                            sql = "  exec [dbo].[pr_callcid_insert] '" + EscapeSqlLiteral(cid.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
                             db.ExecuteSQL(sql);
                             db.Close();
                             Thread.Sleep(100);
