@@ -96,7 +96,7 @@ namespace CUSTPOS
 		/// Both timers are paused while the click is handled and are restarted afterwards, even
 		/// when no menu is shown.
 		/// </summary>
-		private void dataGridView1_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e) //2016-09-08 #3. 배차관리 페이지 그리드 마우스 우 클릭 했을 때 설정
+		private void dataGridView1_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e) // 배차관리 페이지 그리드 마우스 우 클릭 했을 때 설정
 		{
 			if (dataGridView1.Rows.Count == 0)
 			{
@@ -110,9 +110,9 @@ namespace CUSTPOS
 
 			F_SEQ = dataGridView1.CurrentRow.Cells["ff_seq"].Value.ToString();
 
-			if (e.Button == MouseButtons.Right)                                 //2016-09-08 #3. 배차관리 페이지 마우스 오른쪽 이면 (각 행 마다 구분)
+			if (e.Button == MouseButtons.Right)                                 // 배차관리 페이지 마우스 오른쪽 이면 (각 행 마다 구분)
 			{
-				// Version1.2.9  선택 열(가로)에 상관없이 우측 버튼 메뉴 보이는 수정
+				// 선택 열(가로)에 상관없이 우측 버튼 메뉴 보이는 수정
 				// Description: Mouse Click 이벤트의 X,Y 좌표를 일치시키기 위하여 DataGridView의 HitTest 함수를 사용.
 				System.Windows.Forms.DataGridView.HitTestInfo _dgvHitTestInfo;
 
@@ -128,7 +128,7 @@ namespace CUSTPOS
 					string ststus = dataGridView1.Rows[row_index].Cells["F_STATUS"].Value.ToString();
 					string ststus_nm = dataGridView1.Rows[row_index].Cells["F_STATUSNM"].Value.ToString();
 
-					dataGridView1.ContextMenu.Show(dataGridView1, e.Location); //2016-09-08 #3. 마우스 오른쪽 이면 메뉴를 보이게 ** Location은 반드시 클릭된 곳으로 해줘여 윈도 폼 화면에서 나타나는 위치랑 좌표의 값이 일치하지 않는 경우가 있다.
+					dataGridView1.ContextMenu.Show(dataGridView1, e.Location); // 마우스 오른쪽 이면 메뉴를 보이게 ** Location은 반드시 클릭된 곳으로 해줘여 윈도 폼 화면에서 나타나는 위치랑 좌표의 값이 일치하지 않는 경우가 있다.
 				}
 			}
 
@@ -784,7 +784,7 @@ namespace CUSTPOS
 			// Refreshes the order list after the insert.
 			button4_Click(null, null);
 		}
-		private void button19_Click(object sender, System.EventArgs e) //2016-09-08 #3. 배차관리 페이지에서 화살표 버튼 우측 과 같은 다른 기능들과 연결된 부분
+		private void button19_Click(object sender, System.EventArgs e) // 배차관리 페이지에서 화살표 버튼 우측 과 같은 다른 기능들과 연결된 부분
 		{
 			CUSTPOS.DBCONN dbconn = new CUSTPOS.DBCONN();
 			dbconn.Open();
