@@ -364,8 +364,8 @@ namespace CUSTPOS
         private void imgClickEventHandler(object sender, EventArgs e)
         {
             DateTime dToDay = DateTime.Now;
-            DateTime dTomorrow = dToDay.AddDays(-1);
-            DateTime dYesterday = dToDay.AddDays(+1);
+            DateTime dYesterday = dToDay.AddDays(-1);
+            DateTime dTomorrow = dToDay.AddDays(+1);
 
             MenuItem clickedTag = sender as MenuItem;
             String imageString = clickedTag.Text;
@@ -377,31 +377,31 @@ namespace CUSTPOS
                     break;
 
                 case "어제":
-                    T_REGDTE.Text = dTomorrow.ToShortDateString();
-                    T_REGDTE1.Text = dTomorrow.ToShortDateString();
+                    T_REGDTE.Text = dYesterday.ToShortDateString();
+                    T_REGDTE1.Text = dYesterday.ToShortDateString();
                     break;
 
                 case "내일":
-                    T_REGDTE.Text = dYesterday.ToShortDateString();
-                    T_REGDTE1.Text = dYesterday.ToShortDateString();
+                    T_REGDTE.Text = dTomorrow.ToShortDateString();
+                    T_REGDTE1.Text = dTomorrow.ToShortDateString();
                     break;
 
                 case "최근3일":
                     DateTime dFirstDate = dToDay.AddDays(-3);
                     T_REGDTE.Text = dFirstDate.ToShortDateString();
-                    T_REGDTE1.Text = dTomorrow.ToShortDateString();
+                    T_REGDTE1.Text = dYesterday.ToShortDateString();
                     break;
 
                 case "최근1주일":
                     dFirstDate = dToDay.AddDays(-7);
                     T_REGDTE.Text = dFirstDate.ToShortDateString();
-                    T_REGDTE1.Text = dTomorrow.ToShortDateString();
+                    T_REGDTE1.Text = dYesterday.ToShortDateString();
                     break;
 
                 case "최근3개월":
                     dFirstDate = dToDay.AddMonths(-3);
                     T_REGDTE.Text = dFirstDate.ToShortDateString();
-                    T_REGDTE1.Text = dTomorrow.ToShortDateString();
+                    T_REGDTE1.Text = dYesterday.ToShortDateString();
                     break;
                 case "지난달":
                     DateTime dLastMonth = dToDay.AddMonths(-1);
@@ -456,7 +456,7 @@ namespace CUSTPOS
             }
 
         }
-        public void orderbell22()
+        public void orderbell_wait()
         {
             try
             {
@@ -516,7 +516,7 @@ namespace CUSTPOS
 
         }
 
-        public void orderbell2222()
+        public void orderbell_ord()
         {
             try
             {

@@ -487,11 +487,11 @@ namespace CUSTPOS
 					try
 					{
 						this.sp4.Read(buf, 0, n);
-					    // The decoded text is appended to strldkpri, and the whole accumulated
+					    // The decoded text is appended to cidBuffer, and the whole accumulated
 					    // string is passed to SetText each time.
-					    strldkpri = strldkpri + watUTF8.AddBytes(buf.ToList());
+					    cidBuffer = cidBuffer + watUTF8.AddBytes(buf.ToList());
 
-						SetText(strldkpri);
+						SetText(cidBuffer);
 						n = 0;
 					}
 					catch (Exception ex) { MessageBox.Show(ex.Message); }

@@ -30,7 +30,7 @@ namespace CUSTPOS
         /// refills the grid, colours rows by status and restores the selection. Any exception ends
         /// the refresh at that point, and the catch shows its message.
         /// </summary>
-        private void button4_19()
+        private void inq_order19()
         {
             DBCONN dbconn = new DBCONN();
             try
@@ -391,16 +391,16 @@ namespace CUSTPOS
                             {
                                 // Fires at most once per refresh, only at i == 0 and j == 0: if
                                 // the grid's top order differs from the new result's top order and
-                                // that new top order has status "00", orderbell22 plays. It needs
+                                // that new top order has status "00", orderbell_wait plays. It needs
                                 // a non-empty grid, so the first fill after an empty grid never
                                 // rings.
                                 if (i == 0 && j == 0 && dataGridView1.Rows[0].Cells["ff_seq"].Value.ToString() != ds.Tables[0].Rows[0]["F_SEQ"].ToString() && ds.Tables[0].Rows[j]["F_STATUS"].ToString() == "00")
                                 {
-                                    orderbell22();
+                                    orderbell_wait();
                                 }
                                 // Same order (F_SEQ) with a different status than last shown. New
                                 // "03" rings orderbell and new "16" rings orderbell1. A move to
-                                // "01" rings orderbell2222 when the old status was "00", and
+                                // "01" rings orderbell_ord when the old status was "00", and
                                 // orderbell2 for any other non-blank old status. Several branches
                                 // can match one order only if their conditions overlap, and as
                                 // written they do not.
@@ -416,7 +416,7 @@ namespace CUSTPOS
                                     }
                                     if (strportgbn == "00" && ds.Tables[0].Rows[j]["F_STATUS"].ToString() == "01")
                                     {
-                                        orderbell2222();
+                                        orderbell_ord();
                                     }
 
                                     if (strportgbn != "00" && strportgbn != "" && ds.Tables[0].Rows[j]["F_STATUS"].ToString() == "01")

@@ -609,7 +609,7 @@ namespace CUSTPOS
                                 {
                                     if (dataGridView1.Rows[0].Cells["ff_seq"].Value.ToString() != ds.Tables[0].Rows[0]["F_SEQ"].ToString() && ds.Tables[0].Rows[k]["F_STATUS"].ToString() == "00") //0번째 로우일경우 신규발생건 제일위에 추가
                                     {
-                                        orderbell22();
+                                        orderbell_wait();
                                     }
                                 }
                                 // A sound plays only when the same F_SEQ appears in both lists
@@ -625,12 +625,12 @@ namespace CUSTPOS
                                     {
                                         orderbell1();
                                     }
-                                    // A change into "01" plays orderbell2222 only when the
+                                    // A change into "01" plays orderbell_ord only when the
                                     // previous status was "00". From any other non-empty status it
                                     // plays orderbell2. An empty previous status plays neither.
                                     if (v_ff_status == "00" && ds.Tables[0].Rows[k]["F_STATUS"].ToString() == "01")
                                     {
-                                        orderbell2222();
+                                        orderbell_ord();
                                     }
                                     else if (v_ff_status != "00" && v_ff_status != "" && ds.Tables[0].Rows[k]["F_STATUS"].ToString() == "01")
                                     {

@@ -303,16 +303,16 @@ namespace CUSTPOS
         {
             if (button10.Text == "CID닫기")
             {
-                RegistryKey key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-                key5.SetValue("CID", "N");
+                RegistryKey key = Registry.CurrentUser.CreateSubKey("ResCust");
+                key.SetValue("CID", "N");
 
                 dataGridView7.Visible = false;
                 button10.Text = "CID보기";
             }
             else
             {
-                RegistryKey key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-                key5.SetValue("CID", "Y");
+                RegistryKey key = Registry.CurrentUser.CreateSubKey("ResCust");
+                key.SetValue("CID", "Y");
 
                 dataGridView7.Visible = true;
                 button10.Text = "CID닫기";
@@ -401,25 +401,25 @@ namespace CUSTPOS
 
         private void button26_Click(object sender, EventArgs e)
         {
-            RegistryKey key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("CIDGBN", comboBox1.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("CIDID", c_port.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("CIDPWD", c_bit.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("p_port", p_port.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("p_rate", p_rate.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("p_billength", p_billength.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("p_parity", p_parity.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("p_stopbit", p_stopbit.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("p_handshake", p_handshake.Text);
-            key5.Close();
+            RegistryKey key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("CIDGBN", comboBox1.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("CIDID", c_port.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("CIDPWD", c_bit.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_port", p_port.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_rate", p_rate.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_billength", p_billength.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_parity", p_parity.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_stopbit", p_stopbit.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_handshake", p_handshake.Text);
+            key.Close();
 
             make_setupfile1();
         }
@@ -469,12 +469,12 @@ namespace CUSTPOS
 
                 if (inByte >= 22)
                 {
-                    byte[] mm = new byte[inByte];
+                    byte[] buf = new byte[inByte];
                     try
                     {
-                        sp1.Read(mm, 0, inByte);
-                        strldkpri = strldkpri + watUTF8.AddBytes(mm.ToList());
-                        SetText(strldkpri);
+                        sp1.Read(buf, 0, inByte);
+                        cidBuffer = cidBuffer + watUTF8.AddBytes(buf.ToList());
+                        SetText(cidBuffer);
                         inByte = 0;
                     }
                     catch (Exception ex)
@@ -498,12 +498,12 @@ namespace CUSTPOS
 
                 if (inByte >= 12)
                 {
-                    byte[] mm = new byte[inByte];
+                    byte[] buf = new byte[inByte];
                     try
                     {
-                        sp2.Read(mm, 0, inByte);
-                        strldkpri = strldkpri + watUTF8.AddBytes(mm.ToList());
-                        SetText1(strldkpri);
+                        sp2.Read(buf, 0, inByte);
+                        cidBuffer = cidBuffer + watUTF8.AddBytes(buf.ToList());
+                        SetText1(cidBuffer);
                         inByte = 0;
                     }
                     catch (Exception ex)
@@ -533,18 +533,18 @@ namespace CUSTPOS
             else
             {
                 //콜스타 - 발신자없음 or 전화불가전화거절 무시.
-                if (strldkpri.Substring(2, 1).Trim() == "s" || strldkpri.Substring(2, 1).Trim() == "S" || strldkpri.Substring(2, 1).Trim() == "e" || strldkpri.Substring(2, 1).Trim() == "E")
+                if (cidBuffer.Substring(2, 1).Trim() == "s" || cidBuffer.Substring(2, 1).Trim() == "S" || cidBuffer.Substring(2, 1).Trim() == "e" || cidBuffer.Substring(2, 1).Trim() == "E")
                 {
-                    strldkpri = "";
+                    cidBuffer = "";
                     
                 }
                 else
                 {
                     //콜스타
-                    cid = strldkpri.Substring(3, value.Length - 5).Trim(); //CID01234,0XXXXXXXXXXX
+                    cid = cidBuffer.Substring(3, value.Length - 5).Trim(); //CID01234,0XXXXXXXXXXX
                     if (cid.Length.ToString() == "0")
                     {
-                        strldkpri = "";
+                        cidBuffer = "";
                         return;
                     }
 
@@ -565,7 +565,7 @@ namespace CUSTPOS
 
                         cid_select();
                     }
-                    strldkpri = "";
+                    cidBuffer = "";
                     return;
                 }
                 return;
@@ -646,7 +646,7 @@ namespace CUSTPOS
                     finally { db.Close(); }
                     
                 }
-                strldkpri = "";
+                cidBuffer = "";
                 return;
             }
         }

@@ -122,7 +122,7 @@ namespace CUSTPOS
 
                                                     if (r2 == "00")
                                                     {
-                                                        orderbell22();
+                                                        orderbell_wait();
                                                     }
 
                                                 }
@@ -1091,7 +1091,7 @@ namespace CUSTPOS
         string strcurhh = "";
         bool isStop = false;
         string vv_KISA_SEQ = "";
-        string strldkpri = "";
+        string cidBuffer = "";
         int v_bit = 0;
         string ss_no = "";
         string vF_CUSTOMER_SEQ2 = "";

@@ -75,7 +75,7 @@ namespace CUSTPOS.Tests
             FrmOrder board = Board();
             foreach (string frame in new[] { "CID01088880001        \r\n", "CIs01088880002        \r\n" })
             {
-                typeof(FrmOrder).GetField("strldkpri", Any).SetValue(board, frame);
+                typeof(FrmOrder).GetField("cidBuffer", Any).SetValue(board, frame);
                 board.SetText(frame);
             }
 
@@ -93,7 +93,7 @@ namespace CUSTPOS.Tests
             FrmOrder board = Board();
             foreach (string[] port in new[] { new[] { "sp1", "01088880005" }, new[] { "sp4", "01088880006" } })
             {
-                typeof(FrmOrder).GetField("strldkpri", Any).SetValue(board, "");
+                typeof(FrmOrder).GetField("cidBuffer", Any).SetValue(board, "");
                 Feed(Get<SerialPort>(board, port[0]), "CID" + port[1].PadRight(17) + "\r\n\n", () => Call(board, port[0] + "_DataReceived"));
                 Assert.Contains(port[1], Get<DataGridView>(board, "dataGridView7").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["C_HPNO"].Value));
             }
@@ -419,7 +419,7 @@ namespace CUSTPOS.Tests
 
         /// <summary>
         /// An order whose surcharge is a fraction of a won stops the board's refresh (button4_Click, and
-        /// button4_19 on the list copy): the user is told, and no refresh leaves its connection open.
+        /// inq_order19 on the list copy): the user is told, and no refresh leaves its connection open.
         /// </summary>
         [Fact]
         public void RefreshFailingOnAFractionalSurchargeTellsTheUserAndLeavesNoConnectionOpen()
@@ -434,7 +434,7 @@ namespace CUSTPOS.Tests
             Execute("update N_ORDER set F_ORDER_HALFEE = 350.5 where F_SEQ = '1' update N_ORDER19 set F_ORDER_HALFEE = 350.5 where F_SEQ = '1'");
             try
             {
-                foreach (string refresh in new[] { "button4_Click", "button4_19" })
+                foreach (string refresh in new[] { "button4_Click", "inq_order19" })
                     OnePooledConnection(() => Assert.NotNull(Answering(() => Call(board, refresh))));
             }
             finally

@@ -41,7 +41,7 @@ namespace CUSTPOS.Tests
         public static void Ring(FrmOrder board, string number)
         {
             string frame = "CID" + number.PadRight(17) + "\r\n";
-            typeof(FrmOrder).GetField("strldkpri", Any).SetValue(board, frame);
+            typeof(FrmOrder).GetField("cidBuffer", Any).SetValue(board, frame);
             board.SetText(frame);
         }
 
