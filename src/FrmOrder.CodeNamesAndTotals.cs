@@ -325,7 +325,7 @@ namespace CUSTPOS
 
             double getFood_amt = 0;
             double getST_PAY_FEE = 0;
-            double getstatse = 0;
+            double getCard_amt = 0;
 
             String status = "";
 
@@ -352,7 +352,7 @@ namespace CUSTPOS
 
                     if (dataGridView1.Rows[i].Cells["F_CARD_AMT"].Value.ToString() != "" && dataGridView1.Rows[i].Cells["F_CARD_AMT"].Value.ToString() != "0")
                     {
-                        getstatse += Convert.ToDouble(dataGridView1.Rows[i].Cells["F_CARD_AMT"].Value.ToString().Replace(",", ""));
+                        getCard_amt += Convert.ToDouble(dataGridView1.Rows[i].Cells["F_CARD_AMT"].Value.ToString().Replace(",", ""));
                     }
 
                 }
@@ -360,8 +360,8 @@ namespace CUSTPOS
             }
 
 
-            DBCONN sSql = new DBCONN();
-            sSql.Open();
+            DBCONN dbconn = new DBCONN();
+            dbconn.Open();
             try
             {
 
@@ -374,7 +374,7 @@ namespace CUSTPOS
                     // are the hour, for example "14:05:09" becomes "140509" and then "14".
                     String aSql = " select  substring(Replace(Convert(varchar(8),Getdate(),108),':',''),1,2) as curhh";
 
-                    DataSet aSet = sSql.GetDataSet(aSql);
+                    DataSet aSet = dbconn.GetDataSet(aSql);
                     if (aSet.Tables[0].Rows.Count > 0)
                     {
                         v_curhh = aSet.Tables[0].Rows[0]["curhh"].ToString();
@@ -636,29 +636,29 @@ namespace CUSTPOS
 
                 // The procedure must return the columns cnt1 to cnt10, cnt4amt, cnt5amt and cardamt.
                 // Any missing column throws when it is read below.
-                DataSet cDsq1 = sSql.GetDataSet(strSql);
-                if (cDsq1.Tables[0].Rows.Count > 0)
+                DataSet ds = dbconn.GetDataSet(strSql);
+                if (ds.Tables[0].Rows.Count > 0)
                 {
                     // Every pass overwrites button3.Text from scratch, so only the last returned row
                     // stays visible.
-                    for (int i = 0; i < cDsq1.Tables[0].Rows.Count; i++)
+                    for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                     {
-                        button3.Text = "전체:" + cDsq1.Tables[0].Rows[i]["cnt1"].ToString() + "건";
-                        button3.Text += " 현금:" + cDsq1.Tables[0].Rows[i]["cnt2"].ToString() + "건";
-                        button3.Text += " 카드:" + cDsq1.Tables[0].Rows[i]["cnt3"].ToString() + "건";
-                        button3.Text += " 선결제:" + cDsq1.Tables[0].Rows[i]["cnt4"].ToString() + "건";
-                        button3.Text += " 취소:" + cDsq1.Tables[0].Rows[i]["cnt5"].ToString() + "건";
-                        button3.Text += " 예약:" + cDsq1.Tables[0].Rows[i]["cnt6"].ToString() + "건" + Environment.NewLine;
+                        button3.Text = "전체:" + ds.Tables[0].Rows[i]["cnt1"].ToString() + "건";
+                        button3.Text += " 현금:" + ds.Tables[0].Rows[i]["cnt2"].ToString() + "건";
+                        button3.Text += " 카드:" + ds.Tables[0].Rows[i]["cnt3"].ToString() + "건";
+                        button3.Text += " 선결제:" + ds.Tables[0].Rows[i]["cnt4"].ToString() + "건";
+                        button3.Text += " 취소:" + ds.Tables[0].Rows[i]["cnt5"].ToString() + "건";
+                        button3.Text += " 예약:" + ds.Tables[0].Rows[i]["cnt6"].ToString() + "건" + Environment.NewLine;
                         // The amounts must fit in Int32. The "#,###" format turns 1234567 into
                         // "1,234,567" and shows 0 as an empty string, so a zero amount appears as just
                         // "원".
-                        button3.Text += " 음식금액:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt8"].ToString())) + "원";
-                        button3.Text += " 배달비:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt9"].ToString())) + "원";
-                        button3.Text += ":" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt10"].ToString())) + "건";
-                        button3.Text += " 현금결제액:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt5amt"].ToString())) + "원";
-                        button3.Text += " 선결제액:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cnt4amt"].ToString())) + "원";
-                        button3.Text += " 카드결제액:" + string.Format("{0:#,###}", Convert.ToInt32(cDsq1.Tables[0].Rows[i]["cardamt"].ToString())) + "원";
-                        button3.Text += " /자체:" + cDsq1.Tables[0].Rows[i]["cnt7"].ToString() + "건";
+                        button3.Text += " 음식금액:" + string.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["cnt8"].ToString())) + "원";
+                        button3.Text += " 배달비:" + string.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["cnt9"].ToString())) + "원";
+                        button3.Text += ":" + string.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["cnt10"].ToString())) + "건";
+                        button3.Text += " 현금결제액:" + string.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["cnt5amt"].ToString())) + "원";
+                        button3.Text += " 선결제액:" + string.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["cnt4amt"].ToString())) + "원";
+                        button3.Text += " 카드결제액:" + string.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["cardamt"].ToString())) + "원";
+                        button3.Text += " /자체:" + ds.Tables[0].Rows[i]["cnt7"].ToString() + "건";
                         // The clock label is refreshed only when the procedure returns at least one
                         // row.
                         DateTime nowdate = DateTime.Now;
@@ -676,7 +676,7 @@ namespace CUSTPOS
             }
             finally
             {
-                sSql.Close();
+                dbconn.Close();
             }
 
 

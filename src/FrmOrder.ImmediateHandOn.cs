@@ -55,24 +55,24 @@ namespace CUSTPOS
 
             // Every cell is read with Value.ToString(), so any null cell in these columns throws
             // before the status check runs.
-            for (int i1 = 0; i1 != this.dataGridView1.Rows.Count; i1++)
+            for (int i = 0; i != this.dataGridView1.Rows.Count; i++)
             {
-                F_SEQ = this.dataGridView1.Rows[i1].Cells["ff_seq"].Value.ToString();
-                F_STATUS = this.dataGridView1.Rows[i1].Cells["F_STATUS"].Value.ToString();
-                F_ORDER_DTE = this.dataGridView1.Rows[i1].Cells["F_ORDER_DTE"].Value.ToString();
-                XPOS = this.dataGridView1.Rows[i1].Cells["g_LAT"].Value.ToString();
-                YPOS = this.dataGridView1.Rows[i1].Cells["g_LNG"].Value.ToString();
-                F_BUNGI1 = this.dataGridView1.Rows[i1].Cells["F_BUNGI1"].Value.ToString();
-                F_DONGHO1 = this.dataGridView1.Rows[i1].Cells["F_DONGHO1"].Value.ToString();
-                F_BLD1 = this.dataGridView1.Rows[i1].Cells["F_BLD1"].Value.ToString();
-                dongnm = this.dataGridView1.Rows[i1].Cells["F_CUST_ADDRDONGNM2"].Value.ToString();
-                F_ETC4 = this.dataGridView1.Rows[i1].Cells["F_ETC4"].Value.ToString();
-                F_CUST_ADDR2 = this.dataGridView1.Rows[i1].Cells["F_CUST_ADDR2"].Value.ToString();
-                F_DISTANCE = this.dataGridView1.Rows[i1].Cells["F_DISTANCE"].Value.ToString();
-                f_ongbn = this.dataGridView1.Rows[i1].Cells["f_ongbn"].Value.ToString();
+                F_SEQ = this.dataGridView1.Rows[i].Cells["ff_seq"].Value.ToString();
+                F_STATUS = this.dataGridView1.Rows[i].Cells["F_STATUS"].Value.ToString();
+                F_ORDER_DTE = this.dataGridView1.Rows[i].Cells["F_ORDER_DTE"].Value.ToString();
+                XPOS = this.dataGridView1.Rows[i].Cells["g_LAT"].Value.ToString();
+                YPOS = this.dataGridView1.Rows[i].Cells["g_LNG"].Value.ToString();
+                F_BUNGI1 = this.dataGridView1.Rows[i].Cells["F_BUNGI1"].Value.ToString();
+                F_DONGHO1 = this.dataGridView1.Rows[i].Cells["F_DONGHO1"].Value.ToString();
+                F_BLD1 = this.dataGridView1.Rows[i].Cells["F_BLD1"].Value.ToString();
+                dongnm = this.dataGridView1.Rows[i].Cells["F_CUST_ADDRDONGNM2"].Value.ToString();
+                F_ETC4 = this.dataGridView1.Rows[i].Cells["F_ETC4"].Value.ToString();
+                F_CUST_ADDR2 = this.dataGridView1.Rows[i].Cells["F_CUST_ADDR2"].Value.ToString();
+                F_DISTANCE = this.dataGridView1.Rows[i].Cells["F_DISTANCE"].Value.ToString();
+                f_ongbn = this.dataGridView1.Rows[i].Cells["f_ongbn"].Value.ToString();
                 // The static FrmOrder.F_SEQ is overwritten for every row, dispatched or not. After
                 // the loop it holds the last row's sequence.
-                FrmOrder.F_SEQ = this.dataGridView1.Rows[i1].Cells["ff_seq"].Value.ToString();
+                FrmOrder.F_SEQ = this.dataGridView1.Rows[i].Cells["ff_seq"].Value.ToString();
 
                 if (F_STATUS == "00")
                 {
