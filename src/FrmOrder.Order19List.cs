@@ -672,14 +672,14 @@ namespace CUSTPOS
                 // raw setting again, and a blank setting falls back to the built-in colour. The
                 // mapping is bt1 for "00", bt2 for "01", bt3 for "02", bt4 for "03", bt5 for "04",
                 // bt6 for "16", bt8 for "18" and bt7 for "17".
-                Color sts1; sts1 = ColorTranslator.FromHtml(getReg2("bt1")); Color sts11 = sts1;
-                Color sts2; sts2 = ColorTranslator.FromHtml(getReg2("bt2")); Color sts22 = sts2;
-                Color sts3; sts3 = ColorTranslator.FromHtml(getReg2("bt3")); Color sts33 = sts3;
-                Color sts4; sts4 = ColorTranslator.FromHtml(getReg2("bt4")); Color sts44 = sts4;
-                Color sts5; sts5 = ColorTranslator.FromHtml(getReg2("bt5")); Color sts55 = sts5;
-                Color sts6; sts6 = ColorTranslator.FromHtml(getReg2("bt6")); Color sts66 = sts6;
-                Color sts7; sts7 = ColorTranslator.FromHtml(getReg2("bt7")); Color sts77 = sts7;
-                Color sts8; sts8 = ColorTranslator.FromHtml(getReg2("bt8")); Color sts88 = sts8;
+                Color sts1 = ColorTranslator.FromHtml(getReg2("bt1"));
+                Color sts2 = ColorTranslator.FromHtml(getReg2("bt2"));
+                Color sts3 = ColorTranslator.FromHtml(getReg2("bt3"));
+                Color sts4 = ColorTranslator.FromHtml(getReg2("bt4"));
+                Color sts5 = ColorTranslator.FromHtml(getReg2("bt5"));
+                Color sts6 = ColorTranslator.FromHtml(getReg2("bt6"));
+                Color sts7 = ColorTranslator.FromHtml(getReg2("bt7"));
+                Color sts8 = ColorTranslator.FromHtml(getReg2("bt8"));
 
                 v_status = "";
                 v_delvgbn = "";
@@ -705,7 +705,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts11;
+                                    dataGridView1[j, i].Style.BackColor = sts1;
                                 }
                             }
                             else
@@ -722,7 +722,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts22;
+                                    dataGridView1[j, i].Style.BackColor = sts2;
                                 }
                             }
                             else
@@ -740,7 +740,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts33;
+                                    dataGridView1[j, i].Style.BackColor = sts3;
                                 }
                             }
                             else
@@ -758,7 +758,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts44;
+                                    dataGridView1[j, i].Style.BackColor = sts4;
                                 }
                             }
                             else
@@ -777,7 +777,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts55;
+                                    dataGridView1[j, i].Style.BackColor = sts5;
                                 }
                             }
                             break;
@@ -786,7 +786,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts66;
+                                    dataGridView1[j, i].Style.BackColor = sts6;
                                 }
                             }
                             break;
@@ -795,7 +795,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts88;
+                                    dataGridView1[j, i].Style.BackColor = sts8;
                                 }
                             }
                             else
@@ -811,7 +811,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts77;
+                                    dataGridView1[j, i].Style.BackColor = sts7;
                                 }
                             }
                             else

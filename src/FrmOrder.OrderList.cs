@@ -580,11 +580,11 @@ namespace CUSTPOS
                 {
                     if (getReg2("bold") == "Y")
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new Font(this.dataGridView1.Font.FontFamily, (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
+                        this.dataGridView1.DefaultCellStyle.Font = new Font(this.dataGridView1.Font.FontFamily, Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
                     }
                     else
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new Font(this.dataGridView1.Font.FontFamily, (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
+                        this.dataGridView1.DefaultCellStyle.Font = new Font(this.dataGridView1.Font.FontFamily, Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
                     }
                 }
                 if (ds.Tables[0].Rows.Count > 0)
@@ -872,29 +872,21 @@ namespace CUSTPOS
                 ftek_gbn = "";
                 // Colours are read once per refresh. Each one is applied only when its registry
                 // key is not empty, so an empty key's colour is never used.
-                Color colorp = ColorTranslator.FromHtml(getReg2("bt1"));
-                Color colorp1 = colorp;
+                Color colorp1 = ColorTranslator.FromHtml(getReg2("bt1"));
 
-                Color colorp2a = ColorTranslator.FromHtml(getReg2("bt2"));
-                Color colorp2 = colorp2a;
+                Color colorp2 = ColorTranslator.FromHtml(getReg2("bt2"));
 
-                Color colorp3a = ColorTranslator.FromHtml(getReg2("bt3"));
-                Color colorp3 = colorp3a;
+                Color colorp3 = ColorTranslator.FromHtml(getReg2("bt3"));
 
-                Color colorp4a = ColorTranslator.FromHtml(getReg2("bt4"));
-                Color colorp4 = colorp4a;
+                Color colorp4 = ColorTranslator.FromHtml(getReg2("bt4"));
 
-                Color colorp5a = ColorTranslator.FromHtml(getReg2("bt5"));
-                Color colorp5 = colorp5a;
+                Color colorp5 = ColorTranslator.FromHtml(getReg2("bt5"));
 
-                Color colorp6a = ColorTranslator.FromHtml(getReg2("bt6"));
-                Color colorp6 = colorp6a;
+                Color colorp6 = ColorTranslator.FromHtml(getReg2("bt6"));
 
-                Color colorp7a = ColorTranslator.FromHtml(getReg2("bt7"));
-                Color colorp7 = colorp7a;
+                Color colorp7 = ColorTranslator.FromHtml(getReg2("bt7"));
 
-                Color colorp8a = ColorTranslator.FromHtml(getReg2("bt8"));
-                Color colorp8 = colorp8a;
+                Color colorp8 = ColorTranslator.FromHtml(getReg2("bt8"));
                 string v_status = "";
                 string v_gbnnm = "";
                 string v_HISTORY = "";
@@ -924,7 +916,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    this.dataGridView1[j, i].Style.BackColor = colorp;
+                                    this.dataGridView1[j, i].Style.BackColor = colorp1;
                                 }
                             }
                             else

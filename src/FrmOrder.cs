@@ -156,11 +156,11 @@ namespace CUSTPOS
                 {
                     if (getReg2("bold") == "Y")
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(this.dataGridView1.Font.FontFamily, (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
+                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(this.dataGridView1.Font.FontFamily, Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
                     }
                     else
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(this.dataGridView1.Font.FontFamily, (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
+                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(this.dataGridView1.Font.FontFamily, Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
                     }
 
                 }
@@ -874,29 +874,21 @@ namespace CUSTPOS
                 // Colours are user-set HTML colour strings read from the registry. They are parsed
                 // once per call, before the row loop. An unparsable value makes
                 // ColorTranslator.FromHtml throw.
-                Color bt1c = ColorTranslator.FromHtml(getReg2("bt1"));
-                Color bt1 = bt1c;
+                Color bt1 = ColorTranslator.FromHtml(getReg2("bt1"));
 
-                Color bt2c = ColorTranslator.FromHtml(getReg2("bt2"));
-                Color bt2 = bt2c;
+                Color bt2 = ColorTranslator.FromHtml(getReg2("bt2"));
 
-                Color bt3c = ColorTranslator.FromHtml(getReg2("bt3"));
-                Color bt3 = bt3c;
+                Color bt3 = ColorTranslator.FromHtml(getReg2("bt3"));
 
-                Color bt4c = ColorTranslator.FromHtml(getReg2("bt4"));
-                Color bt4 = bt4c;
+                Color bt4 = ColorTranslator.FromHtml(getReg2("bt4"));
 
-                Color bt5c = ColorTranslator.FromHtml(getReg2("bt5"));
-                Color bt5 = bt5c;
+                Color bt5 = ColorTranslator.FromHtml(getReg2("bt5"));
 
-                Color bt6c = ColorTranslator.FromHtml(getReg2("bt6"));
-                Color bt6 = bt6c;
+                Color bt6 = ColorTranslator.FromHtml(getReg2("bt6"));
 
-                Color bt7c = ColorTranslator.FromHtml(getReg2("bt7"));
-                Color bt7 = bt7c;
+                Color bt7 = ColorTranslator.FromHtml(getReg2("bt7"));
 
-                Color bt8c = ColorTranslator.FromHtml(getReg2("bt8"));
-                Color bt8 = bt8c;
+                Color bt8 = ColorTranslator.FromHtml(getReg2("bt8"));
 
                 string sk = "";
                 string delvk = "";
