@@ -47,7 +47,7 @@ namespace CUSTPOS
 
             // button1 serves as the clock. It is refreshed before the hours check, so it keeps
             // updating while the screen is closed.
-            button1.Text = v_now.ToShortDateString() + " " + WeekDay(v_now).ToString() + " " + v_now.ToLongTimeString();
+            button1.Text = v_now.ToShortDateString() + " " + WeekDay(v_now) + " " + v_now.ToLongTimeString();
             DBCONN v_DBCONN = new DBCONN();
             v_DBCONN.Open();
             try
@@ -183,8 +183,6 @@ namespace CUSTPOS
                             // setting.
                             if (v_lat != "" && v_lon != "")
                             {
-                                string v_year = System.DateTime.Now.ToString("yyyy");
-                                string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                                 // The 오후 and 오전 markers become PM and AM, which Convert.ToDateTime
                                 // reads in any culture, so an afternoon time keeps its 12 hours.
                                 v_date = v_date.Replace("오후", "PM");
@@ -196,10 +194,6 @@ namespace CUSTPOS
                                 TimeSpan ts = newDate - oldDate;
 
 
-                                int differenceDate = ts.Days;
-                                int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
-                                int differenceSec = ts.Seconds;
 
 
                                 // In this setting the computed span is not used; only the fee
@@ -222,8 +216,6 @@ namespace CUSTPOS
 
                             if (v_lat != "" && v_lon != "")
                             {
-                                string v_year = System.DateTime.Now.ToString("yyyy");
-                                string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                                 v_date = v_date.Replace("오후", "PM");
                                 v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
@@ -231,9 +223,6 @@ namespace CUSTPOS
                                 TimeSpan ts = newDate - oldDate;
 
 
-                                int differenceDate = ts.Days;
-                                int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
                                 int differenceSec = (int)ts.TotalSeconds;
 
                                 // Past the wait the order goes to cac whatever its fee. Before it,
@@ -263,8 +252,6 @@ namespace CUSTPOS
 
                             if (v_lat != "" && v_lon != "")
                             {
-                                string v_year = System.DateTime.Now.ToString("yyyy");
-                                string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                                 v_date = v_date.Replace("오후", "PM");
                                 v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
@@ -272,9 +259,6 @@ namespace CUSTPOS
                                 TimeSpan ts = newDate - oldDate;
 
 
-                                int differenceDate = ts.Days;
-                                int differenceHours = ts.Hours;
-                                int differenceMin = ts.Minutes;
                                 int differenceSec = (int)ts.TotalSeconds;
 
                                 if (differenceSec > 30)
@@ -300,8 +284,6 @@ namespace CUSTPOS
 
                             if (v_lat != "" && v_lon != "")
                             {
-                                string v_year = System.DateTime.Now.ToString("yyyy");
-                                string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                                 v_date = v_date.Replace("오후", "PM");
                                 v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
@@ -309,10 +291,7 @@ namespace CUSTPOS
                                 TimeSpan ts = newDate - oldDate;
 
 
-                                int differenceDate = ts.Days;
-                                int differenceHours = ts.Hours;
                                 int differenceMin = (int)ts.TotalMinutes;
-                                int differenceSec = ts.Seconds;
 
                                 // From here on the tests use >= on the whole minutes waited, while
                                 // the seconds settings above use > on the whole seconds. So 1분
@@ -341,8 +320,6 @@ namespace CUSTPOS
 
                             if (v_lat != "" && v_lon != "")
                             {
-                                string v_year = System.DateTime.Now.ToString("yyyy");
-                                string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                                 v_date = v_date.Replace("오후", "PM");
                                 v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
@@ -350,10 +327,7 @@ namespace CUSTPOS
                                 TimeSpan ts = newDate - oldDate;
 
 
-                                int differenceDate = ts.Days;
-                                int differenceHours = ts.Hours;
                                 int differenceMin = (int)ts.TotalMinutes;
-                                int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 2)
                                 {
@@ -380,8 +354,6 @@ namespace CUSTPOS
 
                             if (v_lat != "" && v_lon != "")
                             {
-                                string v_year = System.DateTime.Now.ToString("yyyy");
-                                string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                                 v_date = v_date.Replace("오후", "PM");
                                 v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
@@ -389,10 +361,7 @@ namespace CUSTPOS
                                 TimeSpan ts = newDate - oldDate;
 
 
-                                int differenceDate = ts.Days;
-                                int differenceHours = ts.Hours;
                                 int differenceMin = (int)ts.TotalMinutes;
-                                int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 3)
                                 {
@@ -417,8 +386,6 @@ namespace CUSTPOS
 
                             if (v_lat != "" && v_lon != "")
                             {
-                                string v_year = System.DateTime.Now.ToString("yyyy");
-                                string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                                 v_date = v_date.Replace("오후", "PM");
                                 v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
@@ -426,10 +393,7 @@ namespace CUSTPOS
                                 TimeSpan ts = newDate - oldDate;
 
 
-                                int differenceDate = ts.Days;
-                                int differenceHours = ts.Hours;
                                 int differenceMin = (int)ts.TotalMinutes;
-                                int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 4)
                                 {
@@ -454,8 +418,6 @@ namespace CUSTPOS
 
                             if (v_lat != "" && v_lon != "")
                             {
-                                string v_year = System.DateTime.Now.ToString("yyyy");
-                                string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                                 v_date = v_date.Replace("오후", "PM");
                                 v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
@@ -463,10 +425,7 @@ namespace CUSTPOS
                                 TimeSpan ts = newDate - oldDate;
 
 
-                                int differenceDate = ts.Days;
-                                int differenceHours = ts.Hours;
                                 int differenceMin = (int)ts.TotalMinutes;
-                                int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 5)
                                 {
@@ -490,8 +449,6 @@ namespace CUSTPOS
 
                             if (v_lat != "" && v_lon != "")
                             {
-                                string v_year = System.DateTime.Now.ToString("yyyy");
-                                string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                                 v_date = v_date.Replace("오후", "PM");
                                 v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
@@ -499,10 +456,7 @@ namespace CUSTPOS
                                 TimeSpan ts = newDate - oldDate;
 
 
-                                int differenceDate = ts.Days;
-                                int differenceHours = ts.Hours;
                                 int differenceMin = (int)ts.TotalMinutes;
-                                int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 10)
                                 {
@@ -526,8 +480,6 @@ namespace CUSTPOS
 
                             if (v_lat != "" && v_lon != "")
                             {
-                                string v_year = System.DateTime.Now.ToString("yyyy");
-                                string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                                 v_date = v_date.Replace("오후", "PM");
                                 v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
@@ -535,10 +487,7 @@ namespace CUSTPOS
                                 TimeSpan ts = newDate - oldDate;
 
 
-                                int differenceDate = ts.Days;
-                                int differenceHours = ts.Hours;
                                 int differenceMin = (int)ts.TotalMinutes;
-                                int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 20)
                                 {
@@ -562,8 +511,6 @@ namespace CUSTPOS
 
                             if (v_lat != "" && v_lon != "")
                             {
-                                string v_year = System.DateTime.Now.ToString("yyyy");
-                                string v_today = System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                                 v_date = v_date.Replace("오후", "PM");
                                 v_date = v_date.Replace("오전", "AM");
                                 DateTime oldDate = Convert.ToDateTime(v_date);
@@ -571,10 +518,7 @@ namespace CUSTPOS
                                 TimeSpan ts = newDate - oldDate;
 
 
-                                int differenceDate = ts.Days;
-                                int differenceHours = ts.Hours;
                                 int differenceMin = (int)ts.TotalMinutes;
-                                int differenceSec = ts.Seconds;
 
                                 if (differenceMin >= 30)
                                 {
@@ -635,7 +579,7 @@ namespace CUSTPOS
             // uses style 112, eight digits year-month-day with no separators. F_YN is 'Y' and
             // F_OUTDTE is empty.
             string v_sql = " delete N_LOGINS where F_SEQ ='" + EscapeSqlLiteral(FrmMain.v_SEQ) + "' and F_BRAN_CD = '" + EscapeSqlLiteral(FrmMain.v_BRAN_CD) + "' ";
-            v_sql = v_sql + " Insert into N_LOGINS (F_REGDTE,F_SEQ,F_BRAN_CD,F_MAC,F_YN,F_OUTDTE) values (convert(varchar,getdate(),112),'" + EscapeSqlLiteral(FrmMain.v_SEQ) + "','" + EscapeSqlLiteral(FrmMain.v_BRAN_CD) + "','" + EscapeSqlLiteral(GetMACAddress().ToString())+"','Y','')  ";
+            v_sql = v_sql + " Insert into N_LOGINS (F_REGDTE,F_SEQ,F_BRAN_CD,F_MAC,F_YN,F_OUTDTE) values (convert(varchar,getdate(),112),'" + EscapeSqlLiteral(FrmMain.v_SEQ) + "','" + EscapeSqlLiteral(FrmMain.v_BRAN_CD) + "','" + EscapeSqlLiteral(GetMACAddress())+"','Y','')  ";
             v_DBCONN.ExecuteSQL(v_sql);
             v_DBCONN.Close();
         }

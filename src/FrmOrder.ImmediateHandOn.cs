@@ -79,19 +79,11 @@ namespace CUSTPOS
                     // The setting is read again for each row rather than once before the loop.
                     if (getReg("wtime") == "즉시")
                     {
-                        DateTime.Now.ToString("yyyy");
-                        DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                         // The AM/PM markers are removed before parsing. As a result, a value like
                         // "2024-01-01 오후 3:00:00" parses as 03:00, not 15:00.
                         F_ORDER_DTE = F_ORDER_DTE.Replace("오후", "");
                         F_ORDER_DTE = F_ORDER_DTE.Replace("오전", "");
-                        DateTime dt1 = Convert.ToDateTime(F_ORDER_DTE);
-                        DateTime dt2 = DateTime.Now;
-                        TimeSpan dt3 = dt2 - dt1;
-                        int inp_day = dt3.Days;
-                        int inp_hour = dt3.Hours;
-                        int inp_min = dt3.Minutes;
-                        int inp_sec = dt3.Seconds;
+                        DateTime orderDate = Convert.ToDateTime(F_ORDER_DTE);
                         this.ftek_gbn = "1";
                         // F_ETC4 is passed twice, as the eighth and the last argument.
                         this.cac(FrmOrder.F_SEQ, XPOS, YPOS, F_BUNGI1, F_DONGHO1, F_BLD1, dongnm, F_ETC4, F_CUST_ADDR2, F_DISTANCE, f_ongbn, F_ETC4);
