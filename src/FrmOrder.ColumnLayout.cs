@@ -195,7 +195,7 @@ namespace CUSTPOS
 					"|"
 				});
 				RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("Pos");
-				registryKey.SetValue("strheader", this.strheader.ToString());
+				registryKey.SetValue("strheader", this.strheader);
 				registryKey.Close();
 				// Widths are read for every listed column even though only the first
 				// savedWidthCount are written, so a missing column anywhere in the list still

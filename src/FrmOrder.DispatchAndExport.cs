@@ -66,7 +66,6 @@ namespace CUSTPOS
 		public void SetText2(string value)
 		{
 			string chkNum = "";
-			bool r = false;
 
 			chkNum = value;
 			// An empty number is ignored, so nothing is logged and the caller list is not
@@ -105,8 +104,6 @@ namespace CUSTPOS
 
 			timer1.Enabled = false;
 			timer2.Enabled = false;
-			int C_index = dataGridView1.CurrentCell.ColumnIndex;
-			int r_index = dataGridView1.CurrentCell.RowIndex;
 
 			F_SEQ = dataGridView1.CurrentRow.Cells["ff_seq"].Value.ToString();
 
@@ -125,8 +122,8 @@ namespace CUSTPOS
 					dataGridView1.CurrentCell = dataGridView1.Rows[_dgvHitTestInfo.RowIndex].Cells[_dgvHitTestInfo.ColumnIndex];
 
 					int row_index = dataGridView1.CurrentCellAddress.Y; //현재 로우 인덱스값 확인
-					string ststus = dataGridView1.Rows[row_index].Cells["F_STATUS"].Value.ToString();
-					string ststus_nm = dataGridView1.Rows[row_index].Cells["F_STATUSNM"].Value.ToString();
+					string status = dataGridView1.Rows[row_index].Cells["F_STATUS"].Value.ToString();
+					string status_nm = dataGridView1.Rows[row_index].Cells["F_STATUSNM"].Value.ToString();
 
 					dataGridView1.ContextMenu.Show(dataGridView1, e.Location); // 마우스 오른쪽 이면 메뉴를 보이게 ** Location은 반드시 클릭된 곳으로 해줘여 윈도 폼 화면에서 나타나는 위치랑 좌표의 값이 일치하지 않는 경우가 있다.
 				}
@@ -370,7 +367,6 @@ namespace CUSTPOS
 		public static void ExcelExport(System.Data.DataTable data, string fileName, bool openAfter)
 		{
 			DialogResult result = DialogResult.Retry;
-			DateTime now = DateTime.Now;
 			// Repeats the whole write until it succeeds or the user picks Cancel in the error box.
 			// Each retry rewrites the file from the beginning.
 			while (result == DialogResult.Retry)

@@ -431,14 +431,12 @@ namespace CUSTPOS
             string v_dir2 = AppDomain.CurrentDomain.BaseDirectory;
             v_dir2 = v_dir2 + "printset.ini";
             System.IO.File.Delete(v_dir2);
-            string path_set2 = v_dir2;
 
             try
             {
                 
-                fs = new System.IO.FileStream(path_set2, FileMode.OpenOrCreate, FileAccess.Write);
+                fs = new System.IO.FileStream(v_dir2, FileMode.OpenOrCreate, FileAccess.Write);
                 file = new System.IO.StreamWriter(fs, System.Text.Encoding.Default);
-                String line = String.Empty; 
                 file.WriteLine(p_port.Text);  //PORT 
                 file.WriteLine(p_rate.Text);  //BAUDRATE
                 file.WriteLine(p_billength.Text);  //LENGTH 
@@ -542,7 +540,7 @@ namespace CUSTPOS
                 {
                     //콜스타
                     cid = cidBuffer.Substring(3, value.Length - 5).Trim(); //CID01234,0XXXXXXXXXXX
-                    if (cid.Length.ToString() == "0")
+                    if (cid.Length == 0)
                     {
                         cidBuffer = "";
                         return;
@@ -585,7 +583,7 @@ namespace CUSTPOS
                 //부르미
                 cid = value.Trim().Substring(1);
                 
-                if (cid.Length.ToString() == "0")
+                if (cid.Length == 0)
                 {
                     return;
                 }
@@ -773,7 +771,6 @@ namespace CUSTPOS
             }
             try
             {
-                int col = dataGridView1.CurrentCell.ColumnIndex;
                 current_row = dataGridView1.CurrentCell.RowIndex;
                 current_col = dataGridView1.CurrentCell.ColumnIndex;
 
