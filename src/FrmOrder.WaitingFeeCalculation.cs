@@ -27,22 +27,22 @@ namespace CUSTPOS
             string e;
             System.Data.DataSet sds;
 
-            string s = "";
-            string s2 = "";
-            string k = "";
-            string k2 = "";
-            string h = "";
-            string h2 = "";
-            string hk = "";
-            string hk2 = "";
-            string nht = "";
-            string icejg = "";
-            string ice ="";
-            string nht2 = "";
-            string tm1f = "";
-            string tm1e = "";
-            string logf = "";
-            string nht1e = "";
+            string sF_HAL_RAIN = "";
+            string sF_HAL_SNOW = "";
+            string sF_HAL_K = "";
+            string sF_HAL_H = "";
+            string sF_HAL_KONG = "";
+            string sf_hal_knhgbn = "";
+            string sf_hal_rsgbn = "";
+            string sf_hal_khgbn = "";
+            string sF_HAL_NHT = "";
+            string sf_hal_igbn = "";
+            string sF_HAL_I ="";
+            string sF_HAL_ICE = "";
+            string sF_HAL_C = "";
+            string sf_hal_cgbn = "";
+            string sF_NHT1_TIMEF = "";
+            string sF_NHT1_TIMEE = "";
             string curtime = "";
             string nhtyn = "N";
             string vf_addamt1 = "0";
@@ -77,27 +77,27 @@ namespace CUSTPOS
 
             if (sds.Tables[0].Rows.Count > 0)
             {
-                s = sds.Tables[0].Rows[0]["R_HAL_RAIN"].ToString();
-                hk = sds.Tables[0].Rows[0]["R_HAL_RSGBN"].ToString();
-                s2 = sds.Tables[0].Rows[0]["R_HAL_SNOW"].ToString();
-                k = sds.Tables[0].Rows[0]["R_HAL_K"].ToString();
-                hk2 = sds.Tables[0].Rows[0]["R_HAL_KHGBN"].ToString();
-                k2 = sds.Tables[0].Rows[0]["R_HAL_H"].ToString();
-                h = sds.Tables[0].Rows[0]["R_HAL_KONG"].ToString();
-                h2 = sds.Tables[0].Rows[0]["R_HAL_KNGBN"].ToString();
-                nht = sds.Tables[0].Rows[0]["R_HAL_NHT"].ToString();
-                ice = sds.Tables[0].Rows[0]["R_HAL_I"].ToString();
-                icejg = sds.Tables[0].Rows[0]["R_HAL_IGBN"].ToString();
-                nht2 = sds.Tables[0].Rows[0]["R_HAL_ICE"].ToString();
-                tm1f = sds.Tables[0].Rows[0]["R_HAL_C"].ToString();
-                tm1e = sds.Tables[0].Rows[0]["R_HAL_CGBN"].ToString();
-                logf = sds.Tables[0].Rows[0]["R_NHT1_TIMEF"].ToString();
-                nht1e = sds.Tables[0].Rows[0]["R_NHT1_TIMEE"].ToString();
+                sF_HAL_RAIN = sds.Tables[0].Rows[0]["R_HAL_RAIN"].ToString();
+                sf_hal_rsgbn = sds.Tables[0].Rows[0]["R_HAL_RSGBN"].ToString();
+                sF_HAL_SNOW = sds.Tables[0].Rows[0]["R_HAL_SNOW"].ToString();
+                sF_HAL_K = sds.Tables[0].Rows[0]["R_HAL_K"].ToString();
+                sf_hal_khgbn = sds.Tables[0].Rows[0]["R_HAL_KHGBN"].ToString();
+                sF_HAL_H = sds.Tables[0].Rows[0]["R_HAL_H"].ToString();
+                sF_HAL_KONG = sds.Tables[0].Rows[0]["R_HAL_KONG"].ToString();
+                sf_hal_knhgbn = sds.Tables[0].Rows[0]["R_HAL_KNGBN"].ToString();
+                sF_HAL_NHT = sds.Tables[0].Rows[0]["R_HAL_NHT"].ToString();
+                sF_HAL_I = sds.Tables[0].Rows[0]["R_HAL_I"].ToString();
+                sf_hal_igbn = sds.Tables[0].Rows[0]["R_HAL_IGBN"].ToString();
+                sF_HAL_ICE = sds.Tables[0].Rows[0]["R_HAL_ICE"].ToString();
+                sF_HAL_C = sds.Tables[0].Rows[0]["R_HAL_C"].ToString();
+                sf_hal_cgbn = sds.Tables[0].Rows[0]["R_HAL_CGBN"].ToString();
+                sF_NHT1_TIMEF = sds.Tables[0].Rows[0]["R_NHT1_TIMEF"].ToString();
+                sF_NHT1_TIMEE = sds.Tables[0].Rows[0]["R_NHT1_TIMEE"].ToString();
                 curtime = sds.Tables[0].Rows[0]["curtime"].ToString();
                 nhtyn = sds.Tables[0].Rows[0]["nhtyn"].ToString();
-                if (tm1f == "")
+                if (sF_HAL_C == "")
                 {
-                    tm1f = "0";
+                    sF_HAL_C = "0";
                 }
                 FrmMain.v_WORK_ENDCHK = sds.Tables[0].Rows[0]["F_WORK_ENDCHK"].ToString();
                 vf_addamt1 = sds.Tables[0].Rows[0]["F_ADDAMT1"].ToString();
@@ -180,71 +180,71 @@ namespace CUSTPOS
                     {
                         no_luuny = v_amt2;
 
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
 
                         }
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
-                            }
-
-                        }
-
-                        if (nht2 == "1")
-                        {
-                            if (icejg == "1")
-                            {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
-                            }
-
-                            if (icejg == "2")
-                            {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
+                            }
+
+                        }
+
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
+                        {
+                            if (sf_hal_cgbn == "1")
+                            {
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
+                            }
+
+                            if (sf_hal_cgbn == "2")
+                            {
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
 
                         }
@@ -380,72 +380,72 @@ namespace CUSTPOS
                     {
                         no_luuny = v_amt2;
 
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
 
                         }
 
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht2 == "1")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (icejg == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (icejg == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_cgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_cgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
                         }
 
@@ -481,72 +481,72 @@ namespace CUSTPOS
                         v_amt2 = FrmMain.v_R_BASIC_AMT;
                         no_luuny = v_amt2;
 
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
 
                         }
 
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht2 == "1")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (icejg == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (icejg == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_cgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_cgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
                         }
 
@@ -592,80 +592,80 @@ namespace CUSTPOS
                         if (Double.IsNaN(addcnt)) { addcnt = 0; }
                         if (Double.IsNaN(addamt)) { addamt = 0; }
 
-                        if (s == "")
+                        if (sF_HAL_RAIN == "")
                         {
-                            s = "0";
+                            sF_HAL_RAIN = "0";
                         }
 
                         v_amt2 = Convert.ToString(Convert.ToDouble(FrmMain.v_R_BASIC_AMT) + Math.Round(addamt));
                         no_luuny = v_amt2;
 
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
 
                         }
 
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht2 == "1")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (icejg == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (icejg == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_cgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_cgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
                         }
 
@@ -813,82 +813,82 @@ namespace CUSTPOS
 
                     if (addfullstore == "" && v_amt2 != "0")
                     {
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
                         }
 
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
-                            }
-
-                        }
-
-                        if (nht2 == "1")
-                        {
-                            if (icejg == "1")
-                            {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(ice));
-                            }
-
-                            if (icejg == "2")
-                            {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(h));
-
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_KONG));
+
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
+                            }
+
+                        }
+
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
+                        {
+                            if (sf_hal_cgbn == "1")
+                            {
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_C));
+                            }
+
+                            if (sf_hal_cgbn == "2")
+                            {
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
 
                         }
@@ -957,72 +957,72 @@ namespace CUSTPOS
                         v_amt2 = ds3Z.Tables[0].Rows[0]["f_amt"].ToString();
                         no_luuny = v_amt2;
 
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
 
                         }
 
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht2 == "1")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (icejg == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (icejg == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_cgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_cgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
 
                         }
@@ -1132,72 +1132,72 @@ namespace CUSTPOS
                     else
                     {
 
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
 
                         }
 
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht2 == "1")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (icejg == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (icejg == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_cgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_cgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
 
                         }
@@ -1354,82 +1354,82 @@ namespace CUSTPOS
 
                     if (v_amt2 != "0")
                     {
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
 
                         }
 
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht2 == "1")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (icejg == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(ice));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (icejg == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(h));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_KONG));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_cgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_C));
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_cgbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
 
                         }
