@@ -54,8 +54,8 @@ namespace CUSTPOS
                 FrmMain.v_amt11 = "0";
             }
             string v_amt2 = "0";
-            string add1 = "0";
-            string add2 = "0";
+            string delvfees = "0";
+            string delvfeeh = "0";
             string usg = "2";
             string v_amt2gsa = sF_ETC4;
             v_amt2gsa = s_PAY;
@@ -132,7 +132,7 @@ namespace CUSTPOS
             }
 
             string no_distance = "";
-            string no_luuny = "";
+            string basefee = "";
             string detail = "";
             string chklat = s_lat;
             string chklng = s_lng;
@@ -178,7 +178,7 @@ namespace CUSTPOS
                     }
                     else
                     {
-                        no_luuny = v_amt2;
+                        basefee = v_amt2;
 
                         if (sF_HAL_SNOW == "1")
                         {
@@ -263,8 +263,8 @@ namespace CUSTPOS
 
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                            add1 = Convert.ToInt32(no_luuny).ToString();
-                            add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                            delvfees = Convert.ToInt32(basefee).ToString();
+                            delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                         }
                     }
 
@@ -378,7 +378,7 @@ namespace CUSTPOS
                     }
                     else
                     {
-                        no_luuny = v_amt2;
+                        basefee = v_amt2;
 
                         if (sF_HAL_SNOW == "1")
                         {
@@ -452,8 +452,8 @@ namespace CUSTPOS
                         if (usg == "1")
                         {
                             v_amt2 = "0";
-                            add1 = "0";
-                            add2 = "0";
+                            delvfees = "0";
+                            delvfeeh = "0";
                         }
                         else
                         {
@@ -465,8 +465,8 @@ namespace CUSTPOS
 
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                            add1 = Convert.ToInt32(no_luuny).ToString();
-                            add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                            delvfees = Convert.ToInt32(basefee).ToString();
+                            delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                         }
                     }
                 }
@@ -479,7 +479,7 @@ namespace CUSTPOS
                     if (Convert.ToDouble(FrmMain.v_R_BASIC_DISTANCE) > Convert.ToDouble(no_distance))
                     {
                         v_amt2 = FrmMain.v_R_BASIC_AMT;
-                        no_luuny = v_amt2;
+                        basefee = v_amt2;
 
                         if (sF_HAL_SNOW == "1")
                         {
@@ -553,8 +553,8 @@ namespace CUSTPOS
                         if (usg == "1")
                         {
                             v_amt2 = "0";
-                            add1 = "0";
-                            add2 = "0";
+                            delvfees = "0";
+                            delvfeeh = "0";
                         }
                         else
                         {
@@ -567,8 +567,8 @@ namespace CUSTPOS
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(f_bun1)).ToString();
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                            add1 = Convert.ToInt32(no_luuny).ToString();
-                            add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                            delvfees = Convert.ToInt32(basefee).ToString();
+                            delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                         }
                     }
                     else
@@ -598,7 +598,7 @@ namespace CUSTPOS
                         }
 
                         v_amt2 = Convert.ToString(Convert.ToDouble(FrmMain.v_R_BASIC_AMT) + Math.Round(addamt));
-                        no_luuny = v_amt2;
+                        basefee = v_amt2;
 
                         if (sF_HAL_SNOW == "1")
                         {
@@ -677,8 +677,8 @@ namespace CUSTPOS
                         if (usg == "1")
                         {
                             v_amt2 = "0";
-                            add1 = "0";
-                            add2 = "0";
+                            delvfees = "0";
+                            delvfeeh = "0";
                         }
                         else
                         {
@@ -691,8 +691,8 @@ namespace CUSTPOS
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(f_bun1)).ToString();
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                            add1 = Convert.ToInt32(no_luuny).ToString();
-                            add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                            delvfees = Convert.ToInt32(basefee).ToString();
+                            delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                         }
                     }
                 }
@@ -780,13 +780,13 @@ namespace CUSTPOS
                             }
                         }
 
-                        no_luuny = v_amt2;
+                        basefee = v_amt2;
                     }
                     else
                     {
                         if (FrmMain.v_R_FEE_YN == "4")
                         {
-                            v_amt2 = no_luuny;
+                            v_amt2 = basefee;
                         }
 
                         if (FrmMain.v_R_FEE_YN == "7")
@@ -902,14 +902,14 @@ namespace CUSTPOS
                     if (usg == "1")
                     {
                         v_amt2 = "0";
-                        add1 = "0";
-                        add2 = "0";
+                        delvfees = "0";
+                        delvfeeh = "0";
                     }
                     else
                     {
-                        if (no_luuny == "")
+                        if (basefee == "")
                         {
-                            no_luuny = "0";
+                            basefee = "0";
                         }
 
                         v_amt2 = Math.Round(Convert.ToDouble(v_amt2)).ToString();
@@ -921,8 +921,8 @@ namespace CUSTPOS
                         v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(f_bun1)).ToString();
                         v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                        add1 = Convert.ToInt32(no_luuny).ToString();
-                        add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                        delvfees = Convert.ToInt32(basefee).ToString();
+                        delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                     }
 
                 }
@@ -955,7 +955,7 @@ namespace CUSTPOS
                     if (ds3Z.Tables[0].Rows.Count > 0)
                     {
                         v_amt2 = ds3Z.Tables[0].Rows[0]["f_amt"].ToString();
-                        no_luuny = v_amt2;
+                        basefee = v_amt2;
 
                         if (sF_HAL_SNOW == "1")
                         {
@@ -1035,8 +1035,8 @@ namespace CUSTPOS
                         if (usg == "1")
                         {
                             v_amt2 = "0";
-                            add1 = "0";
-                            add2 = "0";
+                            delvfees = "0";
+                            delvfeeh = "0";
                         }
                         else
                         {
@@ -1049,8 +1049,8 @@ namespace CUSTPOS
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(f_bun1)).ToString();
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                            add1 = Convert.ToInt32(no_luuny).ToString();
-                            add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                            delvfees = Convert.ToInt32(basefee).ToString();
+                            delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                         }
                     }
 
@@ -1118,7 +1118,7 @@ namespace CUSTPOS
                     {
                         v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(v_f_amt19));
                     }
-                    no_luuny = v_amt2;
+                    basefee = v_amt2;
 
                     if (gbn9 == "3")
                     {
@@ -1206,8 +1206,8 @@ namespace CUSTPOS
                         if (usg == "1")
                         {
                             v_amt2 = "0";
-                            add1 = "0";
-                            add2 = "0";
+                            delvfees = "0";
+                            delvfeeh = "0";
                         }
                         else
                         {
@@ -1220,8 +1220,8 @@ namespace CUSTPOS
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(f_bun1)).ToString();
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                            add1 = Convert.ToInt32(no_luuny).ToString();
-                            add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                            delvfees = Convert.ToInt32(basefee).ToString();
+                            delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                         }
 
                     }
@@ -1345,7 +1345,7 @@ namespace CUSTPOS
                     {
                         v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(v_f_amt19CCCd));
                     }
-                    no_luuny = v_amt2;
+                    basefee = v_amt2;
 
                     if (gbn9CCCd == "3")
                     {
@@ -1443,8 +1443,8 @@ namespace CUSTPOS
                     if (usg == "1")
                     {
                         v_amt2 = "0";
-                        add1 = "0";
-                        add2 = "0";
+                        delvfees = "0";
+                        delvfeeh = "0";
                     }
                     else
                     {
@@ -1457,8 +1457,8 @@ namespace CUSTPOS
                         v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(f_bun1)).ToString();
                         v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                        add1 = Convert.ToInt32(no_luuny).ToString();
-                        add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                        delvfees = Convert.ToInt32(basefee).ToString();
+                        delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                     }
                 }
                 #endregion
@@ -1484,12 +1484,12 @@ namespace CUSTPOS
                 cbFullStore_tf = "1";
             }
 
-            add2 = add2.Replace(",", "");
-            add1 = add1.Replace(",", "");
+            delvfeeh = delvfeeh.Replace(",", "");
+            delvfees = delvfees.Replace(",", "");
 
             DBconn = new DBCONN();
             DBconn.Open();
-            string u3 = "";
+            string sQuery = "";
             string store_kongi_cd = "";
             if (v_F_STOREKONGI == "5")
             {
@@ -1539,12 +1539,12 @@ namespace CUSTPOS
             {
                 store_kongi_cd = "13";
             }
-            string yyn33 = "01";
+            string f_status_row = "01";
             if (FrmMain.v_INTERNETSTOP_TIME1c == "1" && FrmMain.v_F_STATUS_CHG == "1")
             {
-                yyn33 = "00";
+                f_status_row = "00";
             }
-            yyn33 = "00";
+            f_status_row = "00";
 
             decimal food_value;
             string food_amt = decimal.TryParse(comboBox5.Text, out food_value) ? food_value.ToString(System.Globalization.CultureInfo.InvariantCulture) : "0";
@@ -1555,21 +1555,21 @@ namespace CUSTPOS
                 {
                     if (store_kongi_cd == "")
                     {
-                        u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                    ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                    ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                        sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                    ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                    ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                     " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                        u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                        sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                     }
                     else
                     {
-                        u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                    ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                    ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                        sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                    ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                    ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                     " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                        u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                        sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                     }
                 }
                 if (comboBox5.Text != "")
@@ -1578,23 +1578,23 @@ namespace CUSTPOS
                     {
                         if (store_kongi_cd == "")
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                            u3 = u3 + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                         else
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                            u3 = u3 + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                     }
                 }
@@ -1604,23 +1604,23 @@ namespace CUSTPOS
                     {
                         if (store_kongi_cd == "")
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '1' ";
-                            u3 = u3 + " , f_food_amt = " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                         else
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '1' ";
-                            u3 = u3 + " , f_food_amt = " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                     }
                 }
@@ -1631,21 +1631,21 @@ namespace CUSTPOS
                 {
                     if (store_kongi_cd == "")
                     {
-                        u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                    ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                    ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                        sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                    ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                    ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                     " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                        u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                        sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                     }
                     else
                     {
-                        u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                    ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                    ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                        sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                    ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                    ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                     " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                        u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                        sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                     }
                 }
                 if (comboBox5.Text != "")
@@ -1654,23 +1654,23 @@ namespace CUSTPOS
                     {
                         if (store_kongi_cd == "")
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                            u3 = u3 + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                         else
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                            u3 = u3 + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                     }
                 }
@@ -1680,29 +1680,29 @@ namespace CUSTPOS
                     {
                         if (store_kongi_cd == "")
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '1' ";
-                            u3 = u3 + " , f_food_amt = " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                         else
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '1' ";
-                            u3 = u3 + " , f_food_amt = " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                     }
                 }
             }
 
-            DBconn.ExecuteSQL(u3);
+            DBconn.ExecuteSQL(sQuery);
             DBconn.Close();
 
             button19.Visible = false;
