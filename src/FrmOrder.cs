@@ -38,9 +38,9 @@ namespace CUSTPOS
             {
                 
                 int rownum = 0;
-                string s1 = "";
-                string s2 = "";
-                string r2 = "";
+                string v_ff_seq = "";
+                string v_ff_status = "";
+                string v_new_status = "";
                 int colstep = 0;
 
                 // A trailing '|' yields an empty last element; both loops below skip empty
@@ -64,8 +64,8 @@ namespace CUSTPOS
 
                             // ff_seq and F_STATUS must be non-null in every existing row, or
                             // ToString throws here. Every fill of this grid sets both.
-                            s1 = dataGridView1.Rows[i].Cells["ff_seq"].Value.ToString();
-                            s2 = dataGridView1.Rows[i].Cells["F_STATUS"].Value.ToString();
+                            v_ff_seq = dataGridView1.Rows[i].Cells["ff_seq"].Value.ToString();
+                            v_ff_status = dataGridView1.Rows[i].Cells["F_STATUS"].Value.ToString();
 
                             // Every existing row is matched against every incoming record, so the
                             // cost grows with rows times records.
@@ -83,11 +83,11 @@ namespace CUSTPOS
                                     {
 
                                         // Field 1 holds the status. It is read before field 48 is
-                                        // reached, so r2 always belongs to the current record when
+                                        // reached, so v_new_status always belongs to the current record when
                                         // the comparison below runs.
                                         if (colstep == 1)
                                         {
-                                            r2 = str2.ToString();
+                                            v_new_status = str2.ToString();
                                         }
 
                                         // Field 48 is the sequence used to match an incoming
@@ -95,32 +95,32 @@ namespace CUSTPOS
                                         // fields is never matched and never alerts.
                                         if (colstep == 48)
                                         {
-                                            if (s1 == str2.ToString())
+                                            if (v_ff_seq == str2.ToString())
                                             {
                                                 // A sound plays only when the status changed. A
                                                 // record whose sequence is new to the grid is not
                                                 // matched by this loop and gets no sound.
-                                                if (s2 != r2)
+                                                if (v_ff_status != v_new_status)
                                                 {
                                                     // Each changed status gets its own sound: "03",
                                                     // "16", "01" and "00" each call a different bell.
                                                     // Any other new status stays silent.
-                                                    if (r2 == "03")
+                                                    if (v_new_status == "03")
                                                     {
                                                         orderbell();
                                                     }
 
-                                                    if (r2 == "16")
+                                                    if (v_new_status == "16")
                                                     {
                                                         orderbell1();
                                                     }
 
-                                                    if (r2 == "01")
+                                                    if (v_new_status == "01")
                                                     {
                                                         orderbell2();
                                                     }
 
-                                                    if (r2 == "00")
+                                                    if (v_new_status == "00")
                                                     {
                                                         orderbell_wait();
                                                     }
@@ -890,25 +890,25 @@ namespace CUSTPOS
 
                 Color bt8 = ColorTranslator.FromHtml(getReg2("bt8"));
 
-                string sk = "";
-                string delvk = "";
+                string v_status = "";
+                string v_gbnnm = "";
 
                 for (int i = 0; i < dataGridView1.Rows.Count; i++)
                 {
                     // Both cells must be non-null in every row, or ToString throws. Rows whose
                     // records were too short to reach field 10 never get F_DELV_GBNNM set.
-                    sk = dataGridView1.Rows[i].Cells["F_STATUS"].Value.ToString();
-                    delvk = dataGridView1.Rows[i].Cells["F_DELV_GBNNM"].Value.ToString();
+                    v_status = dataGridView1.Rows[i].Cells["F_STATUS"].Value.ToString();
+                    v_gbnnm = dataGridView1.Rows[i].Cells["F_DELV_GBNNM"].Value.ToString();
 
                     // Self-delivery rows get an aqua column 5. The status colouring below runs
                     // afterwards and overwrites it whenever it paints the whole row, so the aqua
                     // stays only for statuses left unpainted.
-                    if (delvk == "자체배달")
+                    if (v_gbnnm == "자체배달")
                     {
                         dataGridView1[5, i].Style.BackColor = Color.Aqua;
                     }
 
-                    switch (sk)
+                    switch (v_status)
                     {
                         // A blank registry colour means "use the built-in default". Statuses "04"
                         // and "16" have no default and keep the grid's normal colour, while "14"
