@@ -534,6 +534,17 @@ namespace CUSTPOS
 
         private System.ComponentModel.IContainer components = null;
 
+        protected override void Dispose(bool disposing)
+        {
+            // components holds the designer-created components. They are released only when
+            // disposing is true, because the finalizer path must not touch other managed objects.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// Creates the board's controls: the summary row, the filter bar, the command buttons,
         /// the order list (dataGridView1), the caller-ID list and the overlay panels.

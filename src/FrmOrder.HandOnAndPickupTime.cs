@@ -1079,30 +1079,5 @@ namespace CUSTPOS
             v_DBCONN.Close();
             MessageBox.Show("전송되었습니다");
         }
-
-        /// <summary>
-        /// Doubles every single quote so the value stays inside a '...' SQL literal: a'b becomes
-        /// a''b. Null becomes "", which yields the empty literal ''. Callers must place the result
-        /// between single quotes; nothing else is escaped.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            if (value == null)
-            {
-                return "";
-            }
-            return value.Replace("'", "''");
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            // components holds the designer-created components. They are released only when
-            // disposing is true, because the finalizer path must not touch other managed objects.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

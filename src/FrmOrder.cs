@@ -1131,6 +1131,20 @@ namespace CUSTPOS
             loc_chg();
         }
 
+        /// <summary>
+        /// Doubles every single quote so the value stays inside a '...' SQL literal: a'b becomes
+        /// a''b. Null becomes "", which yields the empty literal ''. Callers must place the result
+        /// between single quotes; nothing else is escaped.
+        /// </summary>
+        private static string EscapeSqlLiteral(string value)
+        {
+            if (value == null)
+            {
+                return "";
+            }
+            return value.Replace("'", "''");
+        }
+
         string getReg(string regVal)
         {
             return FrmMain.getReg(regVal);
