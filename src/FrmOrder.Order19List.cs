@@ -851,7 +851,7 @@ namespace CUSTPOS
 
                 // This is reached only when the whole refresh finished without an exception.
                 Inq_total();
-                cid_select1();
+                cid_refresh();
             }
             catch (Exception ex)
             {

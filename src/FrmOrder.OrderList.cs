@@ -1064,7 +1064,7 @@ namespace CUSTPOS
                 // coloured, because they follow the new contents.
                 DBCONN1.Close();
                 Inq_total();
-                cid_select1();
+                cid_refresh();
                 orderchg();
             }
             catch (Exception ex)

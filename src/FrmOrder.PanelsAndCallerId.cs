@@ -721,7 +721,7 @@ namespace CUSTPOS
 
         //cid CallID
         //AI CID 갱신
-        private void cid_select1()
+        private void cid_refresh()
         {
             if (!dataGridView7.Visible)
                 return;

@@ -1058,7 +1058,7 @@ namespace CUSTPOS
                 #region 자동접수(스로틀 사용시 배차를 모니터링해서 해당사용자 자동접수)
 
                 // Auto-acceptance runs last, so it sees the refreshed rows.
-                cid_select1();
+                cid_refresh();
 
                 #endregion
 
