@@ -128,8 +128,6 @@ namespace CUSTPOS
             string ss_amt2_tot = "0";
             string ZeroSw = "";
 
-            string yang_lat = s_lat;
-            string yang_lng = s_lng;
 
             if (s_lat != "")
             {
