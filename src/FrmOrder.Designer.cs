@@ -367,9 +367,9 @@ namespace CUSTPOS
             DateTime dYesterday = dToDay.AddDays(-1);
             DateTime dTomorrow = dToDay.AddDays(+1);
 
-            MenuItem clickedTag = sender as MenuItem;
-            String imageString = clickedTag.Text;
-            switch (imageString)
+            MenuItem clickedItem = sender as MenuItem;
+            String itemText = clickedItem.Text;
+            switch (itemText)
             {
                 case "오늘":
                     T_REGDTE.Text = dToDay.ToShortDateString();
@@ -411,10 +411,10 @@ namespace CUSTPOS
                     T_REGDTE.Text = dlastMonthStartDay.ToShortDateString();
 
                     //지난달 종료일
-                    DateTime dlastMonthEndDay = dlastMonthStartDay.AddMonths(1);
-                    DateTime dlastMonth = dlastMonthEndDay.AddDays(-1);
+                    DateTime dThisMonthStartDay = dlastMonthStartDay.AddMonths(1);
+                    DateTime dlastMonthEndDay = dThisMonthStartDay.AddDays(-1);
 
-                    T_REGDTE1.Text = dlastMonth.ToShortDateString();
+                    T_REGDTE1.Text = dlastMonthEndDay.ToShortDateString();
                     break;
 
                 case "이번달":
@@ -423,9 +423,9 @@ namespace CUSTPOS
                     T_REGDTE.Text = dMonthStartDay.ToShortDateString();
 
                     //이번달 종료일
-                    DateTime dMonthEndDay = dMonthStartDay.AddMonths(1);
-                    DateTime dMonth = dMonthEndDay.AddDays(-1);
-                    T_REGDTE1.Text = dMonth.ToShortDateString();
+                    DateTime dNextMonthStartDay = dMonthStartDay.AddMonths(1);
+                    DateTime dMonthEndDay = dNextMonthStartDay.AddDays(-1);
+                    T_REGDTE1.Text = dMonthEndDay.ToShortDateString();
                     break;
             }
         }
