@@ -364,12 +364,12 @@ namespace CUSTPOS
         private void imgClickEventHandler(object sender, EventArgs e)
         {
             DateTime dToDay = DateTime.Now;
-            DateTime dTomorrow = dToDay.AddDays(-1);
-            DateTime dYesterday = dToDay.AddDays(+1);
+            DateTime dYesterday = dToDay.AddDays(-1);
+            DateTime dTomorrow = dToDay.AddDays(+1);
 
-            MenuItem clickedTag = sender as MenuItem;
-            String imageString = clickedTag.Text;
-            switch (imageString)
+            MenuItem clickedItem = sender as MenuItem;
+            String itemText = clickedItem.Text;
+            switch (itemText)
             {
                 case "오늘":
                     T_REGDTE.Text = dToDay.ToShortDateString();
@@ -377,31 +377,31 @@ namespace CUSTPOS
                     break;
 
                 case "어제":
-                    T_REGDTE.Text = dTomorrow.ToShortDateString();
-                    T_REGDTE1.Text = dTomorrow.ToShortDateString();
+                    T_REGDTE.Text = dYesterday.ToShortDateString();
+                    T_REGDTE1.Text = dYesterday.ToShortDateString();
                     break;
 
                 case "내일":
-                    T_REGDTE.Text = dYesterday.ToShortDateString();
-                    T_REGDTE1.Text = dYesterday.ToShortDateString();
+                    T_REGDTE.Text = dTomorrow.ToShortDateString();
+                    T_REGDTE1.Text = dTomorrow.ToShortDateString();
                     break;
 
                 case "최근3일":
                     DateTime dFirstDate = dToDay.AddDays(-3);
                     T_REGDTE.Text = dFirstDate.ToShortDateString();
-                    T_REGDTE1.Text = dTomorrow.ToShortDateString();
+                    T_REGDTE1.Text = dYesterday.ToShortDateString();
                     break;
 
                 case "최근1주일":
                     dFirstDate = dToDay.AddDays(-7);
                     T_REGDTE.Text = dFirstDate.ToShortDateString();
-                    T_REGDTE1.Text = dTomorrow.ToShortDateString();
+                    T_REGDTE1.Text = dYesterday.ToShortDateString();
                     break;
 
                 case "최근3개월":
                     dFirstDate = dToDay.AddMonths(-3);
                     T_REGDTE.Text = dFirstDate.ToShortDateString();
-                    T_REGDTE1.Text = dTomorrow.ToShortDateString();
+                    T_REGDTE1.Text = dYesterday.ToShortDateString();
                     break;
                 case "지난달":
                     DateTime dLastMonth = dToDay.AddMonths(-1);
@@ -411,10 +411,10 @@ namespace CUSTPOS
                     T_REGDTE.Text = dlastMonthStartDay.ToShortDateString();
 
                     //지난달 종료일
-                    DateTime dlastMonthEndDay = dlastMonthStartDay.AddMonths(1);
-                    DateTime dlastMonth = dlastMonthEndDay.AddDays(-1);
+                    DateTime dThisMonthStartDay = dlastMonthStartDay.AddMonths(1);
+                    DateTime dlastMonthEndDay = dThisMonthStartDay.AddDays(-1);
 
-                    T_REGDTE1.Text = dlastMonth.ToShortDateString();
+                    T_REGDTE1.Text = dlastMonthEndDay.ToShortDateString();
                     break;
 
                 case "이번달":
@@ -423,9 +423,9 @@ namespace CUSTPOS
                     T_REGDTE.Text = dMonthStartDay.ToShortDateString();
 
                     //이번달 종료일
-                    DateTime dMonthEndDay = dMonthStartDay.AddMonths(1);
-                    DateTime dMonth = dMonthEndDay.AddDays(-1);
-                    T_REGDTE1.Text = dMonth.ToShortDateString();
+                    DateTime dNextMonthStartDay = dMonthStartDay.AddMonths(1);
+                    DateTime dMonthEndDay = dNextMonthStartDay.AddDays(-1);
+                    T_REGDTE1.Text = dMonthEndDay.ToShortDateString();
                     break;
             }
         }
@@ -456,7 +456,7 @@ namespace CUSTPOS
             }
 
         }
-        public void orderbell22()
+        public void orderbell_wait()
         {
             try
             {
@@ -516,7 +516,7 @@ namespace CUSTPOS
 
         }
 
-        public void orderbell2222()
+        public void orderbell_ord()
         {
             try
             {
@@ -533,6 +533,17 @@ namespace CUSTPOS
         #region Windows Form Designer generated code
 
         private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            // components holds the designer-created components. They are released only when
+            // disposing is true, because the finalizer path must not touch other managed objects.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
         /// <summary>
         /// Creates the board's controls: the summary row, the filter bar, the command buttons,

@@ -38,9 +38,9 @@ namespace CUSTPOS
             {
                 
                 int rownum = 0;
-                string s1 = "";
-                string s2 = "";
-                string r2 = "";
+                string v_ff_seq = "";
+                string v_ff_status = "";
+                string v_new_status = "";
                 int colstep = 0;
 
                 // A trailing '|' yields an empty last element; both loops below skip empty
@@ -64,8 +64,8 @@ namespace CUSTPOS
 
                             // ff_seq and F_STATUS must be non-null in every existing row, or
                             // ToString throws here. Every fill of this grid sets both.
-                            s1 = dataGridView1.Rows[i].Cells["ff_seq"].Value.ToString();
-                            s2 = dataGridView1.Rows[i].Cells["F_STATUS"].Value.ToString();
+                            v_ff_seq = dataGridView1.Rows[i].Cells["ff_seq"].Value.ToString();
+                            v_ff_status = dataGridView1.Rows[i].Cells["F_STATUS"].Value.ToString();
 
                             // Every existing row is matched against every incoming record, so the
                             // cost grows with rows times records.
@@ -83,11 +83,11 @@ namespace CUSTPOS
                                     {
 
                                         // Field 1 holds the status. It is read before field 48 is
-                                        // reached, so r2 always belongs to the current record when
+                                        // reached, so v_new_status always belongs to the current record when
                                         // the comparison below runs.
                                         if (colstep == 1)
                                         {
-                                            r2 = str2.ToString();
+                                            v_new_status = str2.ToString();
                                         }
 
                                         // Field 48 is the sequence used to match an incoming
@@ -95,34 +95,34 @@ namespace CUSTPOS
                                         // fields is never matched and never alerts.
                                         if (colstep == 48)
                                         {
-                                            if (s1 == str2.ToString())
+                                            if (v_ff_seq == str2.ToString())
                                             {
                                                 // A sound plays only when the status changed. A
                                                 // record whose sequence is new to the grid is not
                                                 // matched by this loop and gets no sound.
-                                                if (s2 != r2)
+                                                if (v_ff_status != v_new_status)
                                                 {
                                                     // Each changed status gets its own sound: "03",
                                                     // "16", "01" and "00" each call a different bell.
                                                     // Any other new status stays silent.
-                                                    if (r2 == "03")
+                                                    if (v_new_status == "03")
                                                     {
                                                         orderbell();
                                                     }
 
-                                                    if (r2 == "16")
+                                                    if (v_new_status == "16")
                                                     {
                                                         orderbell1();
                                                     }
 
-                                                    if (r2 == "01")
+                                                    if (v_new_status == "01")
                                                     {
                                                         orderbell2();
                                                     }
 
-                                                    if (r2 == "00")
+                                                    if (v_new_status == "00")
                                                     {
-                                                        orderbell22();
+                                                        orderbell_wait();
                                                     }
 
                                                 }
@@ -156,11 +156,11 @@ namespace CUSTPOS
                 {
                     if (getReg2("bold") == "Y")
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(this.dataGridView1.Font.FontFamily, (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
+                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(this.dataGridView1.Font.FontFamily, Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
                     }
                     else
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(this.dataGridView1.Font.FontFamily, (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
+                        this.dataGridView1.DefaultCellStyle.Font = new System.Drawing.Font(this.dataGridView1.Font.FontFamily, Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
                     }
 
                 }
@@ -874,49 +874,41 @@ namespace CUSTPOS
                 // Colours are user-set HTML colour strings read from the registry. They are parsed
                 // once per call, before the row loop. An unparsable value makes
                 // ColorTranslator.FromHtml throw.
-                Color bt1c = ColorTranslator.FromHtml(getReg2("bt1"));
-                Color bt1 = bt1c;
+                Color bt1 = ColorTranslator.FromHtml(getReg2("bt1"));
 
-                Color bt2c = ColorTranslator.FromHtml(getReg2("bt2"));
-                Color bt2 = bt2c;
+                Color bt2 = ColorTranslator.FromHtml(getReg2("bt2"));
 
-                Color bt3c = ColorTranslator.FromHtml(getReg2("bt3"));
-                Color bt3 = bt3c;
+                Color bt3 = ColorTranslator.FromHtml(getReg2("bt3"));
 
-                Color bt4c = ColorTranslator.FromHtml(getReg2("bt4"));
-                Color bt4 = bt4c;
+                Color bt4 = ColorTranslator.FromHtml(getReg2("bt4"));
 
-                Color bt5c = ColorTranslator.FromHtml(getReg2("bt5"));
-                Color bt5 = bt5c;
+                Color bt5 = ColorTranslator.FromHtml(getReg2("bt5"));
 
-                Color bt6c = ColorTranslator.FromHtml(getReg2("bt6"));
-                Color bt6 = bt6c;
+                Color bt6 = ColorTranslator.FromHtml(getReg2("bt6"));
 
-                Color bt7c = ColorTranslator.FromHtml(getReg2("bt7"));
-                Color bt7 = bt7c;
+                Color bt7 = ColorTranslator.FromHtml(getReg2("bt7"));
 
-                Color bt8c = ColorTranslator.FromHtml(getReg2("bt8"));
-                Color bt8 = bt8c;
+                Color bt8 = ColorTranslator.FromHtml(getReg2("bt8"));
 
-                string sk = "";
-                string delvk = "";
+                string v_status = "";
+                string v_gbnnm = "";
 
                 for (int i = 0; i < dataGridView1.Rows.Count; i++)
                 {
                     // Both cells must be non-null in every row, or ToString throws. Rows whose
                     // records were too short to reach field 10 never get F_DELV_GBNNM set.
-                    sk = dataGridView1.Rows[i].Cells["F_STATUS"].Value.ToString();
-                    delvk = dataGridView1.Rows[i].Cells["F_DELV_GBNNM"].Value.ToString();
+                    v_status = dataGridView1.Rows[i].Cells["F_STATUS"].Value.ToString();
+                    v_gbnnm = dataGridView1.Rows[i].Cells["F_DELV_GBNNM"].Value.ToString();
 
                     // Self-delivery rows get an aqua column 5. The status colouring below runs
                     // afterwards and overwrites it whenever it paints the whole row, so the aqua
                     // stays only for statuses left unpainted.
-                    if (delvk == "자체배달")
+                    if (v_gbnnm == "자체배달")
                     {
                         dataGridView1[5, i].Style.BackColor = Color.Aqua;
                     }
 
-                    switch (sk)
+                    switch (v_status)
                     {
                         // A blank registry colour means "use the built-in default". Statuses "04"
                         // and "16" have no default and keep the grid's normal colour, while "14"
@@ -1066,7 +1058,7 @@ namespace CUSTPOS
                 #region 자동접수(스로틀 사용시 배차를 모니터링해서 해당사용자 자동접수)
 
                 // Auto-acceptance runs last, so it sees the refreshed rows.
-                cid_select1();
+                cid_refresh();
 
                 #endregion
 
@@ -1091,7 +1083,7 @@ namespace CUSTPOS
         string strcurhh = "";
         bool isStop = false;
         string vv_KISA_SEQ = "";
-        string strldkpri = "";
+        string cidBuffer = "";
         int v_bit = 0;
         string ss_no = "";
         string vF_CUSTOMER_SEQ2 = "";
@@ -1137,6 +1129,20 @@ namespace CUSTPOS
         private void FrmOrder_FormClosing(object sender, FormClosingEventArgs e)
         {
             loc_chg();
+        }
+
+        /// <summary>
+        /// Doubles every single quote so the value stays inside a '...' SQL literal: a'b becomes
+        /// a''b. Null becomes "", which yields the empty literal ''. Callers must place the result
+        /// between single quotes; nothing else is escaped.
+        /// </summary>
+        private static string EscapeSqlLiteral(string value)
+        {
+            if (value == null)
+            {
+                return "";
+            }
+            return value.Replace("'", "''");
         }
 
         string getReg(string regVal)

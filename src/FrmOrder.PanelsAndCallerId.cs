@@ -21,161 +21,6 @@ namespace CUSTPOS
     public partial class FrmOrder : System.Windows.Forms.Form
     {
         string vF_STATUSNM = "";
-        private void setColumn(int seq, string name)
-        {
-            if (seq == 0)
-                strheader0 = name;
-
-            if (seq == 1)
-                strheader1 = name;
-
-            if (seq == 2)
-                strheader2 = name;
-
-            if (seq == 3)
-                strheader3 = name;
-
-            if (seq == 4)
-                strheader4 = name;
-
-            if (seq == 5)
-                strheader5 = name;
-
-            if (seq == 6)
-                strheader6 = name;
-
-            if (seq == 7)
-                strheader7 = name;
-
-            if (seq == 8)
-                strheader8 = name;
-
-            if (seq == 9)
-                strheader9 = name;
-
-            if (seq == 10)
-                strheader10 = name;
-
-            if (seq == 11)
-                strheader11 = name;
-
-            if (seq == 12)
-                strheader12 = name;
-
-            if (seq == 13)
-                strheader13 = name;
-
-            if (seq == 14)
-                strheader14 = name;
-
-            if (seq == 15)
-                strheader15 = name;
-
-            if (seq == 16)
-                strheader16 = name;
-
-            if (seq == 17)
-                strheader17 = name;
-
-            if (seq == 18)
-                strheader18 = name;
-
-            if (seq == 19)
-                strheader19 = name;
-
-            if (seq == 20)
-                strheader20 = name;
-
-            if (seq == 21)
-                strheader21 = name;
-
-            if (seq == 22)
-                strheader22 = name;
-
-            if (seq == 23)
-                strheader23 = name;
-
-            if (seq == 24)
-                strheader24 = name;
-
-            if (seq == 25)
-                strheader25 = name;
-
-            if (seq == 26)
-                strheader26 = name;
-
-            if (seq == 27)
-                strheader27 = name;
-
-            if (seq == 28)
-                strheader28 = name;
-
-            if (seq == 29)
-                strheader29 = name;
-
-            if (seq == 30)
-                strheader30 = name;
-
-            if (seq == 31)
-                strheader31 = name;
-
-            if (seq == 32)
-                strheader32 = name;
-
-            if (seq == 33)
-                strheader33 = name;
-
-            if (seq == 34)
-                strheader34 = name;
-
-            if (seq == 35)
-                strheader35 = name;
-
-            if (seq == 36)
-                strheader36 = name;
-
-            if (seq == 37)
-                strheader37 = name;
-
-            if (seq == 38)
-                strheader38 = name;
-
-            if (seq == 39)
-                strheader39 = name;
-
-            if (seq == 40)
-                strheader40 = name;
-
-            if (seq == 41)
-                strheader41 = name;
-
-            if (seq == 42)
-                strheader42 = name;
-
-            if (seq == 43)
-                strheader43 = name;
-
-            if (seq == 44)
-                strheader44 = name;
-
-            if (seq == 45)
-                strheader45 = name;
-
-            if (seq == 46)
-                strheader46 = name;
-
-            if (seq == 47)
-                strheader47 = name;
-
-            if (seq == 48)
-                strheader48 = name;
-        }
-
-        private static string SqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-       
         private void button8_Click(object sender, EventArgs e)
         {
             if (dataGridView1.RowCount < 1)
@@ -214,7 +59,7 @@ namespace CUSTPOS
             string sql = "";
 
             sql = " insert into N_KISASTORE_KONGI  (f_bran_cd,f_kisa_seq,f_content,f_gbn,f_yn,f_custseq) values";
-            sql = sql + "   ('" + FrmMain.v_BRAN_CD + "','" + vv_KISA_SEQ + "','" + SqlText(textBox17.Text) + "','S','N','" + FrmMain.v_SEQ + "') ";
+            sql = sql + "   ('" + FrmMain.v_BRAN_CD + "','" + vv_KISA_SEQ + "','" + EscapeSqlLiteral(textBox17.Text) + "','S','N','" + FrmMain.v_SEQ + "') ";
 
             db.ExecuteSQL(sql);
 
@@ -278,12 +123,12 @@ namespace CUSTPOS
             string F_BIGO1 = label53.Text + " 기사송금";
 
             sql = " insert into N_ALLOWANCE (F_GBN,F_SEQ,F_AMT,F_BIGO,F_REGDTE,F_RECVSEQ,F_RECVNM,f_delvgbn,F_VAT,F_FEE,F_SAMT,F_TAX,F_TAX1,F_CURAMT) values";
-            sql = sql + " ('1','" + vv_KISA_SEQ + "','" + F_CUST_AMT1 + "','" + SqlText(F_BIGO) + "',convert(varchar,getdate(),112),'','" + SqlText(FrmMain.v_CUST_COMPNM) + "','','0','0','" + F_CUST_AMT1 + "','0','0','" + F_CUST_AMT1 + "')";
+            sql = sql + " ('1','" + vv_KISA_SEQ + "','" + F_CUST_AMT1 + "','" + EscapeSqlLiteral(F_BIGO) + "',convert(varchar,getdate(),112),'','" + EscapeSqlLiteral(FrmMain.v_CUST_COMPNM) + "','','0','0','" + F_CUST_AMT1 + "','0','0','" + F_CUST_AMT1 + "')";
             sql = sql + " update N_KISA set F_KISA_AMT = isnull(F_KISA_AMT,0) + '" + F_CUST_AMT1 + "'";
             sql = sql + " where F_SEQ = '" + vv_KISA_SEQ + "'";
 
             sql += " insert into N_ALLOWANCE (F_GBN,F_SEQ,F_AMT,F_BIGO,F_REGDTE,f_delvgbn,F_VAT,F_FEE,F_SAMT,F_CURAMT,F_RECVSEQ,F_RECVNM) values";
-            sql = sql + " ('2','" + FrmMain.v_SEQ + "'," + F_CUST_AMT1 + "*-1,'" + SqlText(F_BIGO1) + "',convert(varchar,getdate(),112),'Y','0','0','" + F_CUST_AMT1 + "','" + F_CUST_AMT1 + "','','" + SqlText(FrmMain.v_CUST_COMPNM) + "')";
+            sql = sql + " ('2','" + FrmMain.v_SEQ + "'," + F_CUST_AMT1 + "*-1,'" + EscapeSqlLiteral(F_BIGO1) + "',convert(varchar,getdate(),112),'Y','0','0','" + F_CUST_AMT1 + "','" + F_CUST_AMT1 + "','','" + EscapeSqlLiteral(FrmMain.v_CUST_COMPNM) + "')";
             sql = sql + " update N_CUSTOMER set F_CUST_AMT1 = isnull(F_CUST_AMT1,0) - '" + F_CUST_AMT1 + "'";
             sql = sql + " where F_SEQ = '" + FrmMain.v_SEQ + "'";
 
@@ -333,7 +178,7 @@ namespace CUSTPOS
                 db.Open();
 
                 sql = " insert into N_CUSTKONGI (f_custseq,f_bigo,f_gbn,f_bran_cd) values";
-                sql = sql + " ('" + FrmMain.v_SEQ + "','" + SqlText(t_custbigo.Text) + "','','" + FrmMain.v_BRAN_CD + "')";
+                sql = sql + " ('" + FrmMain.v_SEQ + "','" + EscapeSqlLiteral(t_custbigo.Text) + "','','" + FrmMain.v_BRAN_CD + "')";
 
                 if (sql != "")
                 {
@@ -423,12 +268,12 @@ namespace CUSTPOS
             string F_BIGO1 = label4.Text + " 기사송금";
 
             sql = " insert into N_ALLOWANCE (F_GBN,F_SEQ,F_AMT,F_BIGO,F_REGDTE,F_RECVSEQ,F_RECVNM,f_delvgbn,F_VAT,F_FEE,F_SAMT,F_TAX,F_TAX1,F_CURAMT) values";
-            sql = sql + " ('1','" + vv_KISA_SEQ + "','" + F_CUST_AMT1 + "','" + SqlText(F_BIGO) + "',convert(varchar,getdate(),112),'','" + SqlText(FrmMain.v_CUST_COMPNM) + "','','0','0','" + F_CUST_AMT1 + "','0','0','" + F_CUST_AMT1 + "')";
+            sql = sql + " ('1','" + vv_KISA_SEQ + "','" + F_CUST_AMT1 + "','" + EscapeSqlLiteral(F_BIGO) + "',convert(varchar,getdate(),112),'','" + EscapeSqlLiteral(FrmMain.v_CUST_COMPNM) + "','','0','0','" + F_CUST_AMT1 + "','0','0','" + F_CUST_AMT1 + "')";
             sql = sql + " update N_KISA set F_KISA_AMT = isnull(F_KISA_AMT,0) + '" + F_CUST_AMT1 + "'";
             sql = sql + " where F_SEQ = '" + vv_KISA_SEQ + "'";
 
             sql += " insert into N_ALLOWANCE (F_GBN,F_SEQ,F_AMT,F_BIGO,F_REGDTE,f_delvgbn,F_VAT,F_FEE,F_SAMT,F_CURAMT,F_RECVSEQ,F_RECVNM) values";
-            sql = sql + " ('2','" + FrmMain.v_SEQ + "'," + F_CUST_AMT1 + "*-1,'" + SqlText(F_BIGO1) + "',convert(varchar,getdate(),112),'Y','0','0','" + F_CUST_AMT1 + "','" + F_CUST_AMT1 + "','','" + SqlText(FrmMain.v_CUST_COMPNM) + "')";
+            sql = sql + " ('2','" + FrmMain.v_SEQ + "'," + F_CUST_AMT1 + "*-1,'" + EscapeSqlLiteral(F_BIGO1) + "',convert(varchar,getdate(),112),'Y','0','0','" + F_CUST_AMT1 + "','" + F_CUST_AMT1 + "','','" + EscapeSqlLiteral(FrmMain.v_CUST_COMPNM) + "')";
             sql = sql + " update N_CUSTOMER set F_CUST_AMT1 = isnull(F_CUST_AMT1,0) - '" + F_CUST_AMT1 + "'";
             sql = sql + " where F_SEQ = '" + FrmMain.v_SEQ + "'";
 
@@ -458,16 +303,16 @@ namespace CUSTPOS
         {
             if (button10.Text == "CID닫기")
             {
-                RegistryKey key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-                key5.SetValue("CID", "N");
+                RegistryKey key = Registry.CurrentUser.CreateSubKey("ResCust");
+                key.SetValue("CID", "N");
 
                 dataGridView7.Visible = false;
                 button10.Text = "CID보기";
             }
             else
             {
-                RegistryKey key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-                key5.SetValue("CID", "Y");
+                RegistryKey key = Registry.CurrentUser.CreateSubKey("ResCust");
+                key.SetValue("CID", "Y");
 
                 dataGridView7.Visible = true;
                 button10.Text = "CID닫기";
@@ -556,25 +401,25 @@ namespace CUSTPOS
 
         private void button26_Click(object sender, EventArgs e)
         {
-            RegistryKey key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("CIDGBN", comboBox1.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("CIDID", c_port.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("CIDPWD", c_bit.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("p_port", p_port.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("p_rate", p_rate.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("p_billength", p_billength.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("p_parity", p_parity.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("p_stopbit", p_stopbit.Text);
-            key5 = Registry.CurrentUser.CreateSubKey("ResCust");
-            key5.SetValue("p_handshake", p_handshake.Text);
-            key5.Close();
+            RegistryKey key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("CIDGBN", comboBox1.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("CIDID", c_port.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("CIDPWD", c_bit.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_port", p_port.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_rate", p_rate.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_billength", p_billength.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_parity", p_parity.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_stopbit", p_stopbit.Text);
+            key = Registry.CurrentUser.CreateSubKey("ResCust");
+            key.SetValue("p_handshake", p_handshake.Text);
+            key.Close();
 
             make_setupfile1();
         }
@@ -586,14 +431,12 @@ namespace CUSTPOS
             string v_dir2 = AppDomain.CurrentDomain.BaseDirectory;
             v_dir2 = v_dir2 + "printset.ini";
             System.IO.File.Delete(v_dir2);
-            string path_set2 = v_dir2;
 
             try
             {
                 
-                fs = new System.IO.FileStream(path_set2, FileMode.OpenOrCreate, FileAccess.Write);
+                fs = new System.IO.FileStream(v_dir2, FileMode.OpenOrCreate, FileAccess.Write);
                 file = new System.IO.StreamWriter(fs, System.Text.Encoding.Default);
-                String line = String.Empty; 
                 file.WriteLine(p_port.Text);  //PORT 
                 file.WriteLine(p_rate.Text);  //BAUDRATE
                 file.WriteLine(p_billength.Text);  //LENGTH 
@@ -624,12 +467,12 @@ namespace CUSTPOS
 
                 if (inByte >= 22)
                 {
-                    byte[] mm = new byte[inByte];
+                    byte[] buf = new byte[inByte];
                     try
                     {
-                        sp1.Read(mm, 0, inByte);
-                        strldkpri = strldkpri + watUTF8.AddBytes(mm.ToList());
-                        SetText(strldkpri);
+                        sp1.Read(buf, 0, inByte);
+                        cidBuffer = cidBuffer + watUTF8.AddBytes(buf.ToList());
+                        SetText(cidBuffer);
                         inByte = 0;
                     }
                     catch (Exception ex)
@@ -653,12 +496,12 @@ namespace CUSTPOS
 
                 if (inByte >= 12)
                 {
-                    byte[] mm = new byte[inByte];
+                    byte[] buf = new byte[inByte];
                     try
                     {
-                        sp2.Read(mm, 0, inByte);
-                        strldkpri = strldkpri + watUTF8.AddBytes(mm.ToList());
-                        SetText1(strldkpri);
+                        sp2.Read(buf, 0, inByte);
+                        cidBuffer = cidBuffer + watUTF8.AddBytes(buf.ToList());
+                        SetText1(cidBuffer);
                         inByte = 0;
                     }
                     catch (Exception ex)
@@ -688,18 +531,18 @@ namespace CUSTPOS
             else
             {
                 //콜스타 - 발신자없음 or 전화불가전화거절 무시.
-                if (strldkpri.Substring(2, 1).Trim() == "s" || strldkpri.Substring(2, 1).Trim() == "S" || strldkpri.Substring(2, 1).Trim() == "e" || strldkpri.Substring(2, 1).Trim() == "E")
+                if (cidBuffer.Substring(2, 1).Trim() == "s" || cidBuffer.Substring(2, 1).Trim() == "S" || cidBuffer.Substring(2, 1).Trim() == "e" || cidBuffer.Substring(2, 1).Trim() == "E")
                 {
-                    strldkpri = "";
+                    cidBuffer = "";
                     
                 }
                 else
                 {
                     //콜스타
-                    cid = strldkpri.Substring(3, value.Length - 5).Trim(); //CID01234,0XXXXXXXXXXX
-                    if (cid.Length.ToString() == "0")
+                    cid = cidBuffer.Substring(3, value.Length - 5).Trim(); //CID01234,0XXXXXXXXXXX
+                    if (cid.Length == 0)
                     {
-                        strldkpri = "";
+                        cidBuffer = "";
                         return;
                     }
 
@@ -710,7 +553,7 @@ namespace CUSTPOS
                         DBCONN db = new DBCONN();
                         db.Open();
 
-                        string sql = "  exec [dbo].[pr_callcid_insert] '" + SqlText(cid.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
+                        string sql = "  exec [dbo].[pr_callcid_insert] '" + EscapeSqlLiteral(cid.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
                         db.ExecuteSQL(sql);
 
                         db.Close();
@@ -720,7 +563,7 @@ namespace CUSTPOS
 
                         cid_select();
                     }
-                    strldkpri = "";
+                    cidBuffer = "";
                     return;
                 }
                 return;
@@ -740,7 +583,7 @@ namespace CUSTPOS
                 //부르미
                 cid = value.Trim().Substring(1);
                 
-                if (cid.Length.ToString() == "0")
+                if (cid.Length == 0)
                 {
                     return;
                 }
@@ -759,7 +602,7 @@ namespace CUSTPOS
 
                         if (isNumber)
                         {
-                            sql = "  exec [dbo].[pr_callcid_insert] '" + SqlText(cid.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
+                            sql = "  exec [dbo].[pr_callcid_insert] '" + EscapeSqlLiteral(cid.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
                             db.ExecuteSQL(sql);
 
                             db.Close();
@@ -784,7 +627,7 @@ namespace CUSTPOS
 
                             cid = ss.Replace("F", "");
 
-                            sql = "  exec [dbo].[pr_callcid_insert] '" + SqlText(cid.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
+                            sql = "  exec [dbo].[pr_callcid_insert] '" + EscapeSqlLiteral(cid.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
                             db.ExecuteSQL(sql);
                             db.Close();
                             Thread.Sleep(100);
@@ -801,7 +644,7 @@ namespace CUSTPOS
                     finally { db.Close(); }
                     
                 }
-                strldkpri = "";
+                cidBuffer = "";
                 return;
             }
         }
@@ -878,7 +721,7 @@ namespace CUSTPOS
 
         //cid CallID
         //AI CID 갱신
-        private void cid_select1()
+        private void cid_refresh()
         {
             if (!dataGridView7.Visible)
                 return;
@@ -928,7 +771,6 @@ namespace CUSTPOS
             }
             try
             {
-                int col = dataGridView1.CurrentCell.ColumnIndex;
                 current_row = dataGridView1.CurrentCell.RowIndex;
                 current_col = dataGridView1.CurrentCell.ColumnIndex;
 

@@ -23,16 +23,6 @@ namespace CUSTPOS
 {
     public partial class FrmOrder : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Doubles every single quote so the value stays inside a '...' SQL literal, e.g. O'Neil
-        /// becomes O''Neil. A null value gives an empty literal ''. Every user or shared value put
-        /// between quotes below passes through here.
-        /// </summary>
-        private static string SqlQuote(object value)
-        {
-            return value == null ? "" : value.ToString().Replace("'", "''");
-        }
-
         private void button4_Click(object sender, System.EventArgs e)
         {
             // inq_bottom runs before the query, outside the try.
@@ -258,8 +248,8 @@ namespace CUSTPOS
                 // dd is the logged-in branch (FrmMain.v_BRAN_CD), joined to every row to supply
                 // F_WORK_ENDCHK. If that branch code has no n_company row, the query returns
                 // nothing at all.
-                s += "    join n_company dd with(nolock) on dd.F_BRAN_CD = '" + SqlQuote(FrmMain.v_BRAN_CD) + "' ";
-                s += " where a.F_CUSTOMER_SEQ = '" + SqlQuote(FrmMain.v_SEQ) + "' ";
+                s += "    join n_company dd with(nolock) on dd.F_BRAN_CD = '" + EscapeSqlLiteral(FrmMain.v_BRAN_CD) + "' ";
+                s += " where a.F_CUSTOMER_SEQ = '" + EscapeSqlLiteral(FrmMain.v_SEQ) + "' ";
                 // Empty open times are normalised to "0000" on FrmMain's shared fields, so other
                 // screens see the change too.
                 if (FrmMain.v_R_OPEN_TIMEF == "")
@@ -555,20 +545,20 @@ namespace CUSTPOS
                 // Any other label ignores s_comp_nm.
                 if (s_gbn.Text == "기사명/번호" && s_comp_nm.Text != "")
                 {
-                    s += " and (b.f_kisa_nm like '%" + SqlQuote(s_comp_nm.Text) + "%' or b.f_kisa_bun like '%" + SqlQuote(s_comp_nm.Text) + "%')";
+                    s += " and (b.f_kisa_nm like '%" + EscapeSqlLiteral(s_comp_nm.Text) + "%' or b.f_kisa_bun like '%" + EscapeSqlLiteral(s_comp_nm.Text) + "%')";
                 }
                 if (s_gbn.Text == "전달내용" && s_comp_nm.Text != "")
                 {
-                    s += " and (a.F_ORDER_BIGO like '%" + SqlQuote(s_comp_nm.Text) + "%' )";
+                    s += " and (a.F_ORDER_BIGO like '%" + EscapeSqlLiteral(s_comp_nm.Text) + "%' )";
                 }
                 if (s_gbn.Text == "도착지주소" && s_comp_nm.Text != "")
                 {
-                    s += " and (a.F_CUST_ADDR2 like '%" + SqlQuote(s_comp_nm.Text) + "%')";
+                    s += " and (a.F_CUST_ADDR2 like '%" + EscapeSqlLiteral(s_comp_nm.Text) + "%')";
                 }
 
                 if (textBox1.Text != "")
                 {
-                    s += " and (a.F_CUST_TELNO2 like '%" + SqlQuote(textBox1.Text) + "%' or a.F_CUST_HPNO2 like '%" + SqlQuote(textBox1.Text) + "%')";
+                    s += " and (a.F_CUST_TELNO2 like '%" + EscapeSqlLiteral(textBox1.Text) + "%' or a.F_CUST_HPNO2 like '%" + EscapeSqlLiteral(textBox1.Text) + "%')";
                 }
 
                 if (checkBox5.Checked == true)
@@ -590,11 +580,11 @@ namespace CUSTPOS
                 {
                     if (getReg2("bold") == "Y")
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new Font(this.dataGridView1.Font.FontFamily, (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
+                        this.dataGridView1.DefaultCellStyle.Font = new Font(this.dataGridView1.Font.FontFamily, Convert.ToInt16(getReg2("fontsize")), FontStyle.Bold);
                     }
                     else
                     {
-                        this.dataGridView1.DefaultCellStyle.Font = new Font(this.dataGridView1.Font.FontFamily, (float)Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
+                        this.dataGridView1.DefaultCellStyle.Font = new Font(this.dataGridView1.Font.FontFamily, Convert.ToInt16(getReg2("fontsize")), FontStyle.Regular);
                     }
                 }
                 if (ds.Tables[0].Rows.Count > 0)
@@ -619,7 +609,7 @@ namespace CUSTPOS
                                 {
                                     if (dataGridView1.Rows[0].Cells["ff_seq"].Value.ToString() != ds.Tables[0].Rows[0]["F_SEQ"].ToString() && ds.Tables[0].Rows[k]["F_STATUS"].ToString() == "00") //0번째 로우일경우 신규발생건 제일위에 추가
                                     {
-                                        orderbell22();
+                                        orderbell_wait();
                                     }
                                 }
                                 // A sound plays only when the same F_SEQ appears in both lists
@@ -635,12 +625,12 @@ namespace CUSTPOS
                                     {
                                         orderbell1();
                                     }
-                                    // A change into "01" plays orderbell2222 only when the
+                                    // A change into "01" plays orderbell_ord only when the
                                     // previous status was "00". From any other non-empty status it
                                     // plays orderbell2. An empty previous status plays neither.
                                     if (v_ff_status == "00" && ds.Tables[0].Rows[k]["F_STATUS"].ToString() == "01")
                                     {
-                                        orderbell2222();
+                                        orderbell_ord();
                                     }
                                     else if (v_ff_status != "00" && v_ff_status != "" && ds.Tables[0].Rows[k]["F_STATUS"].ToString() == "01")
                                     {
@@ -882,29 +872,21 @@ namespace CUSTPOS
                 ftek_gbn = "";
                 // Colours are read once per refresh. Each one is applied only when its registry
                 // key is not empty, so an empty key's colour is never used.
-                Color colorp = ColorTranslator.FromHtml(getReg2("bt1"));
-                Color colorp1 = colorp;
+                Color colorp1 = ColorTranslator.FromHtml(getReg2("bt1"));
 
-                Color colorp2a = ColorTranslator.FromHtml(getReg2("bt2"));
-                Color colorp2 = colorp2a;
+                Color colorp2 = ColorTranslator.FromHtml(getReg2("bt2"));
 
-                Color colorp3a = ColorTranslator.FromHtml(getReg2("bt3"));
-                Color colorp3 = colorp3a;
+                Color colorp3 = ColorTranslator.FromHtml(getReg2("bt3"));
 
-                Color colorp4a = ColorTranslator.FromHtml(getReg2("bt4"));
-                Color colorp4 = colorp4a;
+                Color colorp4 = ColorTranslator.FromHtml(getReg2("bt4"));
 
-                Color colorp5a = ColorTranslator.FromHtml(getReg2("bt5"));
-                Color colorp5 = colorp5a;
+                Color colorp5 = ColorTranslator.FromHtml(getReg2("bt5"));
 
-                Color colorp6a = ColorTranslator.FromHtml(getReg2("bt6"));
-                Color colorp6 = colorp6a;
+                Color colorp6 = ColorTranslator.FromHtml(getReg2("bt6"));
 
-                Color colorp7a = ColorTranslator.FromHtml(getReg2("bt7"));
-                Color colorp7 = colorp7a;
+                Color colorp7 = ColorTranslator.FromHtml(getReg2("bt7"));
 
-                Color colorp8a = ColorTranslator.FromHtml(getReg2("bt8"));
-                Color colorp8 = colorp8a;
+                Color colorp8 = ColorTranslator.FromHtml(getReg2("bt8"));
                 string v_status = "";
                 string v_gbnnm = "";
                 string v_HISTORY = "";
@@ -934,7 +916,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    this.dataGridView1[j, i].Style.BackColor = colorp;
+                                    this.dataGridView1[j, i].Style.BackColor = colorp1;
                                 }
                             }
                             else
@@ -1082,7 +1064,7 @@ namespace CUSTPOS
                 // coloured, because they follow the new contents.
                 DBCONN1.Close();
                 Inq_total();
-                cid_select1();
+                cid_refresh();
                 orderchg();
             }
             catch (Exception ex)

@@ -27,22 +27,22 @@ namespace CUSTPOS
             string e;
             System.Data.DataSet sds;
 
-            string s = "";
-            string s2 = "";
-            string k = "";
-            string k2 = "";
-            string h = "";
-            string h2 = "";
-            string hk = "";
-            string hk2 = "";
-            string nht = "";
-            string icejg = "";
-            string ice ="";
-            string nht2 = "";
-            string tm1f = "";
-            string tm1e = "";
-            string logf = "";
-            string nht1e = "";
+            string sF_HAL_RAIN = "";
+            string sF_HAL_SNOW = "";
+            string sF_HAL_K = "";
+            string sF_HAL_H = "";
+            string sF_HAL_KONG = "";
+            string sf_hal_knhgbn = "";
+            string sf_hal_rsgbn = "";
+            string sf_hal_khgbn = "";
+            string sF_HAL_NHT = "";
+            string sf_hal_igbn = "";
+            string sF_HAL_I ="";
+            string sF_HAL_ICE = "";
+            string sF_HAL_C = "";
+            string sf_hal_cgbn = "";
+            string sF_NHT1_TIMEF = "";
+            string sF_NHT1_TIMEE = "";
             string curtime = "";
             string nhtyn = "N";
             string vf_addamt1 = "0";
@@ -54,8 +54,8 @@ namespace CUSTPOS
                 FrmMain.v_amt11 = "0";
             }
             string v_amt2 = "0";
-            string add1 = "0";
-            string add2 = "0";
+            string delvfees = "0";
+            string delvfeeh = "0";
             string usg = "2";
             string v_amt2gsa = sF_ETC4;
             v_amt2gsa = s_PAY;
@@ -77,27 +77,27 @@ namespace CUSTPOS
 
             if (sds.Tables[0].Rows.Count > 0)
             {
-                s = sds.Tables[0].Rows[0]["R_HAL_RAIN"].ToString();
-                hk = sds.Tables[0].Rows[0]["R_HAL_RSGBN"].ToString();
-                s2 = sds.Tables[0].Rows[0]["R_HAL_SNOW"].ToString();
-                k = sds.Tables[0].Rows[0]["R_HAL_K"].ToString();
-                hk2 = sds.Tables[0].Rows[0]["R_HAL_KHGBN"].ToString();
-                k2 = sds.Tables[0].Rows[0]["R_HAL_H"].ToString();
-                h = sds.Tables[0].Rows[0]["R_HAL_KONG"].ToString();
-                h2 = sds.Tables[0].Rows[0]["R_HAL_KNGBN"].ToString();
-                nht = sds.Tables[0].Rows[0]["R_HAL_NHT"].ToString();
-                ice = sds.Tables[0].Rows[0]["R_HAL_I"].ToString();
-                icejg = sds.Tables[0].Rows[0]["R_HAL_IGBN"].ToString();
-                nht2 = sds.Tables[0].Rows[0]["R_HAL_ICE"].ToString();
-                tm1f = sds.Tables[0].Rows[0]["R_HAL_C"].ToString();
-                tm1e = sds.Tables[0].Rows[0]["R_HAL_CGBN"].ToString();
-                logf = sds.Tables[0].Rows[0]["R_NHT1_TIMEF"].ToString();
-                nht1e = sds.Tables[0].Rows[0]["R_NHT1_TIMEE"].ToString();
+                sF_HAL_RAIN = sds.Tables[0].Rows[0]["R_HAL_RAIN"].ToString();
+                sf_hal_rsgbn = sds.Tables[0].Rows[0]["R_HAL_RSGBN"].ToString();
+                sF_HAL_SNOW = sds.Tables[0].Rows[0]["R_HAL_SNOW"].ToString();
+                sF_HAL_K = sds.Tables[0].Rows[0]["R_HAL_K"].ToString();
+                sf_hal_khgbn = sds.Tables[0].Rows[0]["R_HAL_KHGBN"].ToString();
+                sF_HAL_H = sds.Tables[0].Rows[0]["R_HAL_H"].ToString();
+                sF_HAL_KONG = sds.Tables[0].Rows[0]["R_HAL_KONG"].ToString();
+                sf_hal_knhgbn = sds.Tables[0].Rows[0]["R_HAL_KNGBN"].ToString();
+                sF_HAL_NHT = sds.Tables[0].Rows[0]["R_HAL_NHT"].ToString();
+                sF_HAL_I = sds.Tables[0].Rows[0]["R_HAL_I"].ToString();
+                sf_hal_igbn = sds.Tables[0].Rows[0]["R_HAL_IGBN"].ToString();
+                sF_HAL_ICE = sds.Tables[0].Rows[0]["R_HAL_ICE"].ToString();
+                sF_HAL_C = sds.Tables[0].Rows[0]["R_HAL_C"].ToString();
+                sf_hal_cgbn = sds.Tables[0].Rows[0]["R_HAL_CGBN"].ToString();
+                sF_NHT1_TIMEF = sds.Tables[0].Rows[0]["R_NHT1_TIMEF"].ToString();
+                sF_NHT1_TIMEE = sds.Tables[0].Rows[0]["R_NHT1_TIMEE"].ToString();
                 curtime = sds.Tables[0].Rows[0]["curtime"].ToString();
                 nhtyn = sds.Tables[0].Rows[0]["nhtyn"].ToString();
-                if (tm1f == "")
+                if (sF_HAL_C == "")
                 {
-                    tm1f = "0";
+                    sF_HAL_C = "0";
                 }
                 FrmMain.v_WORK_ENDCHK = sds.Tables[0].Rows[0]["F_WORK_ENDCHK"].ToString();
                 vf_addamt1 = sds.Tables[0].Rows[0]["F_ADDAMT1"].ToString();
@@ -132,7 +132,7 @@ namespace CUSTPOS
             }
 
             string no_distance = "";
-            string no_luuny = "";
+            string basefee = "";
             string detail = "";
             string chklat = s_lat;
             string chklng = s_lng;
@@ -178,73 +178,73 @@ namespace CUSTPOS
                     }
                     else
                     {
-                        no_luuny = v_amt2;
+                        basefee = v_amt2;
 
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
 
                         }
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
-                            }
-
-                        }
-
-                        if (nht2 == "1")
-                        {
-                            if (icejg == "1")
-                            {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
-                            }
-
-                            if (icejg == "2")
-                            {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
+                            }
+
+                        }
+
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
+                        {
+                            if (sf_hal_cgbn == "1")
+                            {
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
+                            }
+
+                            if (sf_hal_cgbn == "2")
+                            {
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
 
                         }
@@ -263,8 +263,8 @@ namespace CUSTPOS
 
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                            add1 = Convert.ToInt32(no_luuny).ToString();
-                            add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                            delvfees = Convert.ToInt32(basefee).ToString();
+                            delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                         }
                     }
 
@@ -378,82 +378,82 @@ namespace CUSTPOS
                     }
                     else
                     {
-                        no_luuny = v_amt2;
+                        basefee = v_amt2;
 
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
 
                         }
 
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht2 == "1")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (icejg == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (icejg == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_cgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_cgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
                         }
 
                         if (usg == "1")
                         {
                             v_amt2 = "0";
-                            add1 = "0";
-                            add2 = "0";
+                            delvfees = "0";
+                            delvfeeh = "0";
                         }
                         else
                         {
@@ -465,8 +465,8 @@ namespace CUSTPOS
 
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                            add1 = Convert.ToInt32(no_luuny).ToString();
-                            add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                            delvfees = Convert.ToInt32(basefee).ToString();
+                            delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                         }
                     }
                 }
@@ -479,82 +479,82 @@ namespace CUSTPOS
                     if (Convert.ToDouble(FrmMain.v_R_BASIC_DISTANCE) > Convert.ToDouble(no_distance))
                     {
                         v_amt2 = FrmMain.v_R_BASIC_AMT;
-                        no_luuny = v_amt2;
+                        basefee = v_amt2;
 
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
 
                         }
 
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht2 == "1")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (icejg == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (icejg == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_cgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_cgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
                         }
 
                         if (usg == "1")
                         {
                             v_amt2 = "0";
-                            add1 = "0";
-                            add2 = "0";
+                            delvfees = "0";
+                            delvfeeh = "0";
                         }
                         else
                         {
@@ -567,8 +567,8 @@ namespace CUSTPOS
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(f_bun1)).ToString();
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                            add1 = Convert.ToInt32(no_luuny).ToString();
-                            add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                            delvfees = Convert.ToInt32(basefee).ToString();
+                            delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                         }
                     }
                     else
@@ -592,80 +592,80 @@ namespace CUSTPOS
                         if (Double.IsNaN(addcnt)) { addcnt = 0; }
                         if (Double.IsNaN(addamt)) { addamt = 0; }
 
-                        if (s == "")
+                        if (sF_HAL_RAIN == "")
                         {
-                            s = "0";
+                            sF_HAL_RAIN = "0";
                         }
 
                         v_amt2 = Convert.ToString(Convert.ToDouble(FrmMain.v_R_BASIC_AMT) + Math.Round(addamt));
-                        no_luuny = v_amt2;
+                        basefee = v_amt2;
 
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
 
                         }
 
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht2 == "1")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (icejg == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (icejg == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_cgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_cgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
                         }
 
@@ -677,8 +677,8 @@ namespace CUSTPOS
                         if (usg == "1")
                         {
                             v_amt2 = "0";
-                            add1 = "0";
-                            add2 = "0";
+                            delvfees = "0";
+                            delvfeeh = "0";
                         }
                         else
                         {
@@ -691,8 +691,8 @@ namespace CUSTPOS
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(f_bun1)).ToString();
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                            add1 = Convert.ToInt32(no_luuny).ToString();
-                            add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                            delvfees = Convert.ToInt32(basefee).ToString();
+                            delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                         }
                     }
                 }
@@ -780,13 +780,13 @@ namespace CUSTPOS
                             }
                         }
 
-                        no_luuny = v_amt2;
+                        basefee = v_amt2;
                     }
                     else
                     {
                         if (FrmMain.v_R_FEE_YN == "4")
                         {
-                            v_amt2 = no_luuny;
+                            v_amt2 = basefee;
                         }
 
                         if (FrmMain.v_R_FEE_YN == "7")
@@ -813,82 +813,82 @@ namespace CUSTPOS
 
                     if (addfullstore == "" && v_amt2 != "0")
                     {
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
                         }
 
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
-                            }
-
-                        }
-
-                        if (nht2 == "1")
-                        {
-                            if (icejg == "1")
-                            {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(ice));
-                            }
-
-                            if (icejg == "2")
-                            {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(h));
-
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_KONG));
+
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
+                            }
+
+                        }
+
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
+                        {
+                            if (sf_hal_cgbn == "1")
+                            {
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_C));
+                            }
+
+                            if (sf_hal_cgbn == "2")
+                            {
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
 
                         }
@@ -902,14 +902,14 @@ namespace CUSTPOS
                     if (usg == "1")
                     {
                         v_amt2 = "0";
-                        add1 = "0";
-                        add2 = "0";
+                        delvfees = "0";
+                        delvfeeh = "0";
                     }
                     else
                     {
-                        if (no_luuny == "")
+                        if (basefee == "")
                         {
-                            no_luuny = "0";
+                            basefee = "0";
                         }
 
                         v_amt2 = Math.Round(Convert.ToDouble(v_amt2)).ToString();
@@ -921,8 +921,8 @@ namespace CUSTPOS
                         v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(f_bun1)).ToString();
                         v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                        add1 = Convert.ToInt32(no_luuny).ToString();
-                        add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                        delvfees = Convert.ToInt32(basefee).ToString();
+                        delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                     }
 
                 }
@@ -955,74 +955,74 @@ namespace CUSTPOS
                     if (ds3Z.Tables[0].Rows.Count > 0)
                     {
                         v_amt2 = ds3Z.Tables[0].Rows[0]["f_amt"].ToString();
-                        no_luuny = v_amt2;
+                        basefee = v_amt2;
 
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
 
                         }
 
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht2 == "1")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (icejg == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (icejg == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_cgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_cgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
 
                         }
@@ -1035,8 +1035,8 @@ namespace CUSTPOS
                         if (usg == "1")
                         {
                             v_amt2 = "0";
-                            add1 = "0";
-                            add2 = "0";
+                            delvfees = "0";
+                            delvfeeh = "0";
                         }
                         else
                         {
@@ -1049,8 +1049,8 @@ namespace CUSTPOS
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(f_bun1)).ToString();
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                            add1 = Convert.ToInt32(no_luuny).ToString();
-                            add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                            delvfees = Convert.ToInt32(basefee).ToString();
+                            delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                         }
                     }
 
@@ -1118,7 +1118,7 @@ namespace CUSTPOS
                     {
                         v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(v_f_amt19));
                     }
-                    no_luuny = v_amt2;
+                    basefee = v_amt2;
 
                     if (gbn9 == "3")
                     {
@@ -1132,72 +1132,72 @@ namespace CUSTPOS
                     else
                     {
 
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
 
                         }
 
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht2 == "1")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (icejg == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (icejg == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_cgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_cgbn == "2")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
 
                         }
@@ -1206,8 +1206,8 @@ namespace CUSTPOS
                         if (usg == "1")
                         {
                             v_amt2 = "0";
-                            add1 = "0";
-                            add2 = "0";
+                            delvfees = "0";
+                            delvfeeh = "0";
                         }
                         else
                         {
@@ -1220,8 +1220,8 @@ namespace CUSTPOS
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(f_bun1)).ToString();
                             v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                            add1 = Convert.ToInt32(no_luuny).ToString();
-                            add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                            delvfees = Convert.ToInt32(basefee).ToString();
+                            delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                         }
 
                     }
@@ -1345,7 +1345,7 @@ namespace CUSTPOS
                     {
                         v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(v_f_amt19CCCd));
                     }
-                    no_luuny = v_amt2;
+                    basefee = v_amt2;
 
                     if (gbn9CCCd == "3")
                     {
@@ -1354,82 +1354,82 @@ namespace CUSTPOS
 
                     if (v_amt2 != "0")
                     {
-                        if (s2 == "1")
+                        if (sF_HAL_SNOW == "1")
                         {
-                            if (hk == "1")
+                            if (sf_hal_rsgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(s));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(s));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_RAIN));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_RAIN));
                             }
 
-                            if (hk == "2")
+                            if (sf_hal_rsgbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(s) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_RAIN) * 0.01)));
                             }
 
                         }
 
-                        if (k2 == "1")
+                        if (sF_HAL_H == "1")
                         {
-                            if (hk2 == "1")
+                            if (sf_hal_khgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(k));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(k));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_K));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_K));
                             }
 
-                            if (hk2 == "2")
+                            if (sf_hal_khgbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(k) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_K) * 0.01)));
                             }
 
                         }
 
-                        if (nht2 == "1")
+                        if (sF_HAL_ICE == "1")
                         {
-                            if (icejg == "1")
+                            if (sf_hal_igbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(ice));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(ice));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_I));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_I));
                             }
 
-                            if (icejg == "2")
+                            if (sf_hal_igbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(ice) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_I) * 0.01)));
                             }
 
                         }
 
-                        if (nht == "1" && nhtyn == "Y")
+                        if (sF_HAL_NHT == "1" && nhtyn == "Y")
                         {
-                            if (h2 == "1")
+                            if (sf_hal_knhgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(h));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(h));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_KONG));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_KONG));
                             }
 
-                            if (h2 == "2")
+                            if (sf_hal_knhgbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(h) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_KONG) * 0.01)));
                             }
 
                         }
 
-                        if (Convert.ToDouble(tm1f) > 0 && v_amt2gsa == "3")
+                        if (Convert.ToDouble(sF_HAL_C) > 0 && v_amt2gsa == "3")
                         {
-                            if (tm1e == "1")
+                            if (sf_hal_cgbn == "1")
                             {
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(tm1f));
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(tm1f));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + Convert.ToDouble(sF_HAL_C));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(sF_HAL_C));
                             }
 
-                            if (tm1e == "2")
+                            if (sf_hal_cgbn == "2")
                             {
-                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01));
-                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(tm1f) * 0.01)));
+                                distance2 = Convert.ToString(Convert.ToDouble(distance2) + Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01));
+                                v_amt2 = Convert.ToString(Convert.ToDouble(v_amt2) + (Convert.ToDouble(v_amt2) * (Convert.ToDouble(sF_HAL_C) * 0.01)));
                             }
 
                         }
@@ -1443,8 +1443,8 @@ namespace CUSTPOS
                     if (usg == "1")
                     {
                         v_amt2 = "0";
-                        add1 = "0";
-                        add2 = "0";
+                        delvfees = "0";
+                        delvfeeh = "0";
                     }
                     else
                     {
@@ -1457,8 +1457,8 @@ namespace CUSTPOS
                         v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(f_bun1)).ToString();
                         v_amt2 = (Convert.ToInt32(v_amt2) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 
-                        add1 = Convert.ToInt32(no_luuny).ToString();
-                        add2 = (Convert.ToInt32(v_amt2) - Convert.ToInt32(no_luuny)).ToString();
+                        delvfees = Convert.ToInt32(basefee).ToString();
+                        delvfeeh = (Convert.ToInt32(v_amt2) - Convert.ToInt32(basefee)).ToString();
                     }
                 }
                 #endregion
@@ -1484,12 +1484,12 @@ namespace CUSTPOS
                 cbFullStore_tf = "1";
             }
 
-            add2 = add2.Replace(",", "");
-            add1 = add1.Replace(",", "");
+            delvfeeh = delvfeeh.Replace(",", "");
+            delvfees = delvfees.Replace(",", "");
 
             DBconn = new DBCONN();
             DBconn.Open();
-            string u3 = "";
+            string sQuery = "";
             string store_kongi_cd = "";
             if (v_F_STOREKONGI == "5")
             {
@@ -1539,12 +1539,12 @@ namespace CUSTPOS
             {
                 store_kongi_cd = "13";
             }
-            string yyn33 = "01";
+            string f_status_row = "01";
             if (FrmMain.v_INTERNETSTOP_TIME1c == "1" && FrmMain.v_F_STATUS_CHG == "1")
             {
-                yyn33 = "00";
+                f_status_row = "00";
             }
-            yyn33 = "00";
+            f_status_row = "00";
 
             decimal food_value;
             string food_amt = decimal.TryParse(comboBox5.Text, out food_value) ? food_value.ToString(System.Globalization.CultureInfo.InvariantCulture) : "0";
@@ -1555,21 +1555,21 @@ namespace CUSTPOS
                 {
                     if (store_kongi_cd == "")
                     {
-                        u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                    ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                    ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                        sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                    ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                    ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                     " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                        u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                        sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                     }
                     else
                     {
-                        u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                    ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                    ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                        sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                    ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                    ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                     " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                        u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                        sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                     }
                 }
                 if (comboBox5.Text != "")
@@ -1578,23 +1578,23 @@ namespace CUSTPOS
                     {
                         if (store_kongi_cd == "")
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                            u3 = u3 + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                         else
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                            u3 = u3 + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                     }
                 }
@@ -1604,23 +1604,23 @@ namespace CUSTPOS
                     {
                         if (store_kongi_cd == "")
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '1' ";
-                            u3 = u3 + " , f_food_amt = " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                         else
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '1' ";
-                            u3 = u3 + " , f_food_amt = " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                     }
                 }
@@ -1631,21 +1631,21 @@ namespace CUSTPOS
                 {
                     if (store_kongi_cd == "")
                     {
-                        u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                    ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                    ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                        sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                    ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                    ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                     " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                        u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                        sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                     }
                     else
                     {
-                        u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                    ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                    ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                        sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                    ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                    ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                    ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                     " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                        u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                        sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                     }
                 }
                 if (comboBox5.Text != "")
@@ -1654,23 +1654,23 @@ namespace CUSTPOS
                     {
                         if (store_kongi_cd == "")
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                            u3 = u3 + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                         else
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '" + v_amt2gsa + "' ";
-                            u3 = u3 + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = isnull(f_food_amt,0) + " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                     }
                 }
@@ -1680,29 +1680,29 @@ namespace CUSTPOS
                     {
                         if (store_kongi_cd == "")
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '1' ";
-                            u3 = u3 + " , f_food_amt = " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                         else
                         {
-                            u3 = " UPDATE n_order set f_status = '" + yyn33 + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
-                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1)).ToString() + "'" +
-                                        ",F_KISA_FEE = '" + (Convert.ToInt32(add2) + Convert.ToInt32(add1) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
-                                        ",F_ORDER_DELVFEES = '" + add1 + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + add2 + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
+                            sQuery = " UPDATE n_order set f_status = '" + f_status_row + "',f_order_time=substring(replace(convert(varchar,getdate(),114),':',''),1,4),f_req_time = '" + store_kongi_cd + "',f_baecha = '" + cbFullStore_tf + "',F_SIGN = '' " +
+                                        ",F_ORDER_TOTFEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees)).ToString() + "'" +
+                                        ",F_KISA_FEE = '" + (Convert.ToInt32(delvfeeh) + Convert.ToInt32(delvfees) + Convert.ToInt32(FrmMain.v_F_ADJUST_AMT)).ToString() + "'" +
+                                        ",F_ORDER_DELVFEES = '" + delvfees + "', F_DISTANCE = '" + no_distance + "' , F_ORDER_DELVFEEH = '" + delvfeeh + "',f_inputdte = getdate(),F_REGDTE = GETDATE() " +
                                         " ,F_ETC4 = '1' ";
-                            u3 = u3 + " , f_food_amt = " + food_amt;
-                            u3 = u3 + " where F_SEQ = '" + F_SEQ + "'";
+                            sQuery = sQuery + " , f_food_amt = " + food_amt;
+                            sQuery = sQuery + " where F_SEQ = '" + F_SEQ + "'";
                         }
                     }
                 }
             }
 
-            DBconn.ExecuteSQL(u3);
+            DBconn.ExecuteSQL(sQuery);
             DBconn.Close();
 
             button19.Visible = false;

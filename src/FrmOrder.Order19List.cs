@@ -30,7 +30,7 @@ namespace CUSTPOS
         /// refills the grid, colours rows by status and restores the selection. Any exception ends
         /// the refresh at that point, and the catch shows its message.
         /// </summary>
-        private void button4_19()
+        private void inq_order19()
         {
             DBCONN dbconn = new DBCONN();
             try
@@ -391,16 +391,16 @@ namespace CUSTPOS
                             {
                                 // Fires at most once per refresh, only at i == 0 and j == 0: if
                                 // the grid's top order differs from the new result's top order and
-                                // that new top order has status "00", orderbell22 plays. It needs
+                                // that new top order has status "00", orderbell_wait plays. It needs
                                 // a non-empty grid, so the first fill after an empty grid never
                                 // rings.
                                 if (i == 0 && j == 0 && dataGridView1.Rows[0].Cells["ff_seq"].Value.ToString() != ds.Tables[0].Rows[0]["F_SEQ"].ToString() && ds.Tables[0].Rows[j]["F_STATUS"].ToString() == "00")
                                 {
-                                    orderbell22();
+                                    orderbell_wait();
                                 }
                                 // Same order (F_SEQ) with a different status than last shown. New
                                 // "03" rings orderbell and new "16" rings orderbell1. A move to
-                                // "01" rings orderbell2222 when the old status was "00", and
+                                // "01" rings orderbell_ord when the old status was "00", and
                                 // orderbell2 for any other non-blank old status. Several branches
                                 // can match one order only if their conditions overlap, and as
                                 // written they do not.
@@ -416,7 +416,7 @@ namespace CUSTPOS
                                     }
                                     if (strportgbn == "00" && ds.Tables[0].Rows[j]["F_STATUS"].ToString() == "01")
                                     {
-                                        orderbell2222();
+                                        orderbell_ord();
                                     }
 
                                     if (strportgbn != "00" && strportgbn != "" && ds.Tables[0].Rows[j]["F_STATUS"].ToString() == "01")
@@ -672,14 +672,14 @@ namespace CUSTPOS
                 // raw setting again, and a blank setting falls back to the built-in colour. The
                 // mapping is bt1 for "00", bt2 for "01", bt3 for "02", bt4 for "03", bt5 for "04",
                 // bt6 for "16", bt8 for "18" and bt7 for "17".
-                Color sts1; sts1 = ColorTranslator.FromHtml(getReg2("bt1")); Color sts11 = sts1;
-                Color sts2; sts2 = ColorTranslator.FromHtml(getReg2("bt2")); Color sts22 = sts2;
-                Color sts3; sts3 = ColorTranslator.FromHtml(getReg2("bt3")); Color sts33 = sts3;
-                Color sts4; sts4 = ColorTranslator.FromHtml(getReg2("bt4")); Color sts44 = sts4;
-                Color sts5; sts5 = ColorTranslator.FromHtml(getReg2("bt5")); Color sts55 = sts5;
-                Color sts6; sts6 = ColorTranslator.FromHtml(getReg2("bt6")); Color sts66 = sts6;
-                Color sts7; sts7 = ColorTranslator.FromHtml(getReg2("bt7")); Color sts77 = sts7;
-                Color sts8; sts8 = ColorTranslator.FromHtml(getReg2("bt8")); Color sts88 = sts8;
+                Color sts1 = ColorTranslator.FromHtml(getReg2("bt1"));
+                Color sts2 = ColorTranslator.FromHtml(getReg2("bt2"));
+                Color sts3 = ColorTranslator.FromHtml(getReg2("bt3"));
+                Color sts4 = ColorTranslator.FromHtml(getReg2("bt4"));
+                Color sts5 = ColorTranslator.FromHtml(getReg2("bt5"));
+                Color sts6 = ColorTranslator.FromHtml(getReg2("bt6"));
+                Color sts7 = ColorTranslator.FromHtml(getReg2("bt7"));
+                Color sts8 = ColorTranslator.FromHtml(getReg2("bt8"));
 
                 v_status = "";
                 v_delvgbn = "";
@@ -705,7 +705,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts11;
+                                    dataGridView1[j, i].Style.BackColor = sts1;
                                 }
                             }
                             else
@@ -722,7 +722,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts22;
+                                    dataGridView1[j, i].Style.BackColor = sts2;
                                 }
                             }
                             else
@@ -740,7 +740,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts33;
+                                    dataGridView1[j, i].Style.BackColor = sts3;
                                 }
                             }
                             else
@@ -758,7 +758,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts44;
+                                    dataGridView1[j, i].Style.BackColor = sts4;
                                 }
                             }
                             else
@@ -777,7 +777,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts55;
+                                    dataGridView1[j, i].Style.BackColor = sts5;
                                 }
                             }
                             break;
@@ -786,7 +786,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts66;
+                                    dataGridView1[j, i].Style.BackColor = sts6;
                                 }
                             }
                             break;
@@ -795,7 +795,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts88;
+                                    dataGridView1[j, i].Style.BackColor = sts8;
                                 }
                             }
                             else
@@ -811,7 +811,7 @@ namespace CUSTPOS
                             {
                                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
                                 {
-                                    dataGridView1[j, i].Style.BackColor = sts77;
+                                    dataGridView1[j, i].Style.BackColor = sts7;
                                 }
                             }
                             else
@@ -851,7 +851,7 @@ namespace CUSTPOS
 
                 // This is reached only when the whole refresh finished without an exception.
                 Inq_total();
-                cid_select1();
+                cid_refresh();
             }
             catch (Exception ex)
             {

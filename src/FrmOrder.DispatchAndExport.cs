@@ -66,7 +66,6 @@ namespace CUSTPOS
 		public void SetText2(string value)
 		{
 			string chkNum = "";
-			bool r = false;
 
 			chkNum = value;
 			// An empty number is ignored, so nothing is logged and the caller list is not
@@ -96,7 +95,7 @@ namespace CUSTPOS
 		/// Both timers are paused while the click is handled and are restarted afterwards, even
 		/// when no menu is shown.
 		/// </summary>
-		private void dataGridView1_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e) //2016-09-08 #3. 배차관리 페이지 그리드 마우스 우 클릭 했을 때 설정
+		private void dataGridView1_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e) // 배차관리 페이지 그리드 마우스 우 클릭 했을 때 설정
 		{
 			if (dataGridView1.Rows.Count == 0)
 			{
@@ -105,14 +104,12 @@ namespace CUSTPOS
 
 			timer1.Enabled = false;
 			timer2.Enabled = false;
-			int C_index = dataGridView1.CurrentCell.ColumnIndex;
-			int r_index = dataGridView1.CurrentCell.RowIndex;
 
 			F_SEQ = dataGridView1.CurrentRow.Cells["ff_seq"].Value.ToString();
 
-			if (e.Button == MouseButtons.Right)                                 //2016-09-08 #3. 배차관리 페이지 마우스 오른쪽 이면 (각 행 마다 구분)
+			if (e.Button == MouseButtons.Right)                                 // 배차관리 페이지 마우스 오른쪽 이면 (각 행 마다 구분)
 			{
-				// Version1.2.9  선택 열(가로)에 상관없이 우측 버튼 메뉴 보이는 수정
+				// 선택 열(가로)에 상관없이 우측 버튼 메뉴 보이는 수정
 				// Description: Mouse Click 이벤트의 X,Y 좌표를 일치시키기 위하여 DataGridView의 HitTest 함수를 사용.
 				System.Windows.Forms.DataGridView.HitTestInfo _dgvHitTestInfo;
 
@@ -125,10 +122,10 @@ namespace CUSTPOS
 					dataGridView1.CurrentCell = dataGridView1.Rows[_dgvHitTestInfo.RowIndex].Cells[_dgvHitTestInfo.ColumnIndex];
 
 					int row_index = dataGridView1.CurrentCellAddress.Y; //현재 로우 인덱스값 확인
-					string ststus = dataGridView1.Rows[row_index].Cells["F_STATUS"].Value.ToString();
-					string ststus_nm = dataGridView1.Rows[row_index].Cells["F_STATUSNM"].Value.ToString();
+					string status = dataGridView1.Rows[row_index].Cells["F_STATUS"].Value.ToString();
+					string status_nm = dataGridView1.Rows[row_index].Cells["F_STATUSNM"].Value.ToString();
 
-					dataGridView1.ContextMenu.Show(dataGridView1, e.Location); //2016-09-08 #3. 마우스 오른쪽 이면 메뉴를 보이게 ** Location은 반드시 클릭된 곳으로 해줘여 윈도 폼 화면에서 나타나는 위치랑 좌표의 값이 일치하지 않는 경우가 있다.
+					dataGridView1.ContextMenu.Show(dataGridView1, e.Location); // 마우스 오른쪽 이면 메뉴를 보이게 ** Location은 반드시 클릭된 곳으로 해줘여 윈도 폼 화면에서 나타나는 위치랑 좌표의 값이 일치하지 않는 경우가 있다.
 				}
 			}
 
@@ -370,7 +367,6 @@ namespace CUSTPOS
 		public static void ExcelExport(System.Data.DataTable data, string fileName, bool openAfter)
 		{
 			DialogResult result = DialogResult.Retry;
-			DateTime now = DateTime.Now;
 			// Repeats the whole write until it succeeds or the user picks Cancel in the error box.
 			// Each retry rewrites the file from the beginning.
 			while (result == DialogResult.Retry)
@@ -487,11 +483,11 @@ namespace CUSTPOS
 					try
 					{
 						this.sp4.Read(buf, 0, n);
-					    // The decoded text is appended to strldkpri, and the whole accumulated
+					    // The decoded text is appended to cidBuffer, and the whole accumulated
 					    // string is passed to SetText each time.
-					    strldkpri = strldkpri + watUTF8.AddBytes(buf.ToList());
+					    cidBuffer = cidBuffer + watUTF8.AddBytes(buf.ToList());
 
-						SetText(strldkpri);
+						SetText(cidBuffer);
 						n = 0;
 					}
 					catch (Exception ex) { MessageBox.Show(ex.Message); }
@@ -784,7 +780,7 @@ namespace CUSTPOS
 			// Refreshes the order list after the insert.
 			button4_Click(null, null);
 		}
-		private void button19_Click(object sender, System.EventArgs e) //2016-09-08 #3. 배차관리 페이지에서 화살표 버튼 우측 과 같은 다른 기능들과 연결된 부분
+		private void button19_Click(object sender, System.EventArgs e) // 배차관리 페이지에서 화살표 버튼 우측 과 같은 다른 기능들과 연결된 부분
 		{
 			CUSTPOS.DBCONN dbconn = new CUSTPOS.DBCONN();
 			dbconn.Open();
