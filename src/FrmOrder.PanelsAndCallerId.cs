@@ -343,7 +343,7 @@ namespace CUSTPOS
         {
             if (getReg("CIDGBN") == "콜스타")
             {
-                v_bit = 22;
+                frameLength = 22;
                 try
                 {
                     if (!sp1.IsOpen)
@@ -362,7 +362,7 @@ namespace CUSTPOS
             
             if (getReg("CIDGBNa") == "콜스타")
             {
-                v_bit = 22;
+                frameLength = 22;
                 try
                 {
                     if (!sp4.IsOpen)
@@ -380,7 +380,7 @@ namespace CUSTPOS
            
             if (getReg("CIDGBN") == "부르미")
             {
-                v_bit = 10;
+                frameLength = 10;
                 try
                 {
                     if (!sp2.IsOpen)

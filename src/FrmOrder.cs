@@ -1084,7 +1084,7 @@ namespace CUSTPOS
         bool isStop = false;
         string vv_KISA_SEQ = "";
         string cidBuffer = "";
-        int v_bit = 0;
+        int frameLength = 0;
         string ss_no = "";
         string vF_CUSTOMER_SEQ2 = "";
         string vF_LAT2 = "";
