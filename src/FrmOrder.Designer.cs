@@ -1,14 +1,6 @@
 using System;
-using System.Net.Sockets;
-using System.Management;
-using System.Net.NetworkInformation;
-using System.Security.Permissions;
-using System.Data; 
 using System.Windows.Forms;
-using System.Web;
 using System.Drawing;
-using System.Web.Script.Serialization;
-using System.Linq;
 
 namespace CUSTPOS
 {
